@@ -1,0 +1,45 @@
+namespace org.WELTAVEX {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class COutputHandler : COutputInterface {
+  private HandleRef swigCPtr;
+
+  internal COutputHandler(IntPtr cPtr, bool cMemoryOwn) : base(COPASIPINVOKE.COutputHandler_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(COutputHandler obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  internal static HandleRef swigRelease(COutputHandler obj) {
+    if (obj != null) {
+      if (!obj.swigCMemOwn)
+        throw new ApplicationException("Cannot release ownership as memory is not owned");
+      HandleRef ptr = obj.swigCPtr;
+      obj.swigCMemOwn = false;
+      obj.Dispose();
+      return ptr;
+    } else {
+      return new HandleRef(null, IntPtr.Zero);
+    }
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          COPASIPINVOKE.delete_COutputHandler(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      base.Dispose(disposing);
+    }
+  }
+//MEMBERS
+}
+
+}
