@@ -1,5 +1,5 @@
 // Stand-in of the native WELTAVEX engine (not the engine itself): the data model's own handlers.
-#include "store.h"
+#include "tasks.h"
 
 namespace wx {
 
@@ -24,6 +24,7 @@ static Reg newModel("CDataModel_newModel", [](Call& c) -> Val {
   dm->vals["model"] = model;
   dm->vals["contentType"] = 0LL;
   dm->vals["fileName"] = std::string();
+  addDefaultTasks(dm);
   return true;
 });
 

@@ -13,7 +13,7 @@ kind = {'HandleRef': 'p', 'IntPtr': 'p', 'string': 's', 'bool': 'b', 'int': 'i',
         'long': 'i', 'ulong': 'u', 'void': 'v'}
 decls = decl.findall(open(os.path.join(src, 'COPASIP.cs')).read())
 
-parents, names, hints = {}, {}, {}
+parents, names, hints, checks = {}, {}, {}, set()
 call = re.compile(r'COPASIPINVOKE\.(\w+)\(')
 for f in sorted(glob.glob(os.path.join(src, '*.cs'))):
     if f.endswith('P.3.cs') or f.endswith('COPASIP.cs'):
@@ -54,6 +54,11 @@ for f in sorted(glob.glob(os.path.join(src, '*.cs'))):
                     w = re.findall(r'[A-Za-z_]\w*', a)
                     an.append(w[-1] if w else '')
             names.setdefault(name, an)
+            for l in lines[i + 1:i + 8]:
+                if 'SWIGPendingException.Pending' in l:
+                    checks.add(name)
+                if 'return' in l or l.strip().startswith('}'):
+                    break
             near = line + ' ' + (lines[i + 1] if i + 1 < len(lines) else '')
             h = re.search(r'new (\w+)\(\s*(?:cPtr|COPASIPINVOKE\.' + name + r')', near) or \
                 re.search(r'InstantiateConcrete_(\w+)\(', near)
@@ -71,7 +76,7 @@ for ret, name, args in decls:
     al = [a.strip().split(' ')[0] for a in args.split(',') if a.strip()]
     params = ', '.join('%s a%d' % (ctype[t], i) for i, t in enumerate(al))
     an = names.get(name, [])
-    body = ['  Call c("%s", \'%s\', "%s");' % (name, kind[ret], hints.get(name, ''))]
+    body = ['  Call c("%s", \'%s\', "%s", %s);' % (name, kind[ret], hints.get(name, ''), 'true' if name in checks else 'false')]
     for i, t in enumerate(al):
         body.append('  c.add(\'%s\', a%d, "%s");' % (kind[t], i, an[i] if i < len(an) else ''))
     conv = {'v': 'dispatch(c);', 'p': 'return retPtr(dispatch(c));', 's': 'return retStr(dispatch(c));',

@@ -266,6 +266,16 @@ static Val getter(Call& c, Obj* s, const std::string& x) {
   return none(c);
 }
 
+// X.fromData(data, parent): a new X carrying the data's name and values
+static Reg fromData("*_fromData", [](Call& c) -> Val {
+  Obj* data = c.objArg(0);
+  if (!data) { raise(ArgumentNull, "null reference", "data"); return Val(); }
+  Obj* o = make(c.cls, getStr(data, "name", data->name));
+  for (auto& v : data->vals) if (v.first != "name" && v.first != "type") o->vals[v.first] = v.second;
+  if (Obj* parent = c.objArg(1)) adopt(parent, o);
+  return o;
+});
+
 Val generic(Call& c) {
   const std::string& m = c.method;
   if (m == "new") return makeNew(c);
@@ -274,12 +284,7 @@ Val generic(Call& c) {
     if (Obj* s = live(c.a.empty() ? nullptr : c.a[0].p)) destroy(s);
     return Val();
   }
-  bool hasSelf = c.arg("self") != nullptr;
   Obj* s = c.self();
-  if (hasSelf && !s) {
-    raise(NullReference, "the object of " + c.name + " is null or deleted");
-    return none(c);
-  }
   if (!s) return none(c);
   auto r = c.rest();
   // member variables of the wrapped structs: x_set(value) and x_get()

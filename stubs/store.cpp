@@ -25,6 +25,8 @@ void raise(Error kind, const std::string& message, const std::string& param) {
   if (current) {
     if (current->failed) return;
     current->failed = true;
+    // a wrapper that never checks would leave the exception to surface at an unrelated later call
+    if (!current->checks) return;
   }
   if (kind >= Argument) {
     if (exceptionArgCbs[kind - Argument]) exceptionArgCbs[kind - Argument](message.c_str(), param.c_str());
@@ -263,7 +265,7 @@ static bool isClassToken(const std::string& t) {
   return classParents.count(t) > 0;
 }
 
-Call::Call(const char* n, char r, const char* h) : name(n), hint(h), ret(r) {
+Call::Call(const char* n, char r, const char* h, bool k) : name(n), hint(h), ret(r), checks(k) {
   std::string s = name;
   if (s.rfind("new_", 0) == 0) { method = "new"; s = s.substr(4); }
   else if (s.rfind("delete_", 0) == 0) { method = "delete"; s = s.substr(7); }
@@ -339,6 +341,11 @@ Val dispatch(Call& c) {
   Call* outer = current;
   current = &c;
   Val r;
+  if (c.arg("self") && !c.self() && c.method != "delete") {
+    raise(NullReference, "the object of " + c.name + " is null or deleted");
+    current = outer;
+    return c.ret == 's' ? Val(std::string()) : Val();
+  }
   auto& h = handlers();
   auto it = h.find(c.name);
   if (it == h.end()) {

@@ -73,8 +73,9 @@ struct Call {
   std::string name, cls, method, hint;
   char ret;
   std::vector<Arg> a;
+  bool checks;  // whether the wrapper throws a pending exception after this call
   bool failed = false;
-  Call(const char* n, char r, const char* h);
+  Call(const char* n, char r, const char* h, bool checks);
   void add(char k, void* p, const char* n);
   void add(char k, const char* s, const char* n);
   void add(char k, unsigned int v, const char* n);
