@@ -1,0 +1,70 @@
+// Stand-in of the native WELTAVEX engine (not the engine itself): the model API that the other parts
+// of the stand-in (time course, sensitivities, optimization, parameter sets, reports) build on.
+//
+// Layout in the object store:
+//   CDataModel vals["model"] -> CModel (name = the model's name, parent = the data model)
+//   CModel lists "Compartment" (CCompartment), "Metabolite" (CMetab), "ModelValue" (CModelValue),
+//          "Reaction" (CReaction), "Event" (CEvent); vals "time", "sbmlId", "notes", "miriamAnnotation",
+//          "quantityUnit"/"volumeUnit"/"timeUnit" (strings), "avogadro" (number per quantity unit)
+//   every entity (CCompartment, CMetab, CModelValue): parent = the CModel, name = its display name;
+//          vals "sbmlId", "initialValue", "value", "rate", "status" (Status_FIXED 0, ASSIGNMENT 1,
+//          REACTIONS 2, ODE 3 of src/CModelEntity.cs), "expression", "initialExpression" (infix),
+//          "notes", "miriamAnnotation"
+//   CMetab: value/initialValue are concentrations; vals "compartment" (Obj*), "particleNumber" and
+//          "initialParticleNumber" follow from value * compartment size * avogadro
+//   CReaction: lists "Substrate", "Product", "Modifier" of CChemEqElement with vals "metab" (Obj*) and
+//          "stoichiometry"; list "Parameter" of CCopasiParameter-like local parameters (name, "value");
+//          vals "sbmlId", "reversible", "function" (the kinetic law's infix; empty means mass action
+//          k1*prod(substrates) [- k2*prod(products)] with the local parameters k1/k2), "flux"
+//          (concentration per time * volume, i.e. amount per time), "particleFlux"
+//   CEvent: vals "sbmlId", "trigger" (infix), "delay"; list "Assignment" with vals "target" (Obj*),
+//          "expression" (infix)
+// Display names (what CDataModel.findObjectByDisplayName finds): a compartment "c", a species "A{c}"
+// or its plain name "A", a global quantity "Values[k]" or "k", a reaction "(R1)" or "R1", a local
+// parameter "(R1).k1"; entities are also found by their SBML id and by common name.
+// Infix: numbers, + - * / ^, ( ), unary minus, exp log ln log10 sqrt sin cos tan abs floor ceil pow
+// min max, `time`, and references by SBML id, by name, or by common name in <...> (the CN that cn()
+// of store.h gives, e.g. <CN=Root,Model=m#3,Metabolite=A#7>); a reference means the object's value.
+#pragma once
+#include "store.h"
+
+#include <string>
+#include <vector>
+
+namespace wx {
+
+Obj* modelOf(Obj* anyObjectOrDataModel);                        // the CModel
+Obj* findEntity(Obj* model, const std::string& sbmlIdOrNameOrCN);  // entity, reaction or local parameter
+std::string displayName(Obj* o);
+std::vector<Obj*> entities(Obj* model);                         // compartments, species, global quantities
+
+// Expressions. evaluate is false when the text does not parse or names an unknown object.
+bool evaluate(Obj* model, const std::string& infix, double& out);
+bool parses(Obj* model, const std::string& infix);
+// The infix with every reference rewritten: form 0 display names, 1 CN <...>, 2 SBML ids,
+// 3 C code, 4 Berkeley Madonna, 5 XPP; false when it does not parse.
+bool rewrite(Obj* model, const std::string& infix, int form, std::string& out);
+std::string mathML(Obj* model, const std::string& infix);
+
+// Values. Species values are concentrations; particle numbers follow from them.
+double volumeOf(Obj* metab);
+double quantityFactor(Obj* model);                               // particles per quantity unit
+void syncParticles(Obj* metab);                                  // particle numbers from the concentrations
+
+void applyInitialState(Obj* model);                // current values := initial values (with initial assignments)
+std::vector<Obj*> stateVariables(Obj* model);      // entities whose value an ODE or reactions determine, fixed order
+void getState(Obj* model, std::vector<double>& x);
+void setState(Obj* model, const std::vector<double>& x, double t);
+void updateValues(Obj* model);                     // assignment rules and reaction fluxes from the current state
+void derivatives(Obj* model, std::vector<double>& dx);  // rates of the state variables at the current state
+double modelTime(Obj* model);
+double reactionRate(Obj* reaction);                // concentration per time from the kinetic law (or mass action)
+std::string kineticLaw(Obj* reaction);             // the infix the rate comes from (mass action spelt out)
+
+// SBML and the stand-in's own file format (the whole data model).
+bool readSBML(Obj* dataModel, const std::string& text, std::string& error);  // replaces the model on success
+std::string writeSBML(Obj* dataModel, int level, int version);
+std::string saveDataModel(Obj* dataModel);
+bool loadDataModel(Obj* dataModel, const std::string& text);  // replaces the content on success
+
+}  // namespace wx
