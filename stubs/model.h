@@ -37,13 +37,20 @@ Obj* modelOf(Obj* anyObjectOrDataModel);                        // the CModel
 Obj* findEntity(Obj* model, const std::string& sbmlIdOrNameOrCN);  // entity, reaction or local parameter
 std::string displayName(Obj* o);
 std::vector<Obj*> entities(Obj* model);                         // compartments, species, global quantities
+// The value an object stands for: an entity's value, a reaction's flux, a local parameter's value,
+// and for a reference object (named like "initialValueReference", a sub-object of its owner) the
+// owner's value of that name. setValueOf stores it (an initial value also sets the current one).
+double valueOf(Obj* o);
+bool setValueOf(Obj* o, double v);
 
 // Expressions. evaluate is false when the text does not parse or names an unknown object.
 bool evaluate(Obj* model, const std::string& infix, double& out);
+bool evaluateIn(Obj* model, Obj* scope, const std::string& infix, double& out);  // scope: a reaction's local parameters
 bool parses(Obj* model, const std::string& infix);
 // The infix with every reference rewritten: form 0 display names, 1 CN <...>, 2 SBML ids,
 // 3 C code, 4 Berkeley Madonna, 5 XPP; false when it does not parse.
 bool rewrite(Obj* model, const std::string& infix, int form, std::string& out);
+bool rewriteIn(Obj* model, Obj* scope, const std::string& infix, int form, std::string& out);
 std::string mathML(Obj* model, const std::string& infix);
 
 // Values. Species values are concentrations; particle numbers follow from them.

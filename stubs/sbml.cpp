@@ -1,0 +1,359 @@
+// Stand-in of the native WELTAVEX engine (not the engine itself): SBML import and export through
+// libSBML (compartments, species, global quantities, reactions, rules, initial assignments, events,
+// notes, annotations, the substance unit) and the CDataModel calls that use them.
+#include "model.h"
+
+#include <sbml/SBMLTypes.h>
+#include <sbml/math/L3Parser.h>
+
+#include <cmath>
+#include <fstream>
+#include <set>
+#include <sstream>
+
+LIBSBML_CPP_NAMESPACE_USE
+
+namespace wx {
+
+static void timeNames(ASTNode* n, bool toSBML) {
+  if (!n) return;
+  if (!toSBML && n->getType() == AST_NAME_TIME) n->setName("time");
+  if (toSBML && n->getType() == AST_NAME && n->getName() && std::string(n->getName()) == "time") n->setType(AST_NAME_TIME);
+  for (unsigned i = 0; i < n->getNumChildren(); ++i) timeNames(n->getChild(i), toSBML);
+}
+
+static std::string formula(const ASTNode* math) {
+  if (!math) return "";
+  ASTNode* m = math->deepCopy();
+  timeNames(m, false);
+  char* s = SBML_formulaToL3String(m);
+  std::string r = s ? s : "";
+  free(s);
+  delete m;
+  return r;
+}
+
+static ASTNode* toMath(Obj* model, Obj* scope, const std::string& infix) {
+  std::string ids;
+  if (!rewriteIn(model, scope, infix, 2, ids)) return nullptr;
+  ASTNode* n = SBML_parseL3Formula(ids.c_str());
+  timeNames(n, true);
+  return n;
+}
+
+static void notes(Obj* o, SBase* s) {
+  if (s->isSetNotes()) o->vals["notes"] = s->getNotesString();
+  if (s->isSetAnnotation()) o->vals["miriamAnnotation"] = s->getAnnotationString();
+}
+
+static Obj* entity(Obj* m, const char* list, const char* type, SBase* s, const std::string& name) {
+  Obj* o = make(type, name.empty() ? s->getId() : name);
+  o->parent = m;
+  m->lists[list].push_back(o);
+  o->vals["sbmlId"] = s->getId();
+  o->vals["status"] = 0LL;
+  notes(o, s);
+  return o;
+}
+
+static double unitFactor(Model* sm) {
+  std::string u = sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : "mole";
+  if (u == "item") return 1;
+  if (UnitDefinition* d = sm->getUnitDefinition(u))
+    if (d->getNumUnits() == 1) {
+      Unit* x = d->getUnit(0);
+      double f = x->getMultiplier() * pow(10.0, x->getScale());
+      return x->getKind() == UNIT_KIND_ITEM ? f : f * 6.02214076e23;
+    }
+  return 6.02214076e23;
+}
+
+static Obj* importModel(Model* sm, Obj* dm) {
+  Obj* m = make("CModel", sm->isSetName() ? sm->getName() : sm->getId());
+  m->parent = dm;
+  m->vals["sbmlId"] = sm->getId();
+  m->vals["quantityFactor"] = unitFactor(sm);
+  m->vals["quantityUnit"] = sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : "mole";
+  m->vals["timeUnit"] = sm->isSetTimeUnits() ? sm->getTimeUnits() : "second";
+  m->vals["volumeUnit"] = sm->isSetVolumeUnits() ? sm->getVolumeUnits() : "litre";
+  notes(m, sm);
+  std::map<std::string, Obj*> ids;
+  for (unsigned i = 0; i < sm->getNumCompartments(); ++i) {
+    Compartment* c = sm->getCompartment(i);
+    Obj* o = ids[c->getId()] = entity(m, "Compartment", "CCompartment", c, c->getName());
+    o->vals["initialValue"] = o->vals["value"] = c->isSetSize() ? c->getSize() : 1.0;
+  }
+  for (unsigned i = 0; i < sm->getNumSpecies(); ++i) {
+    Species* s = sm->getSpecies(i);
+    Obj* o = ids[s->getId()] = entity(m, "Metabolite", "CMetab", s, s->getName());
+    Obj* c = ids.count(s->getCompartment()) ? ids[s->getCompartment()] : nullptr;
+    o->vals["compartment"] = c;
+    double v = s->isSetInitialConcentration() ? s->getInitialConcentration()
+             : s->isSetInitialAmount() ? s->getInitialAmount() / (c ? getNum(c, "value", 1) : 1) : 0;
+    o->vals["initialValue"] = o->vals["value"] = v;
+    o->vals["status"] = (s->getBoundaryCondition() || s->getConstant()) ? 0LL : 2LL;
+  }
+  for (unsigned i = 0; i < sm->getNumParameters(); ++i) {
+    Parameter* p = sm->getParameter(i);
+    Obj* o = ids[p->getId()] = entity(m, "ModelValue", "CModelValue", p, p->getName());
+    o->vals["initialValue"] = o->vals["value"] = p->isSetValue() ? p->getValue() : 0.0;
+  }
+  for (unsigned i = 0; i < sm->getNumReactions(); ++i) {
+    Reaction* r = sm->getReaction(i);
+    Obj* o = entity(m, "Reaction", "CReaction", r, r->getName());
+    o->vals.erase("status");
+    o->vals["reversible"] = r->getReversible();
+    auto refs = [&](const char* side, ListOf* l) {
+      for (unsigned j = 0; j < l->size(); ++j) {
+        SimpleSpeciesReference* sr = static_cast<SimpleSpeciesReference*>(l->get(j));
+        Obj* e = make("CChemEqElement", sr->getSpecies());
+        e->parent = o;
+        o->lists[side].push_back(e);
+        e->vals["metab"] = ids.count(sr->getSpecies()) ? ids[sr->getSpecies()] : nullptr;
+        auto* ssr = dynamic_cast<SpeciesReference*>(sr);
+        e->vals["stoichiometry"] = ssr && ssr->isSetStoichiometry() ? ssr->getStoichiometry() : 1.0;
+      }
+    };
+    refs("Substrate", r->getListOfReactants());
+    refs("Product", r->getListOfProducts());
+    refs("Modifier", r->getListOfModifiers());
+    if (KineticLaw* k = r->getKineticLaw()) {
+      for (unsigned j = 0; j < k->getNumParameters(); ++j) {
+        Parameter* p = k->getParameter(j);
+        Obj* lp = make("CWeltavexParameter", p->getId());
+        lp->parent = o;
+        lp->vals["value"] = p->getValue();
+        o->lists["Parameter"].push_back(lp);
+      }
+      for (unsigned j = 0; j < k->getNumLocalParameters(); ++j) {
+        LocalParameter* p = k->getLocalParameter(j);
+        if (findChild(o, p->getId())) continue;
+        bool dup = false;
+        for (Obj* q : o->lists["Parameter"]) dup = dup || q->name == p->getId();
+        if (dup) continue;
+        Obj* lp = make("CWeltavexParameter", p->getId());
+        lp->parent = o;
+        lp->vals["value"] = p->getValue();
+        o->lists["Parameter"].push_back(lp);
+      }
+      o->vals["function"] = formula(k->getMath());
+    }
+  }
+  for (unsigned i = 0; i < sm->getNumRules(); ++i) {
+    Rule* r = sm->getRule(i);
+    if (!ids.count(r->getVariable())) continue;
+    Obj* o = ids[r->getVariable()];
+    o->vals["status"] = r->isAssignment() ? 1LL : 3LL;
+    o->vals["expression"] = formula(r->getMath());
+  }
+  for (unsigned i = 0; i < sm->getNumInitialAssignments(); ++i) {
+    InitialAssignment* a = sm->getInitialAssignment(i);
+    if (ids.count(a->getSymbol())) ids[a->getSymbol()]->vals["initialExpression"] = formula(a->getMath());
+  }
+  for (unsigned i = 0; i < sm->getNumEvents(); ++i) {
+    Event* ev = sm->getEvent(i);
+    Obj* o = entity(m, "Event", "CEvent", ev, ev->getName());
+    o->vals.erase("status");
+    if (ev->isSetTrigger()) o->vals["trigger"] = formula(ev->getTrigger()->getMath());
+    if (ev->isSetDelay()) o->vals["delay"] = formula(ev->getDelay()->getMath());
+    for (unsigned j = 0; j < ev->getNumEventAssignments(); ++j) {
+      EventAssignment* a = ev->getEventAssignment(j);
+      Obj* e = make("CEventAssignment", a->getVariable());
+      e->parent = o;
+      o->lists["Assignment"].push_back(e);
+      e->vals["target"] = ids.count(a->getVariable()) ? ids[a->getVariable()] : nullptr;
+      e->vals["expression"] = formula(a->getMath());
+    }
+  }
+  applyInitialState(m);
+  return m;
+}
+
+bool readSBML(Obj* dm, const std::string& text, std::string& error) {
+  SBMLDocument* doc = readSBMLFromString(text.c_str());
+  bool ok = doc && doc->getModel() && doc->getNumErrors(LIBSBML_SEV_FATAL) == 0 && doc->getNumErrors(LIBSBML_SEV_ERROR) == 0;
+  if (!ok) {
+    error = doc && doc->getNumErrors() ? doc->getError(0)->getMessage() : "not an SBML document";
+    delete doc;
+    return false;
+  }
+  Obj* m = importModel(doc->getModel(), dm);
+  if (Obj* old = ptr(dm->vals["model"])) destroy(old);
+  dm->vals["model"] = m;
+  dm->vals["contentType"] = 2LL;
+  delete doc;
+  return true;
+}
+
+static std::string unique(std::set<std::string>& used, Obj* o) {
+  std::string id = getStr(o, "sbmlId");
+  if (id.empty()) {
+    id = o->name;
+    for (char& ch : id) if (!isalnum((unsigned char)ch) && ch != '_') ch = '_';
+    if (id.empty() || isdigit((unsigned char)id[0])) id = "_" + id;
+    std::string base = id;
+    for (int n = 1; used.count(id); ++n) id = base + "_" + std::to_string(n);
+    o->vals["sbmlId"] = id;
+  }
+  used.insert(id);
+  return id;
+}
+
+static void annotate(SBase* s, Obj* o) {
+  if (!getStr(o, "notes").empty()) s->setNotes(getStr(o, "notes"));
+  if (!getStr(o, "miriamAnnotation").empty()) s->setAnnotation(getStr(o, "miriamAnnotation"));
+  if (!o->name.empty()) s->setName(o->name);
+}
+
+std::string writeSBML(Obj* dm, int level, int version) {
+  Obj* m = modelOf(dm);
+  if (!m) return "";
+  SBMLDocument doc(level, version);
+  Model* sm = doc.createModel();
+  std::set<std::string> used;
+  sm->setId(unique(used, m));
+  annotate(sm, m);
+  std::string qu = getStr(m, "quantityUnit", "mole");
+  if (level > 2 && (qu == "mole" || qu == "item")) sm->setSubstanceUnits(qu);
+  if (level > 2) sm->setTimeUnits("second");
+  for (Obj* o : entities(m)) unique(used, o);
+  for (Obj* r : m->lists["Reaction"]) unique(used, r);
+  for (Obj* e : m->lists["Event"]) unique(used, e);
+  auto constant = [](Obj* o) { return getNum(o, "status") == 0; };
+  for (Obj* o : m->lists["Compartment"]) {
+    Compartment* c = sm->createCompartment();
+    c->setId(getStr(o, "sbmlId"));
+    annotate(c, o);
+    c->setSize(getNum(o, "initialValue", 1));
+    c->setConstant(constant(o));
+    if (level > 2) c->setSpatialDimensions(3.0);
+  }
+  for (Obj* o : m->lists["Metabolite"]) {
+    Species* s = sm->createSpecies();
+    s->setId(getStr(o, "sbmlId"));
+    annotate(s, o);
+    if (Obj* c = ptr(o->vals["compartment"])) s->setCompartment(getStr(c, "sbmlId"));
+    s->setInitialConcentration(getNum(o, "initialValue"));
+    s->setHasOnlySubstanceUnits(false);
+    s->setBoundaryCondition(getNum(o, "status") != 2);
+    s->setConstant(false);
+  }
+  for (Obj* o : m->lists["ModelValue"]) {
+    Parameter* p = sm->createParameter();
+    p->setId(getStr(o, "sbmlId"));
+    annotate(p, o);
+    p->setValue(getNum(o, "initialValue"));
+    p->setConstant(constant(o));
+  }
+  for (Obj* o : entities(m)) {
+    int st = (int)getNum(o, "status");
+    if (st == 1 || st == 3) {
+      Rule* r = st == 1 ? (Rule*)sm->createAssignmentRule() : (Rule*)sm->createRateRule();
+      r->setVariable(getStr(o, "sbmlId"));
+      ASTNode* n = toMath(m, nullptr, getStr(o, "expression"));
+      if (n) r->setMath(n);
+      delete n;
+    }
+    if (!getStr(o, "initialExpression").empty() && st != 1) {
+      InitialAssignment* a = sm->createInitialAssignment();
+      a->setSymbol(getStr(o, "sbmlId"));
+      ASTNode* n = toMath(m, nullptr, getStr(o, "initialExpression"));
+      if (n) a->setMath(n);
+      delete n;
+    }
+  }
+  for (Obj* o : m->lists["Reaction"]) {
+    Reaction* r = sm->createReaction();
+    r->setId(getStr(o, "sbmlId"));
+    annotate(r, o);
+    r->setReversible(truth(o->vals["reversible"]));
+    if (level > 2 && version < 2) r->setFast(false);
+    for (const char* side : {"Substrate", "Product", "Modifier"})
+      for (Obj* e : o->lists[side]) {
+        Obj* x = ptr(e->vals["metab"]);
+        if (!x) continue;
+        if (side[0] == 'M') { r->createModifier()->setSpecies(getStr(x, "sbmlId")); continue; }
+        SpeciesReference* sr = side[0] == 'S' ? r->createReactant() : r->createProduct();
+        sr->setSpecies(getStr(x, "sbmlId"));
+        sr->setStoichiometry(getNum(e, "stoichiometry", 1));
+        if (level > 2) sr->setConstant(true);
+      }
+    KineticLaw* k = r->createKineticLaw();
+    for (Obj* p : o->lists["Parameter"]) {
+      if (level > 2) { LocalParameter* lp = k->createLocalParameter(); lp->setId(p->name); lp->setValue(getNum(p, "value")); }
+      else { Parameter* lp = k->createParameter(); lp->setId(p->name); lp->setValue(getNum(p, "value")); }
+    }
+    ASTNode* n = toMath(m, o, kineticLaw(o));
+    if (n) k->setMath(n);
+    delete n;
+  }
+  for (Obj* o : m->lists["Event"]) {
+    Event* ev = sm->createEvent();
+    ev->setId(getStr(o, "sbmlId"));
+    annotate(ev, o);
+    if (level > 2 && version < 2) ev->setUseValuesFromTriggerTime(true);
+    Trigger* t = ev->createTrigger();
+    if (level > 2) { t->setInitialValue(true); t->setPersistent(true); }
+    if (ASTNode* n = toMath(m, nullptr, getStr(o, "trigger"))) { t->setMath(n); delete n; }
+    if (!getStr(o, "delay").empty())
+      if (ASTNode* n = toMath(m, nullptr, getStr(o, "delay"))) { ev->createDelay()->setMath(n); delete n; }
+    for (Obj* a : o->lists["Assignment"]) {
+      Obj* x = ptr(a->vals["target"]);
+      if (!x) continue;
+      EventAssignment* ea = ev->createEventAssignment();
+      ea->setVariable(getStr(x, "sbmlId"));
+      if (ASTNode* n = toMath(m, nullptr, getStr(a, "expression"))) { ea->setMath(n); delete n; }
+    }
+  }
+  char* s = writeSBMLToString(&doc);
+  std::string r = s ? s : "";
+  free(s);
+  return r;
+}
+
+// ---------------------------------------------------------------- CDataModel calls
+static bool readFile(const std::string& name, std::string& text) {
+  std::ifstream f(name, std::ios::binary);
+  if (!f) return false;
+  std::stringstream ss;
+  ss << f.rdbuf();
+  text = ss.str();
+  return true;
+}
+
+static Val importFile(Call& c) {
+  std::string text, err, name = c.rest()[0]->s;
+  if (!readFile(name, text)) return false;
+  if (!readSBML(c.self(), text, err)) return false;
+  c.self()->vals["sbmlFileName"] = name;
+  c.self()->vals["fileName"] = std::string();
+  return true;
+}
+static Reg importSBML("CDataModel_importSBML", importFile);
+
+static Reg importString("CDataModel_importSBMLFromString", [](Call& c) -> Val {
+  std::string err;
+  if (!readSBML(c.self(), c.rest()[0]->s, err)) return false;
+  return true;
+});
+
+static Reg exportString("CDataModel_exportSBMLToString", [](Call& c) -> Val {
+  auto r = c.rest();
+  int level = r.size() > 1 ? (int)r[1]->i : 3, version = r.size() > 2 ? (int)r[2]->i : 1;
+  return writeSBML(c.self(), level, version);
+});
+
+static Reg exportFile("CDataModel_exportSBML", [](Call& c) -> Val {
+  auto r = c.rest();
+  std::string name = r[0]->s;
+  bool overwrite = r.size() > 1 && r[1]->i;
+  int level = r.size() > 2 ? (int)r[2]->i : 2, version = r.size() > 3 ? (int)r[3]->i : 4;
+  if (!overwrite && std::ifstream(name)) return false;
+  std::string s = writeSBML(c.self(), level, version);
+  std::ofstream f(name, std::ios::binary);
+  if (s.empty() || !(f << s)) return false;
+  c.self()->vals["sbmlFileName"] = name;
+  return true;
+});
+
+}  // namespace wx
