@@ -1,5 +1,5 @@
 // Stand-in of the native WELTAVEX engine (not the engine itself): the data model's own handlers.
-#include "store.h"
+#include "model.h"
 
 namespace wx {
 
@@ -31,7 +31,7 @@ static Reg findByDisplayName("CDataModel_findObjectByDisplayName", [](Call& c) -
   const std::string& n = c.rest()[0]->s;
   for (Obj* o : everything(c.self()))
     if (o != c.self() && (o->name == n || cn(o) == n)) return o;
-  return Val();
+  return findEntity(modelOf(c.self()), n);
 });
 
 static Reg contentValid("CDataModel_CContent_isValid", [](Call& c) -> Val {

@@ -175,6 +175,7 @@ std::string refText(Obj* o, int form) {
     for (char ch : d) plain = plain && (isalnum((unsigned char)ch) || ch == '_');
     return plain ? d : "\"" + d + "\"";
   }
+  if (form >= 3 && o->parent && isA(o->parent, "CReaction")) return ident(getStr(o->parent, "sbmlId", o->parent->name) + "_" + o->name);
   return ident(id.empty() ? o->name : id);
 }
 

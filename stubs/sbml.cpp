@@ -106,7 +106,7 @@ static Obj* importModel(Model* sm, Obj* dm) {
     auto refs = [&](const char* side, ListOf* l) {
       for (unsigned j = 0; j < l->size(); ++j) {
         SimpleSpeciesReference* sr = static_cast<SimpleSpeciesReference*>(l->get(j));
-        Obj* e = make("CChemEqElement", sr->getSpecies());
+        Obj* e = make("CChemEqElement", std::string(side) + " " + sr->getSpecies());
         e->parent = o;
         o->lists[side].push_back(e);
         e->vals["metab"] = ids.count(sr->getSpecies()) ? ids[sr->getSpecies()] : nullptr;
@@ -325,7 +325,7 @@ static Val importFile(Call& c) {
   std::string text, err, name = c.rest()[0]->s;
   if (!readFile(name, text)) return false;
   if (!readSBML(c.self(), text, err)) return false;
-  c.self()->vals["sbmlFileName"] = name;
+  c.self()->vals["sBMLFileName"] = name;
   c.self()->vals["fileName"] = std::string();
   return true;
 }
@@ -352,7 +352,7 @@ static Reg exportFile("CDataModel_exportSBML", [](Call& c) -> Val {
   std::string s = writeSBML(c.self(), level, version);
   std::ofstream f(name, std::ios::binary);
   if (s.empty() || !(f << s)) return false;
-  c.self()->vals["sbmlFileName"] = name;
+  c.self()->vals["sBMLFileName"] = name;
   return true;
 });
 

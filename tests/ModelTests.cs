@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using org.WELTAVEX;
+using Xunit;
+
+public class ModelTests {
+  static string Data(string name) => Path.Combine(AppContext.BaseDirectory, "data", name);
+
+  static CDataModel Load() {
+    var dm = new CDataModel();
+    Assert.True(dm.importSBML(Data("ab.xml")));
+    return dm;
+  }
+
+  static T Find<T>(CDataModel dm, string name) where T : class => dm.findObjectByDisplayName(name) as T;
+
+  [Fact]
+  public void J3_SbmlImportAndExportRoundTrip() {
+    using var dm = Load();
+    Assert.Equal(CDataModel.ContentType_SBML, dm.getContentType());
+    Assert.Equal(Data("ab.xml"), dm.getSBMLFileName());
+    var a = Find<CMetab>(dm, "A");
+    Assert.Equal(1.0, a.getInitialConcentration());
+    Assert.Equal("A", a.getSBMLId());
+    Assert.Equal(1.0, Find<CReaction>(dm, "R1").getFlux(), 12);  // k1*A*c = 0.5*1*2
+    string text = dm.exportSBMLToString(null, 2, 4);
+    Assert.Contains("level=\"2\" version=\"4\"", text);
+    using var back = new CDataModel();
+    Assert.True(back.importSBMLFromString(text));
+    Assert.Equal(2.0, Find<CCompartment>(back, "c").getInitialValue());
+    Assert.Equal(0.5, Find<CModelValue>(back, "k1").getInitialValue());
+    Assert.Equal(1.0, Find<CReaction>(back, "R1").getFlux(), 12);
+  }
+
+  [Fact]
+  public void J6_EntitiesValuesAndFluxes() {
+    using var dm = Load();
+    var a = Find<CMetab>(dm, "A");
+    var r = Find<CReaction>(dm, "R1");
+    Assert.Equal(CModelEntity.Status_REACTIONS, a.getStatus());
+    Assert.Equal("c", a.getCompartment().getObjectDisplayName());
+    Assert.Equal(CMetab.convertToNumber(1.0, a.getCompartment()), a.getValue(), 6);
+    Assert.Equal(-0.5, a.getConcentrationRate(), 12);  // -flux / volume
+    Assert.Equal("A -> B", r.getReactionScheme());
+    Assert.False(r.isReversible());
+    a.setInitialConcentration(3);
+    Assert.Equal(3.0, a.getConcentration());
+    Assert.Equal(3.0, r.getFlux(), 12);
+    Assert.Equal(r.getFlux() * 6.02214076e23, r.getParticleFlux(), 1e9);
+  }
+
+  [Fact]
+  public void J7_ExpressionsEvaluateAndShowDisplayNames() {
+    using var dm = Load();
+    using var e = new CExpression("e", dm);
+    e.setInfix("2 * k1 + max(A, 0.25) ^ 2 - exp(0)");
+    e.compile();
+    Assert.Equal(1.0, e.calcValue(), 12);
+    e.setInfix("<" + CMetabNameInterface.getSpeciesCN(dm.getModel(), "A", "c") + "> * k1 * 4");
+    Assert.Equal(2.0, e.calcValue(), 12);
+    Assert.Equal("A * k1 * 4", e.getDisplayString());
+    Assert.True(e.updateInfix());
+    Assert.Equal(2.0, e.calcValue(), 12);
+  }
+
+  [Fact]
+  public void ErrorPathsLeaveTheModelAsItWas() {
+    using var dm = Load();
+    Assert.False(dm.importSBML(Data("missing.xml")));
+    Assert.False(dm.importSBMLFromString("this is not SBML"));
+    Assert.NotNull(Find<CMetab>(dm, "A"));
+    using var e = new CExpression("e", dm);
+    e.setInfix("2 * (k1");
+    Assert.True(double.IsNaN(e.calcValue()));
+    e.setInfix("unknownThing + 1");
+    Assert.True(double.IsNaN(e.calcValue()));
+    string file = Path.Combine(Path.GetTempPath(), "wx-model-" + Guid.NewGuid() + ".xml");
+    File.WriteAllText(file, "keep");
+    Assert.False(dm.exportSBML(file, false));
+    Assert.Equal("keep", File.ReadAllText(file));
+    Assert.True(dm.exportSBML(file, true, 3, 1));
+    Assert.Contains("level=\"3\"", File.ReadAllText(file));
+    File.Delete(file);
+  }
+}
