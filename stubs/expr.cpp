@@ -168,14 +168,14 @@ std::string ident(std::string s) {
 
 std::string refText(Obj* o, int form) {
   if (form == 1) return "<" + cn(o) + ">";
-  std::string id = getStr(o, "sbmlId");
+  std::string id = getStr(o, "sBMLId");
   if (form == 0) {
     std::string d = displayName(o);
     bool plain = !d.empty() && (isalpha((unsigned char)d[0]) || d[0] == '_') && d != "time";
     for (char ch : d) plain = plain && (isalnum((unsigned char)ch) || ch == '_');
     return plain ? d : "\"" + d + "\"";
   }
-  if (form >= 3 && o->parent && isA(o->parent, "CReaction")) return ident(getStr(o->parent, "sbmlId", o->parent->name) + "_" + o->name);
+  if (form >= 3 && o->parent && isA(o->parent, "CReaction")) return ident(getStr(o->parent, "sBMLId", o->parent->name) + "_" + o->name);
   return ident(id.empty() ? o->name : id);
 }
 

@@ -45,7 +45,7 @@ Obj* findEntity(Obj* m, const std::string& s) {
   if (s.size() > 2 && s[0] == '<' && s.back() == '>') return resolveCN(m, s.substr(1, s.size() - 2));
   std::vector<Obj*> all = entities(m);
   for (Obj* r : m->lists["Reaction"]) if (live(r)) all.push_back(r);
-  for (Obj* o : all) if (getStr(o, "sbmlId") == s && !s.empty()) return o;
+  for (Obj* o : all) if (getStr(o, "sBMLId") == s && !s.empty()) return o;
   for (Obj* o : all) if (o->name == s || displayName(o) == s) return o;
   for (Obj* r : m->lists["Reaction"])
     for (Obj* p : r->lists["Parameter"]) if (displayName(p) == s) return p;

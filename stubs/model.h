@@ -4,24 +4,27 @@
 // Layout in the object store:
 //   CDataModel vals["model"] -> CModel (name = the model's name, parent = the data model)
 //   CModel lists "Compartment" (CCompartment), "Metabolite" (CMetab), "ModelValue" (CModelValue),
-//          "Reaction" (CReaction), "Event" (CEvent); vals "time", "sbmlId", "notes", "miriamAnnotation",
+//          "Reaction" (CReaction), "Event" (CEvent); vals "time", "sBMLId", "notes", "miriamAnnotation",
 //          "quantityUnit"/"volumeUnit"/"timeUnit" (strings), "avogadro" (number per quantity unit)
 //   every entity (CCompartment, CMetab, CModelValue): parent = the CModel, name = its display name;
-//          vals "sbmlId", "initialValue", "value", "rate", "status" (Status_FIXED 0, ASSIGNMENT 1,
+//          vals "sBMLId", "initialValue", "value", "rate", "status" (Status_FIXED 0, ASSIGNMENT 1,
 //          REACTIONS 2, ODE 3 of src/CModelEntity.cs), "expression", "initialExpression" (infix),
 //          "notes", "miriamAnnotation"
-//   CMetab: value/initialValue are concentrations; vals "compartment" (Obj*), "particleNumber" and
-//          "initialParticleNumber" follow from value * compartment size * avogadro
+//   CMetab: vals value/initialValue/rate are concentrations (and per time); vals "compartment" (Obj*),
+//          "particleNumber" and "initialParticleNumber" follow from them * compartment size *
+//          quantityFactor(model). The C# getValue/getInitialValue of a species give particle numbers.
+//   reference objects: sub(entity, "<field>Reference", "CDataObject") (what getValueReference etc. give);
+//          valueOf/setValueOf map them to the owner's field (a species' concentration fields to value)
 //   CReaction: lists "Substrate", "Product", "Modifier" of CChemEqElement with vals "metab" (Obj*) and
-//          "stoichiometry"; list "Parameter" of CCopasiParameter-like local parameters (name, "value");
-//          vals "sbmlId", "reversible", "function" (the kinetic law's infix; empty means mass action
+//          "stoichiometry"; list "Parameter" of CWeltavexParameter local parameters (name, "value");
+//          vals "sBMLId", "reversible", "function" (the kinetic law's infix; empty means mass action
 //          k1*prod(substrates) [- k2*prod(products)] with the local parameters k1/k2), "flux"
-//          (concentration per time * volume, i.e. amount per time), "particleFlux"
-//   CEvent: vals "sbmlId", "trigger" (infix), "delay"; list "Assignment" with vals "target" (Obj*),
+//          (amount per time, SBML's kinetic law), "particleFlux" (flux * quantityFactor)
+//   CEvent: vals "sBMLId", "trigger" (infix), "delay"; list "Assignment" with vals "target" (Obj*),
 //          "expression" (infix)
-// Display names (what CDataModel.findObjectByDisplayName finds): a compartment "c", a species "A{c}"
-// or its plain name "A", a global quantity "Values[k]" or "k", a reaction "(R1)" or "R1", a local
-// parameter "(R1).k1"; entities are also found by their SBML id and by common name.
+// Display names (what CDataModel.findObjectByDisplayName finds): an entity's name ("c", "A", "k1"),
+// a reaction "(R1)" or its name "R1", a local parameter "(R1).k1", a reference "A.InitialValue";
+// entities are also found by their SBML id and by common name (cn() of store.h).
 // Infix: numbers, + - * / ^, ( ), unary minus, exp log ln log10 sqrt sin cos tan abs floor ceil pow
 // min max, `time`, and references by SBML id, by name, or by common name in <...> (the CN that cn()
 // of store.h gives, e.g. <CN=Root,Model=m#3,Metabolite=A#7>); a reference means the object's value.
@@ -65,7 +68,7 @@ void setState(Obj* model, const std::vector<double>& x, double t);
 void updateValues(Obj* model);                     // assignment rules and reaction fluxes from the current state
 void derivatives(Obj* model, std::vector<double>& dx);  // rates of the state variables at the current state
 double modelTime(Obj* model);
-double reactionRate(Obj* reaction);                // concentration per time from the kinetic law (or mass action)
+double reactionRate(Obj* reaction);                // the flux (amount per time) from the kinetic law (or mass action)
 std::string kineticLaw(Obj* reaction);             // the infix the rate comes from (mass action spelt out)
 
 // SBML and the stand-in's own file format (the whole data model).

@@ -90,7 +90,7 @@ static Reg scheme("CReaction_getReactionScheme", [](Call& c) -> Val {
 
 static Obj* metabByKey(Obj* m, const std::string& k) {
   for (Obj* x : m ? m->lists["Metabolite"] : std::vector<Obj*>())
-    if (key(x) == k || x->name == k || getStr(x, "sbmlId") == k) return x;
+    if (key(x) == k || x->name == k || getStr(x, "sBMLId") == k) return x;
   return nullptr;
 }
 static bool addTo(Obj* r, const char* list, Obj* x, double n) {

@@ -50,7 +50,7 @@ static Obj* entity(Obj* m, const char* list, const char* type, SBase* s, const s
   Obj* o = make(type, name.empty() ? s->getId() : name);
   o->parent = m;
   m->lists[list].push_back(o);
-  o->vals["sbmlId"] = s->getId();
+  o->vals["sBMLId"] = s->getId();
   o->vals["status"] = 0LL;
   notes(o, s);
   return o;
@@ -71,7 +71,7 @@ static double unitFactor(Model* sm) {
 static Obj* importModel(Model* sm, Obj* dm) {
   Obj* m = make("CModel", sm->isSetName() ? sm->getName() : sm->getId());
   m->parent = dm;
-  m->vals["sbmlId"] = sm->getId();
+  m->vals["sBMLId"] = sm->getId();
   m->vals["quantityFactor"] = unitFactor(sm);
   m->vals["quantityUnit"] = sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : "mole";
   m->vals["timeUnit"] = sm->isSetTimeUnits() ? sm->getTimeUnits() : "second";
@@ -186,14 +186,14 @@ bool readSBML(Obj* dm, const std::string& text, std::string& error) {
 }
 
 static std::string unique(std::set<std::string>& used, Obj* o) {
-  std::string id = getStr(o, "sbmlId");
+  std::string id = getStr(o, "sBMLId");
   if (id.empty()) {
     id = o->name;
     for (char& ch : id) if (!isalnum((unsigned char)ch) && ch != '_') ch = '_';
     if (id.empty() || isdigit((unsigned char)id[0])) id = "_" + id;
     std::string base = id;
     for (int n = 1; used.count(id); ++n) id = base + "_" + std::to_string(n);
-    o->vals["sbmlId"] = id;
+    o->vals["sBMLId"] = id;
   }
   used.insert(id);
   return id;
@@ -222,7 +222,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
   auto constant = [](Obj* o) { return getNum(o, "status") == 0; };
   for (Obj* o : m->lists["Compartment"]) {
     Compartment* c = sm->createCompartment();
-    c->setId(getStr(o, "sbmlId"));
+    c->setId(getStr(o, "sBMLId"));
     annotate(c, o);
     c->setSize(getNum(o, "initialValue", 1));
     c->setConstant(constant(o));
@@ -230,9 +230,9 @@ std::string writeSBML(Obj* dm, int level, int version) {
   }
   for (Obj* o : m->lists["Metabolite"]) {
     Species* s = sm->createSpecies();
-    s->setId(getStr(o, "sbmlId"));
+    s->setId(getStr(o, "sBMLId"));
     annotate(s, o);
-    if (Obj* c = ptr(o->vals["compartment"])) s->setCompartment(getStr(c, "sbmlId"));
+    if (Obj* c = ptr(o->vals["compartment"])) s->setCompartment(getStr(c, "sBMLId"));
     s->setInitialConcentration(getNum(o, "initialValue"));
     s->setHasOnlySubstanceUnits(false);
     s->setBoundaryCondition(getNum(o, "status") != 2);
@@ -240,7 +240,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
   }
   for (Obj* o : m->lists["ModelValue"]) {
     Parameter* p = sm->createParameter();
-    p->setId(getStr(o, "sbmlId"));
+    p->setId(getStr(o, "sBMLId"));
     annotate(p, o);
     p->setValue(getNum(o, "initialValue"));
     p->setConstant(constant(o));
@@ -249,14 +249,14 @@ std::string writeSBML(Obj* dm, int level, int version) {
     int st = (int)getNum(o, "status");
     if (st == 1 || st == 3) {
       Rule* r = st == 1 ? (Rule*)sm->createAssignmentRule() : (Rule*)sm->createRateRule();
-      r->setVariable(getStr(o, "sbmlId"));
+      r->setVariable(getStr(o, "sBMLId"));
       ASTNode* n = toMath(m, nullptr, getStr(o, "expression"));
       if (n) r->setMath(n);
       delete n;
     }
     if (!getStr(o, "initialExpression").empty() && st != 1) {
       InitialAssignment* a = sm->createInitialAssignment();
-      a->setSymbol(getStr(o, "sbmlId"));
+      a->setSymbol(getStr(o, "sBMLId"));
       ASTNode* n = toMath(m, nullptr, getStr(o, "initialExpression"));
       if (n) a->setMath(n);
       delete n;
@@ -264,7 +264,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
   }
   for (Obj* o : m->lists["Reaction"]) {
     Reaction* r = sm->createReaction();
-    r->setId(getStr(o, "sbmlId"));
+    r->setId(getStr(o, "sBMLId"));
     annotate(r, o);
     r->setReversible(truth(o->vals["reversible"]));
     if (level > 2 && version < 2) r->setFast(false);
@@ -272,9 +272,9 @@ std::string writeSBML(Obj* dm, int level, int version) {
       for (Obj* e : o->lists[side]) {
         Obj* x = ptr(e->vals["metab"]);
         if (!x) continue;
-        if (side[0] == 'M') { r->createModifier()->setSpecies(getStr(x, "sbmlId")); continue; }
+        if (side[0] == 'M') { r->createModifier()->setSpecies(getStr(x, "sBMLId")); continue; }
         SpeciesReference* sr = side[0] == 'S' ? r->createReactant() : r->createProduct();
-        sr->setSpecies(getStr(x, "sbmlId"));
+        sr->setSpecies(getStr(x, "sBMLId"));
         sr->setStoichiometry(getNum(e, "stoichiometry", 1));
         if (level > 2) sr->setConstant(true);
       }
@@ -289,7 +289,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
   }
   for (Obj* o : m->lists["Event"]) {
     Event* ev = sm->createEvent();
-    ev->setId(getStr(o, "sbmlId"));
+    ev->setId(getStr(o, "sBMLId"));
     annotate(ev, o);
     if (level > 2 && version < 2) ev->setUseValuesFromTriggerTime(true);
     Trigger* t = ev->createTrigger();
@@ -301,7 +301,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
       Obj* x = ptr(a->vals["target"]);
       if (!x) continue;
       EventAssignment* ea = ev->createEventAssignment();
-      ea->setVariable(getStr(x, "sbmlId"));
+      ea->setVariable(getStr(x, "sBMLId"));
       if (ASTNode* n = toMath(m, nullptr, getStr(a, "expression"))) { ea->setMath(n); delete n; }
     }
   }
