@@ -5,7 +5,8 @@
 //   CDataModel vals["model"] -> CModel (name = the model's name, parent = the data model)
 //   CModel lists "Compartment" (CCompartment), "Metabolite" (CMetab), "ModelValue" (CModelValue),
 //          "Reaction" (CReaction), "Event" (CEvent); vals "time", "sBMLId", "notes", "miriamAnnotation",
-//          "quantityUnit"/"volumeUnit"/"timeUnit" (strings), "avogadro" (number per quantity unit)
+//          "quantityUnit"/"volumeUnit"/"timeUnit" (strings), "quantityFactor" (particles per
+//          quantity unit), "initialTime"; call updateValues after changing values directly
 //   every entity (CCompartment, CMetab, CModelValue): parent = the CModel, name = its display name;
 //          vals "sBMLId", "initialValue", "value", "rate", "status" (Status_FIXED 0, ASSIGNMENT 1,
 //          REACTIONS 2, ODE 3 of src/CModelEntity.cs), "expression", "initialExpression" (infix),

@@ -371,6 +371,9 @@ static Reg convReactions("CDataModel_convertODEsToReactions", [](Call& c) -> Val
 static Reg deleteOld("CDataModel_deleteOldData", [](Call& c) -> Val {
   Obj* dm = c.self();
   if (Obj* m = ptr(dm->vals["model"])) destroy(m);
+  Obj* m = make("CModel", "New Model");
+  m->parent = dm;
+  dm->vals["model"] = m;
   for (const char* k : {"fileName", "sBMLFileName"}) dm->vals[k] = std::string();
   return Val();
 });

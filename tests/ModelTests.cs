@@ -14,6 +14,28 @@ public class ModelTests {
 
   static T Find<T>(CDataModel dm, string name) where T : class => dm.findObjectByDisplayName(name) as T;
 
+  static string Temp() => Path.Combine(Path.GetTempPath(), "wx-model-" + Guid.NewGuid() + ".xml");
+
+  [Fact]
+  public void J2_ModelFileSaveAndLoadRoundTrip() {
+    using var dm = Load();
+    Find<CMetab>(dm, "A").setInitialConcentration(3);
+    using var back = new CDataModel();
+    Assert.True(back.loadModelFromString(dm.saveModelToString(), "/tmp"));
+    Assert.Equal(CDataModel.ContentType_WELTAVEX, back.getContentType());
+    Assert.Equal("/tmp", back.getReferenceDirectory());
+    Assert.Equal(3.0, Find<CReaction>(back, "R1").getFlux(), 12);
+    Assert.Equal(dm.exportSBMLToString(null, 3, 1), back.exportSBMLToString(null, 3, 1));
+    string file = Temp();
+    Assert.True(dm.saveModel(file));
+    Assert.Equal(file, dm.getFileName());
+    Assert.True(back.loadFromFile(file));
+    Assert.Equal(Path.GetDirectoryName(file), back.getReferenceDirectory());
+    Assert.True(back.addModel(Data("ab.xml")));
+    Assert.False(CMetabNameInterface.isUnique(back.getModel(), "A"));
+    File.Delete(file);
+  }
+
   [Fact]
   public void J3_SbmlImportAndExportRoundTrip() {
     using var dm = Load();
@@ -64,19 +86,61 @@ public class ModelTests {
   }
 
   [Fact]
+  public void J5_MathExportWritesTheOdes() {
+    using var dm = Load();
+    Assert.Contains("dx[0] = 0 - R1 / c;", dm.exportMathModelToString("C Files (*.c)"));
+    Assert.Contains("A' = 0 - R1 / c", dm.exportMathModelToString("XPPAUT (*.ode)"));
+    string file = Temp();
+    Assert.True(dm.exportMathModel(file, null, "Berkeley Madonna Files (*.mmd)", true));
+    Assert.Contains("d/dt(B) = 0 + R1 / c", File.ReadAllText(file));
+    File.Delete(file);
+    using var e = new CExpression("e", dm);
+    e.setInfix("k1 ^ 2 + abs(A)");
+    Assert.Equal("pow(k1, 2) + fabs(A)", e.getCCodeString());
+    Assert.Equal("k1 ^ 2 + abs(A)", e.getXPPString());
+    Assert.Contains("<power/>", e.writeMathML(false, 0));
+  }
+
+  [Fact]
+  public void J29_ConversionsKeepTheRates() {
+    using var dm = Load();
+    var r = Find<CReaction>(dm, "R1");
+    Assert.True(r.setFunction("Mass action (irreversible)"));
+    r.setParameterValue("k1", 0.25);
+    Assert.Equal(0.5, r.getFlux(), 12);
+    Assert.True(dm.convertParametersToGlobal());
+    Assert.Equal(0.25, Find<CModelValue>(dm, "R1_k1").getValue());
+    Assert.False(r.isLocalParameter("k1"));
+    Assert.True(dm.convertReactionsToODEs());
+    var a = Find<CMetab>(dm, "A");
+    Assert.Null(dm.findObjectByDisplayName("R1"));
+    Assert.Equal(CModelEntity.Status_ODE, a.getStatus());
+    Assert.Equal(-0.25, a.getConcentrationRate(), 12);
+    Assert.True(dm.convertODEsToReactions());
+    Assert.Equal(CModelEntity.Status_REACTIONS, a.getStatus());
+    Assert.Equal(-0.25, a.getConcentrationRate(), 12);
+    dm.deleteOldData();
+    Assert.Null(dm.findObjectByDisplayName("A"));
+  }
+
+  [Fact]
   public void ErrorPathsLeaveTheModelAsItWas() {
     using var dm = Load();
     Assert.False(dm.importSBML(Data("missing.xml")));
     Assert.False(dm.importSBMLFromString("this is not SBML"));
+    Assert.False(dm.loadModel(Data("missing.xml")));
+    Assert.False(dm.loadModelFromString("not a model file", "."));
+    Assert.Equal(CDataModel.ContentType_SBML, dm.getContentType());
     Assert.NotNull(Find<CMetab>(dm, "A"));
     using var e = new CExpression("e", dm);
     e.setInfix("2 * (k1");
     Assert.True(double.IsNaN(e.calcValue()));
     e.setInfix("unknownThing + 1");
     Assert.True(double.IsNaN(e.calcValue()));
-    string file = Path.Combine(Path.GetTempPath(), "wx-model-" + Guid.NewGuid() + ".xml");
+    string file = Temp();
     File.WriteAllText(file, "keep");
     Assert.False(dm.exportSBML(file, false));
+    Assert.False(dm.saveModel(file, false));
     Assert.Equal("keep", File.ReadAllText(file));
     Assert.True(dm.exportSBML(file, true, 3, 1));
     Assert.Contains("level=\"3\"", File.ReadAllText(file));
