@@ -29,7 +29,33 @@ struct Parser {
   bool eat(char ch) { ws(); if (i < s.size() && s[i] == ch) { ++i; return true; } return false; }
   P node(char k) { P n(new Node); n->k = k; return n; }
   P bin(const std::string& op, P l, P r) { P n = node('o'); n->op = op; n->a.push_back(std::move(l)); n->a.push_back(std::move(r)); return n; }
+  bool eat2(const char* t) {
+    ws();
+    if (s.compare(i, 2, t) != 0) return false;
+    i += 2;
+    return true;
+  }
   P expr() {
+    P l = land();
+    while (eat2("||")) l = bin("||", std::move(l), land());
+    return l;
+  }
+  P land() {
+    P l = cmp();
+    while (eat2("&&")) l = bin("&&", std::move(l), cmp());
+    return l;
+  }
+  P cmp() {
+    P l = sum();
+    for (const char* op : {"<=", ">=", "==", "!="}) if (eat2(op)) return bin(op, std::move(l), sum());
+    ws();
+    if (i < s.size() && (s[i] == '<' || s[i] == '>') && (s[i] == '>' || s.compare(i, 3, "<CN") != 0)) {
+      std::string op(1, s[i++]);
+      return bin(op, std::move(l), sum());
+    }
+    return l;
+  }
+  P sum() {
     P l = term();
     for (;;) {
       if (eat('+')) l = bin("+", std::move(l), term());
@@ -47,6 +73,7 @@ struct Parser {
   }
   P unary() {
     if (eat('-')) { P n = node('u'); n->a.push_back(unary()); return n; }
+    if (s.compare(i, 2, "!=") != 0 && eat('!')) { P n = node('f'); n->op = "not"; n->a.push_back(unary()); return n; }
     if (eat('+')) return unary();
     P b = atom();
     if (eat('^')) return bin("^", std::move(b), unary());
@@ -90,7 +117,7 @@ struct Parser {
       }
       static const std::map<std::string, int> arity = {{"exp", 1}, {"log", -1}, {"ln", 1}, {"log10", 1},
           {"sqrt", 1}, {"sin", 1}, {"cos", 1}, {"tan", 1}, {"abs", 1}, {"floor", 1}, {"ceil", 1}, {"pow", 2},
-          {"min", -2}, {"max", -2}};
+          {"min", -2}, {"max", -2}, {"not", 1}, {"and", -2}, {"or", -2}, {"piecewise", -2}};
       auto it = arity.find(name);
       if (it == arity.end() || (it->second > 0 && (int)f->a.size() != it->second) ||
           (it->second == -1 && (f->a.empty() || f->a.size() > 2)) || (it->second == -2 && f->a.empty()))
@@ -98,7 +125,9 @@ struct Parser {
       return f;
     }
     if (name == "time") return node('t');
-    if (name == "pi") { P n = node('n'); n->v = M_PI; return n; }
+    static const std::map<std::string, double> consts = {{"pi", M_PI}, {"exponentiale", M_E}, {"true", 1},
+        {"false", 0}, {"INF", INFINITY}, {"infinity", INFINITY}, {"NaN", NAN}};
+    if (consts.count(name) && !findIn(name)) { P n = node('n'); n->v = consts.at(name); return n; }
     return ref(findIn(name));
   }
   Obj* findIn(const std::string& name) {
@@ -130,10 +159,28 @@ double eval(const Node* n, Obj* model) {
         case '-': return x(0) - x(1);
         case '*': return x(0) * x(1);
         case '/': return x(0) / x(1);
-        default: return pow(x(0), x(1));
+        case '^': return pow(x(0), x(1));
       }
+      if (n->op == "&&") return x(0) != 0 && x(1) != 0;
+      if (n->op == "||") return x(0) != 0 || x(1) != 0;
+      if (n->op == "<") return x(0) < x(1);
+      if (n->op == ">") return x(0) > x(1);
+      if (n->op == "<=") return x(0) <= x(1);
+      if (n->op == ">=") return x(0) >= x(1);
+      if (n->op == "==") return x(0) == x(1);
+      return x(0) != x(1);
   }
   const std::string& f = n->op;
+  if (f == "piecewise") {
+    for (size_t j = 0; j + 1 < n->a.size(); j += 2) if (x(j + 1) != 0) return x(j);
+    return n->a.size() % 2 ? x(n->a.size() - 1) : NAN;
+  }
+  if (f == "and" || f == "or") {
+    bool r = f == "and";
+    for (size_t j = 0; j < n->a.size(); ++j) r = f == "and" ? (r && x(j) != 0) : (r || x(j) != 0);
+    return r;
+  }
+  if (f == "not") return x(0) == 0;
   if (f == "min" || f == "max") {
     double r = x(0);
     for (size_t j = 1; j < n->a.size(); ++j) r = (f == "min") ? std::min(r, x(j)) : std::max(r, x(j));
@@ -155,6 +202,8 @@ double eval(const Node* n, Obj* model) {
 }
 
 std::string fmt(double v) {
+  if (std::isnan(v)) return "NaN";
+  if (std::isinf(v)) return v > 0 ? "INF" : "-INF";
   char b[32];
   snprintf(b, sizeof b, "%.15g", v);
   return b;
@@ -180,7 +229,10 @@ std::string refText(Obj* o, int form) {
 }
 
 int prec(const Node* n) {
-  if (n->k == 'o') return n->op == "^" ? 3 : (n->op == "*" || n->op == "/") ? 2 : 1;
+  if (n->k == 'o') {
+    const std::string& o = n->op;
+    return o == "^" ? 3 : (o == "*" || o == "/") ? 2 : (o == "+" || o == "-") ? 1 : o == "&&" ? -1 : o == "||" ? -2 : 0;
+  }
   return n->k == 'u' ? 2 : 4;
 }
 
@@ -189,7 +241,7 @@ std::string text(const Node* n, int form) {
     const Node* c = n->a[j].get();
     std::string t = text(c, form);
     int q = prec(c);
-    return (q < p || (right && q == p && n->op != "+" && n->op != "*")) ? "(" + t + ")" : t;
+    return (q < p || (q == p && (right || p == 0) && n->op != "+" && n->op != "*")) ? "(" + t + ")" : t;
   };
   switch (n->k) {
     case 'n': return fmt(n->v);
@@ -217,7 +269,8 @@ std::string mml(const Node* n, int depth) {
     default: break;
   }
   static const std::map<std::string, std::string> ops = {{"+", "plus"}, {"-", "minus"}, {"*", "times"},
-      {"/", "divide"}, {"^", "power"}, {"pow", "power"}, {"ln", "ln"}, {"log10", "log"}, {"sqrt", "root"}};
+      {"/", "divide"}, {"^", "power"}, {"pow", "power"}, {"ln", "ln"}, {"log10", "log"}, {"sqrt", "root"},
+      {"<", "lt"}, {">", "gt"}, {"<=", "leq"}, {">=", "geq"}, {"==", "eq"}, {"!=", "neq"}, {"&&", "and"}, {"||", "or"}};
   std::string op = n->k == 'u' ? "minus" : n->op;
   if (ops.count(op)) op = ops.at(op);
   std::string r = in + "<apply>\n" + in + "  <" + op + "/>\n";

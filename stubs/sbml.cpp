@@ -56,8 +56,12 @@ static Obj* entity(Obj* m, const char* list, const char* type, SBase* s, const s
   return o;
 }
 
+static std::string substance(Model* sm) {
+  return sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : sm->getUnitDefinition("substance") ? "substance" : "mole";
+}
+
 static double unitFactor(Model* sm) {
-  std::string u = sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : "mole";
+  std::string u = substance(sm);
   if (u == "item") return 1;
   if (UnitDefinition* d = sm->getUnitDefinition(u))
     if (d->getNumUnits() == 1) {
@@ -73,7 +77,7 @@ static Obj* importModel(Model* sm, Obj* dm) {
   m->parent = dm;
   m->vals["sBMLId"] = sm->getId();
   m->vals["quantityFactor"] = unitFactor(sm);
-  m->vals["quantityUnit"] = sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : "mole";
+  m->vals["quantityUnit"] = substance(sm);
   m->vals["timeUnit"] = sm->isSetTimeUnits() ? sm->getTimeUnits() : "second";
   m->vals["volumeUnit"] = sm->isSetVolumeUnits() ? sm->getVolumeUnits() : "litre";
   notes(m, sm);
@@ -214,7 +218,16 @@ std::string writeSBML(Obj* dm, int level, int version) {
   sm->setId(unique(used, m));
   annotate(sm, m);
   std::string qu = getStr(m, "quantityUnit", "mole");
-  if (level > 2 && (qu == "mole" || qu == "item")) sm->setSubstanceUnits(qu);
+  if (qu != "mole" && qu != "item" && SyntaxChecker::isValidSBMLSId(qu)) {
+    UnitDefinition* d = sm->createUnitDefinition();
+    d->setId(level > 2 ? qu : "substance");
+    Unit* u = d->createUnit();
+    u->setKind(UNIT_KIND_MOLE);
+    u->setExponent(1);
+    u->setScale(0);
+    u->setMultiplier(quantityFactor(m) / 6.02214076e23);
+  }
+  if (level > 2) sm->setSubstanceUnits(qu);
   if (level > 2) sm->setTimeUnits("second");
   for (Obj* o : entities(m)) unique(used, o);
   for (Obj* r : m->lists["Reaction"]) unique(used, r);

@@ -55,6 +55,26 @@ public class ModelTests {
   }
 
   [Fact]
+  public void SbmlRulesInitialAssignmentsEventsNotesAndUnitsSurviveTheRoundTrip() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Data("rules.xml")));
+    using var back = new CDataModel();
+    Assert.True(back.importSBMLFromString(dm.exportSBMLToString(null, 2, 4)));
+    foreach (var m in new[] { dm, back }) {
+      var total = Find<CModelValue>(m, "total");
+      Assert.Equal(CModelEntity.Status_ASSIGNMENT, total.getStatus());
+      Assert.Equal(4.0, total.getValue(), 12);
+      Assert.Equal(1.0, Find<CModelValue>(m, "p0").getInitialValue(), 12);
+      var s = Find<CMetab>(m, "S");
+      Assert.Equal(CModelEntity.Status_ODE, s.getStatus());
+      Assert.Equal(-0.2, s.getConcentrationRate(), 12);
+      Assert.Equal(2e-3 * 6.02214076e23, s.getValue(), 1e6);
+      Assert.Contains("decay rate", Find<CModelValue>(m, "kd").getNotes());
+      Assert.NotNull(Find<CEvent>(m, "stop"));
+    }
+  }
+
+  [Fact]
   public void J6_EntitiesValuesAndFluxes() {
     using var dm = Load();
     var a = Find<CMetab>(dm, "A");
