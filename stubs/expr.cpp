@@ -4,6 +4,7 @@
 #include "model.h"
 
 #include <cctype>
+#include <algorithm>
 #include <cmath>
 #include <memory>
 
@@ -296,6 +297,17 @@ bool rewriteIn(Obj* model, Obj* scope, const std::string& infix, int form, std::
 }
 bool rewrite(Obj* model, const std::string& infix, int form, std::string& out) {
   return rewriteIn(model, nullptr, infix, form, out);
+}
+
+static void collect(const Node* n, std::vector<Obj*>& out) {
+  if (n->k == 'r' && std::find(out.begin(), out.end(), n->ref) == out.end()) out.push_back(n->ref);
+  for (auto& c : n->a) collect(c.get(), out);
+}
+std::vector<Obj*> references(Obj* model, Obj* scope, const std::string& infix) {
+  std::vector<Obj*> out;
+  P n = model ? parse(model, scope, infix) : nullptr;
+  if (n) collect(n.get(), out);
+  return out;
 }
 
 std::string mathML(Obj* model, const std::string& infix) {

@@ -56,6 +56,7 @@ bool parses(Obj* model, const std::string& infix);
 bool rewrite(Obj* model, const std::string& infix, int form, std::string& out);
 bool rewriteIn(Obj* model, Obj* scope, const std::string& infix, int form, std::string& out);
 std::string mathML(Obj* model, const std::string& infix);
+std::vector<Obj*> references(Obj* model, Obj* scope, const std::string& infix);  // the objects it reads
 
 // Values. Species values are concentrations; particle numbers follow from them.
 double volumeOf(Obj* metab);

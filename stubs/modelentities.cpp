@@ -290,6 +290,49 @@ static Reg mniSplit("CMetabNameInterface_splitDisplayName", [](Call& c) -> Val {
   return p;
 });
 
+// ---------------------------------------------------------------- CModelAnalyzer
+// One result per reaction: the problems of its kinetic law against its chemical equation.
+static Reg analyzer("new_CModelAnalyzer", [](Call& c) -> Val {
+  Obj* m = c.objArg(0);
+  if (!m) { raise(ArgumentNull, "null model", "model"); return Val(); }
+  Obj* a = make("CModelAnalyzer");
+  Obj* results = sub(a, "reactionResults", "CReactionResultStdVector");
+  for (Obj* r : m->lists["Reaction"]) {
+    std::string law = kineticLaw(r), msg;
+    auto refs = references(m, r, law);
+    double v;
+    if (!evaluateIn(m, r, law, v)) msg += "the kinetic law does not evaluate\n";
+    std::vector<Obj*> inEq;
+    for (const char* l : {"Substrate", "Product", "Modifier"})
+      for (Obj* e : r->lists[l])
+        if (Obj* x = ptr(e->vals["metab"])) {
+          inEq.push_back(x);
+          if (l[0] != 'P' && std::find(refs.begin(), refs.end(), x) == refs.end())
+            msg += std::string(l) + " " + x->name + " is not in the kinetic law\n";
+        }
+    for (Obj* x : refs)
+      if (isA(x, "CMetab") && std::find(inEq.begin(), inEq.end(), x) == inEq.end())
+        msg += "species " + x->name + " is in the kinetic law but not in the reaction\n";
+    Obj* res = make("CReactionResult", r->name, results);
+    res->vals["reaction"] = r;
+    res->vals["messages"] = msg;
+  }
+  return a;
+});
+static Reg analyzerReport("CModelAnalyzer_writeReport", [](Call& c) -> Val {
+  Obj* os = c.objArg(0);
+  if (!os) { raise(ArgumentNull, "null stream", "os"); return Val(); }
+  bool verbose = c.rest()[2]->i != 0;
+  std::string t;
+  for (Obj* res : sub(c.self(), "reactionResults", "CReactionResultStdVector")->children) {
+    std::string msg = getStr(res, "messages");
+    if (msg.empty() && !verbose) continue;
+    t += "Reaction " + res->name + ":\n" + (msg.empty() ? "no problems\n" : msg);
+  }
+  os->vals["text"] = getStr(os, "text") + t;
+  return Val();
+});
+
 // ---------------------------------------------------------------- conversions
 static Obj* newEntity(Obj* m, const char* list, const char* type, const std::string& name) {
   Obj* o = make(type, name);

@@ -56,6 +56,37 @@ static Obj* entity(Obj* m, const char* list, const char* type, SBase* s, const s
   return o;
 }
 
+// The units the last imported document defines, with the SBML base units: dimensions and factor.
+struct UnitRec { std::string expr; std::map<std::string, double> dims; double factor = 1; };
+static std::map<std::string, UnitRec>& units() {
+  static std::map<std::string, UnitRec> u = {
+      {"mole", {"mol", {{"mole", 1}}, 1}}, {"item", {"#", {{"mole", 1}}, 1 / 6.02214076e23}},
+      {"second", {"s", {{"second", 1}}, 1}}, {"litre", {"l", {{"metre", 3}}, 1e-3}},
+      {"metre", {"m", {{"metre", 1}}, 1}}, {"gram", {"g", {{"kilogram", 1}}, 1e-3}},
+      {"kilogram", {"kg", {{"kilogram", 1}}, 1}}, {"dimensionless", {"1", {}, 1}}};
+  return u;
+}
+static void importUnits(Model* sm) {
+  for (const char* k : {"substance", "volume", "time"}) units().erase(k);
+  for (unsigned i = 0; i < sm->getNumUnitDefinitions(); ++i) {
+    UnitDefinition* d = sm->getUnitDefinition(i);
+    UnitRec r;
+    for (unsigned j = 0; j < d->getNumUnits(); ++j) {
+      Unit* u = d->getUnit(j);
+      const char* kind = UnitKind_toString(u->getKind());
+      auto base = units().count(kind) ? units()[kind] : UnitRec{kind, {{kind, 1}}, 1};
+      double e = u->getExponent(), f = u->getMultiplier() * pow(10.0, u->getScale()) * base.factor;
+      r.factor *= pow(f, e);
+      for (auto& x : base.dims) r.dims[x.first] += x.second * e;
+      std::string sym = (u->getMultiplier() * pow(10.0, u->getScale()) == 1 ? "" : str(Val(u->getMultiplier() * pow(10.0, u->getScale()))) + "*") + base.expr;
+      r.expr += (r.expr.empty() ? "" : "*") + (e == 1 ? sym : "(" + sym + ")^" + str(Val(e)));
+    }
+    units()[d->getId()] = r;
+  }
+  for (auto k : {std::make_pair("substance", "mole"), std::make_pair("volume", "litre"), std::make_pair("time", "second")})
+    if (!units().count(k.first)) units()[k.first] = units()[k.second];
+}
+
 static std::string substance(Model* sm) {
   return sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : sm->getUnitDefinition("substance") ? "substance" : "mole";
 }
@@ -81,6 +112,7 @@ static Obj* importModel(Model* sm, Obj* dm) {
   m->vals["timeUnit"] = sm->isSetTimeUnits() ? sm->getTimeUnits() : "second";
   m->vals["volumeUnit"] = sm->isSetVolumeUnits() ? sm->getVolumeUnits() : "litre";
   notes(m, sm);
+  importUnits(sm);
   std::map<std::string, Obj*> ids;
   for (unsigned i = 0; i < sm->getNumCompartments(); ++i) {
     Compartment* c = sm->getCompartment(i);
@@ -367,6 +399,82 @@ static Reg exportFile("CDataModel_exportSBML", [](Call& c) -> Val {
   if (s.empty() || !(f << s)) return false;
   c.self()->vals["sBMLFileName"] = name;
   return true;
+});
+
+// ---------------------------------------------------------------- SBMLImporter, SBMLUnitSupport
+static Val importerRead(Call& c, bool file) {
+  Obj* imp = c.self();
+  auto a = c.rest();
+  Obj* dm = c.objArg(4);
+  if (!dm) dm = ptr(imp->vals["dataModel"]);
+  if (!dm) { dm = make("CDataModel"); dm->parent = imp; imp->vals["ownDataModel"] = dm; }
+  std::string text = a[0]->s, err;
+  if (file && !readFile(a[0]->s, text)) return Val();
+  if (!readSBML(dm, text, err)) return Val();
+  imp->vals["importedModel"] = ptr(dm->vals["model"]);
+  return ptr(dm->vals["model"]);
+}
+static Reg impRead("SBMLImporter_readSBML", [](Call& c) -> Val { return importerRead(c, true); });
+static Reg impParse("SBMLImporter_parseSBML", [](Call& c) -> Val { return importerRead(c, false); });
+static Reg impDelete("SBMLImporter_deleteWeltavexModel", [](Call& c) -> Val {
+  if (Obj* m = ptr(c.self()->vals["importedModel"])) destroy(m);
+  return Val();
+});
+static Reg impEmpty("SBMLImporter_isEmptyOrWhiteSpace", [](Call& c) -> Val {
+  return c.rest()[0]->s.find_first_not_of(" \t\r\n") == std::string::npos;
+});
+static Reg impApprox("SBMLImporter_areApproximatelyEqual", [](Call& c) -> Val {
+  auto a = c.rest();
+  double x = a[0]->d, y = a[1]->d, t = a.size() > 2 ? a[2]->d : 32 * 2.220446049250313e-16;
+  return fabs(x - y) <= t * std::max(fabs(x), fabs(y)) || x == y;
+});
+static Reg impHandler("SBMLImporter_setImportHandler", [](Call& c) -> Val {
+  c.self()->vals["processReport"] = c.objArg(0);
+  return Val();
+});
+
+static Val unitInfo(const std::string& id) {
+  Obj* u = make("SBMLUnitSupport_SUnitInfo", id);
+  u->vals["id"] = id;
+  u->vals["valid"] = units().count(id) > 0;
+  u->vals["expression"] = units().count(id) ? units()[id].expr : std::string();
+  u->vals["allocated"] = false;
+  return u;
+}
+static Reg unitImport("SBMLUnitSupport_importUnit", [](Call& c) -> Val {
+  auto a = c.rest();
+  return a[0]->k == 's' ? unitInfo(a[0]->s) : unitInfo("");
+});
+static Reg unitExpr("SBMLUnitSupport_createUnitExpressionFor", [](Call& c) -> Val {
+  Obj* u = c.objArg(0);
+  if (!u) { raise(ArgumentNull, "null unit", "unitInfo"); return false; }
+  std::string id = getStr(u, "id");
+  bool ok = units().count(id) > 0;
+  u->vals["valid"] = ok;
+  if (ok) u->vals["expression"] = units()[id].expr;
+  return ok;
+});
+// Two units are the same when their dimensions and factors agree; a constraint is a unit id or
+// one of substance, volume, time, area, length.
+static bool sameDims(const UnitRec& a, const UnitRec& b) {
+  auto clean = [](std::map<std::string, double> d) { for (auto it = d.begin(); it != d.end();) it = it->second == 0 ? d.erase(it) : ++it; return d; };
+  return clean(a.dims) == clean(b.dims);
+}
+static const UnitRec* recOf(Obj* u) {
+  std::string id = u ? getStr(u, "id") : "";
+  return units().count(id) ? &units()[id] : nullptr;
+}
+static Reg unitValidate("SBMLUnitSupport_validateUnit", [](Call& c) -> Val {
+  const UnitRec* r = recOf(c.objArg(0));
+  std::string k = c.rest()[1]->s;
+  static const std::map<std::string, UnitRec> kinds = {{"area", {"m^2", {{"metre", 2}}, 1}}, {"length", {"m", {{"metre", 1}}, 1}}};
+  const UnitRec* want = kinds.count(k) ? &kinds.at(k) : k == "substance" ? &units()["mole"] : k == "volume" ? &units()["litre"]
+                      : k == "time" ? &units()["second"] : units().count(k) ? &units()[k] : nullptr;
+  return r && want && sameDims(*r, *want);
+});
+static Reg unitSame("SBMLUnitSupport_areSBMLUnitDefinitionsIdentical", [](Call& c) -> Val {
+  const UnitRec *a = recOf(c.objArg(0)), *b = recOf(c.objArg(1));
+  return a && b && sameDims(*a, *b) && fabs(a->factor - b->factor) <= 1e-12 * std::max(fabs(a->factor), fabs(b->factor));
 });
 
 }  // namespace wx

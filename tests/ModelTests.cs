@@ -75,6 +75,22 @@ public class ModelTests {
   }
 
   [Fact]
+  public void SbmlImporterAndUnitSupportReadTheDocumentsUnits() {
+    using var dm = new CDataModel();
+    using var imp = new SBMLImporter();
+    Assert.NotNull(imp.readSBML(Data("rules.xml"), null, null, null, dm));
+    Assert.NotNull(Find<CMetab>(dm, "S"));
+    Assert.Null(imp.parseSBML("<notsbml/>", null, null, null, dm));
+    Assert.NotNull(Find<CMetab>(dm, "S"));
+    var perMin = imp.importUnit("per_min", null);
+    Assert.True(perMin.valid);
+    Assert.False(imp.validateUnit(perMin, "time"));
+    Assert.True(imp.validateUnit(imp.importUnit("mmol", null), "substance"));
+    Assert.False(SBMLUnitSupport.areSBMLUnitDefinitionsIdentical(imp.importUnit("mmol", null), imp.importUnit("mole", null)));
+    Assert.False(imp.importUnit("furlong", null).valid);
+  }
+
+  [Fact]
   public void J6_EntitiesValuesAndFluxes() {
     using var dm = Load();
     var a = Find<CMetab>(dm, "A");
