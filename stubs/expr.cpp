@@ -385,7 +385,7 @@ static Reg exInitial("CExpression_createInitialExpression", [](Call& c) -> Val {
   e->vals["dataModel"] = dm;
   if (m && rewrite(m, s, 1, out)) {
     for (Obj* x : entities(m)) {
-      std::string from = "<" + cn(x) + ">", to = "<" + cn(sub(x, "initialValueReference", "CDataObject")) + ">";
+      std::string from = "<" + cn(x) + ">", to = "<" + cn(sub(x, isA(x, "CMetab") ? "initialConcentrationReference" : "initialValueReference", "CDataObject")) + ">";
       for (size_t p = out.find(from); p != std::string::npos; p = out.find(from, p + to.size())) out.replace(p, from.size(), to);
     }
     s = out;

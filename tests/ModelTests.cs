@@ -108,6 +108,25 @@ public class ModelTests {
   }
 
   [Fact]
+  public void SpeciesNamesQuoteSplitAndResolveWithTheirReferences() {
+    using var dm = Load();
+    CModel model = dm.getModel();
+    Assert.True(CMetabNameInterface.doesExist(model, "A", "c"));
+    Assert.False(CMetabNameInterface.doesExist(model, "A", "d"));
+    Assert.Equal("\"my A\"{c}", CMetabNameInterface.createUniqueDisplayName("my A", "c", true));
+    var pair = CMetabNameInterface.splitDisplayName("\"my A\"{c}");
+    Assert.Equal(("my A", "c"), (pair.first, pair.second));
+    CMetab a = CMetabNameInterface.getMetabolite(model, "A", "c");
+    Assert.Equal("A", CMetabNameInterface.getDisplayName(model, a, true));
+    CDataObject init = a.getInitialConcentrationReference();
+    Assert.Equal("A.InitialConcentration", init.getObjectDisplayName());
+    using var e = new CExpression("e", dm);
+    e.setInfix("\"A.InitialConcentration\" * 2");
+    Assert.Equal(2.0, e.calcValue());
+    Assert.Equal("\"A.InitialConcentration\" * 2", e.getDisplayString());
+  }
+
+  [Fact]
   public void J7_ExpressionsEvaluateAndShowDisplayNames() {
     using var dm = Load();
     using var e = new CExpression("e", dm);
@@ -118,7 +137,10 @@ public class ModelTests {
     Assert.Equal(2.0, e.calcValue(), 12);
     Assert.Equal("A * k1 * 4", e.getDisplayString());
     Assert.True(e.updateInfix());
-    Assert.Equal(2.0, e.calcValue(), 12);
+    Find<CMetab>(dm, "A").setConcentration(5);
+    Assert.Equal(10.0, e.calcValue(), 12);
+    using var initial = CExpression.createInitialExpression(e, dm);
+    Assert.Equal(2.0, initial.calcValue(), 12);
   }
 
   [Fact]
