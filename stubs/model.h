@@ -29,6 +29,7 @@
 // Infix: numbers, + - * / ^, ( ), unary minus, exp log ln log10 sqrt sin cos tan abs floor ceil pow
 // min max, `time`, and references by SBML id, by name, or by common name in <...> (the CN that cn()
 // of store.h gives, e.g. <CN=Root,Model=m#3,Metabolite=A#7>); a reference means the object's value.
+// Streams (SWIGTYPE_p_std__ostream / istream arguments) are store objects holding vals["text"].
 #pragma once
 #include "store.h"
 

@@ -60,6 +60,36 @@ static Val setExprPtr(Call& c, const char* k) {
 static Reg setEP("CModelEntity_setExpressionPtr", [](Call& c) -> Val { return setExprPtr(c, "expression"); });
 static Reg setIEP("CModelEntity_setInitialExpressionPtr", [](Call& c) -> Val { return setExprPtr(c, "initialExpression"); });
 
+static Val compileEntity(Call& c) {
+  Obj* o = c.self();
+  Obj* m = modelOf(o);
+  updateValues(m);
+  double v;
+  int st = (int)getNum(o, "status");
+  if (isA(o, "CReaction")) return issue(evaluateIn(m, o, kineticLaw(o), v));
+  return issue((st != 1 && st != 3) || evaluate(m, getStr(o, "expression"), v));
+}
+static Reg entCompile("CModelEntity_compile", compileEntity);
+static Reg metabCompile("CMetab_compile", compileEntity);
+static Reg reactionCompile("CReaction_compile", compileEntity);
+static Reg entCalc("CModelEntity_calculate", [](Call& c) -> Val { refresh(c.self()); return Val(); });
+static Reg metabCalc("CMetab_calculate", [](Call& c) -> Val { refresh(c.self()); return Val(); });
+static Reg metabUnits("CMetab_getUnits", [](Call& c) -> Val {
+  Obj* m = modelOf(c.self());
+  return m ? getStr(m, "quantityUnit", "mol") + "/" + getStr(m, "volumeUnit", "l") : std::string();
+});
+static Reg dependent("CMetab_getCountOfDependentReactions", [](Call& c) -> Val {
+  Obj* m = modelOf(c.self());
+  long long n = 0;
+  for (Obj* r : m ? m->lists["Reaction"] : std::vector<Obj*>()) {
+    bool in = false;
+    for (const char* l : {"Substrate", "Product"})
+      for (Obj* e : r->lists[l]) in = in || ptr(e->vals["metab"]) == c.self();
+    n += in;
+  }
+  return n;
+});
+
 static Val display(Call& c) { return c.self() ? displayName(c.self()) : std::string(); }
 static Reg dnMetab("CMetab_getObjectDisplayName", display);
 static Reg dnReaction("CReaction_getObjectDisplayName", display);

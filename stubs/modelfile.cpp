@@ -222,6 +222,18 @@ static Reg saveFile("CDataModel_saveModel", [](Call& c) -> Val {
   return (bool)(f << saveDataModel(c.self()));
 });
 
+// A stream is an object holding its text in vals["text"].
+static Reg contentType("CDataModel_contentType", [](Call& c) -> Val {
+  Obj* s = c.objArg(0);
+  if (!s) { raise(ArgumentNull, "null stream", "content"); return -1LL; }
+  std::string t = getStr(s, "text");
+  if (t.rfind(HEADER, 0) == 0) return 0LL;
+  if (t.rfind("PK", 0) == 0) return 4LL;
+  if (t.find("<sbml") != std::string::npos) return 2LL;
+  if (t.find("<sedML") != std::string::npos) return 3LL;
+  return 5LL;
+});
+
 // The model of the file joins the open one: its entities, reactions and events move over.
 static Reg addModel("CDataModel_addModel", [](Call& c) -> Val {
   Obj* m = modelOf(c.self());
