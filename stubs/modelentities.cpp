@@ -3,6 +3,7 @@
 // conversions and the math export of the model's ODEs.
 #include "model.h"
 
+#include <algorithm>
 #include <cmath>
 #include <fstream>
 
@@ -453,6 +454,11 @@ static Reg deleteOld("CDataModel_deleteOldData", [](Call& c) -> Val {
 
 // ---------------------------------------------------------------- math export
 // The model's ODEs in C (form 3), Berkeley Madonna (4) or XPP (5).
+static std::string number(double v) {
+  char b[32];
+  snprintf(b, sizeof b, "%.15g", v);
+  return b;
+}
 static std::string mathModel(Obj* m, int form) {
   auto name = [&](Obj* o) {
     std::string s;
@@ -461,17 +467,17 @@ static std::string mathModel(Obj* m, int form) {
   };
   std::string out, consts, inits, eqs, odes;
   auto line = [&](std::string& to, const std::string& n, const std::string& v, const char* kind) {
-    if (form == 3) to += std::string(kind[0] == 'i' ? "  x0_" : "  double ") + n + " = " + v + ";\n";
+    if (form == 3) to += kind[0] == 'i' ? "  x0[" + std::to_string(std::count(to.begin(), to.end(), '\n')) + "] = " + v + ";  /* " + n + " */\n" : "  double " + n + " = " + v + ";\n";
     else if (form == 4) to += (kind[0] == 'i' ? "init " : "") + n + " = " + v + "\n";
     else to += (kind[0] == 'c' ? "par " : kind[0] == 'i' ? "init " : "") + n + (kind[0] == 'e' ? " = " : "=") + v + "\n";
   };
   for (Obj* r : m->lists["Reaction"])
-    for (Obj* p : r->lists["Parameter"]) line(consts, name(p), str(Val(getNum(p, "value"))), "c");
+    for (Obj* p : r->lists["Parameter"]) line(consts, name(p), number(getNum(p, "value")), "c");
   for (Obj* o : entities(m)) {
     int st = (int)getNum(o, "status");
-    if (st == 0) line(consts, name(o), str(Val(getNum(o, "initialValue"))), "c");
+    if (st == 0) line(consts, name(o), number(getNum(o, "initialValue")), "c");
     else if (st == 1) { std::string e; rewrite(m, getStr(o, "expression"), form, e); line(eqs, name(o), e, "e"); }
-    else line(inits, name(o), str(Val(getNum(o, "initialValue"))), "i");
+    else line(inits, name(o), number(getNum(o, "initialValue")), "i");
   }
   for (Obj* r : m->lists["Reaction"]) { std::string e; rewriteIn(m, r, kineticLaw(r), form, e); line(eqs, name(r), e, "e"); }
   std::map<Obj*, std::string> rate;

@@ -264,7 +264,9 @@ std::string writeSBML(Obj* dm, int level, int version) {
   for (Obj* o : entities(m)) unique(used, o);
   for (Obj* r : m->lists["Reaction"]) unique(used, r);
   for (Obj* e : m->lists["Event"]) unique(used, e);
-  auto constant = [](Obj* o) { return getNum(o, "status") == 0; };
+  std::set<Obj*> assigned;
+  for (Obj* e : m->lists["Event"]) for (Obj* a : e->lists["Assignment"]) assigned.insert(ptr(a->vals["target"]));
+  auto constant = [&](Obj* o) { return getNum(o, "status") == 0 && !assigned.count(o); };
   for (Obj* o : m->lists["Compartment"]) {
     Compartment* c = sm->createCompartment();
     c->setId(getStr(o, "sBMLId"));
@@ -280,7 +282,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
     if (Obj* c = ptr(o->vals["compartment"])) s->setCompartment(getStr(c, "sBMLId"));
     s->setInitialConcentration(getNum(o, "initialValue"));
     s->setHasOnlySubstanceUnits(false);
-    s->setBoundaryCondition(getNum(o, "status") != 2);
+    s->setBoundaryCondition(getNum(o, "status") < 2);
     s->setConstant(false);
   }
   for (Obj* o : m->lists["ModelValue"]) {
@@ -336,7 +338,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
     Event* ev = sm->createEvent();
     ev->setId(getStr(o, "sBMLId"));
     annotate(ev, o);
-    if (level > 2 && version < 2) ev->setUseValuesFromTriggerTime(true);
+    if (level > 2) ev->setUseValuesFromTriggerTime(true);
     Trigger* t = ev->createTrigger();
     if (level > 2) { t->setInitialValue(true); t->setPersistent(true); }
     if (ASTNode* n = toMath(m, nullptr, getStr(o, "trigger"))) { t->setMath(n); delete n; }

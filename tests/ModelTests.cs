@@ -174,6 +174,10 @@ public class ModelTests {
     Assert.Null(dm.findObjectByDisplayName("R1"));
     Assert.Equal(CModelEntity.Status_ODE, a.getStatus());
     Assert.Equal(-0.25, a.getConcentrationRate(), 12);
+    using (var saved = new CDataModel()) {
+      Assert.True(saved.loadModelFromString(dm.saveModelToString(), "."));
+      Assert.Equal(-0.25, Find<CMetab>(saved, "A").getConcentrationRate(), 12);
+    }
     Assert.True(dm.convertODEsToReactions());
     Assert.Equal(CModelEntity.Status_REACTIONS, a.getStatus());
     Assert.Equal(-0.25, a.getConcentrationRate(), 12);
