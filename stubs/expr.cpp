@@ -281,16 +281,16 @@ std::string mml(const Node* n, int depth) {
 }  // namespace
 
 bool evaluateIn(Obj* model, Obj* scope, const std::string& infix, double& out) {
-  P n = model ? parse(model, scope, infix) : nullptr;
+  P n = parse(model, scope, infix);
   if (!n) return false;
   out = eval(n.get(), model);
   return true;
 }
 bool evaluate(Obj* model, const std::string& infix, double& out) { return evaluateIn(model, nullptr, infix, out); }
-bool parses(Obj* model, const std::string& infix) { return model && parse(model, nullptr, infix) != nullptr; }
+bool parses(Obj* model, const std::string& infix) { return parse(model, nullptr, infix) != nullptr; }
 
 bool rewriteIn(Obj* model, Obj* scope, const std::string& infix, int form, std::string& out) {
-  P n = model ? parse(model, scope, infix) : nullptr;
+  P n = parse(model, scope, infix);
   if (!n) return false;
   out = text(n.get(), form);
   return true;
@@ -305,13 +305,13 @@ static void collect(const Node* n, std::vector<Obj*>& out) {
 }
 std::vector<Obj*> references(Obj* model, Obj* scope, const std::string& infix) {
   std::vector<Obj*> out;
-  P n = model ? parse(model, scope, infix) : nullptr;
+  P n = parse(model, scope, infix);
   if (n) collect(n.get(), out);
   return out;
 }
 
 std::string mathML(Obj* model, const std::string& infix) {
-  P n = model ? parse(model, nullptr, infix) : nullptr;
+  P n = parse(model, nullptr, infix);
   return n ? "<math xmlns=\"http://www.w3.org/1998/Math/MathML\">\n" + mml(n.get(), 1) + "</math>" : "";
 }
 

@@ -154,19 +154,10 @@ static Obj* importModel(Model* sm, Obj* dm) {
     refs("Product", r->getListOfProducts());
     refs("Modifier", r->getListOfModifiers());
     if (KineticLaw* k = r->getKineticLaw()) {
-      for (unsigned j = 0; j < k->getNumParameters(); ++j) {
-        Parameter* p = k->getParameter(j);
-        Obj* lp = make("CWeltavexParameter", p->getId());
-        lp->parent = o;
-        lp->vals["value"] = p->getValue();
-        o->lists["Parameter"].push_back(lp);
-      }
-      for (unsigned j = 0; j < k->getNumLocalParameters(); ++j) {
-        LocalParameter* p = k->getLocalParameter(j);
-        if (findChild(o, p->getId())) continue;
-        bool dup = false;
-        for (Obj* q : o->lists["Parameter"]) dup = dup || q->name == p->getId();
-        if (dup) continue;
+      // a level 3 kinetic law lists its local parameters, earlier levels its parameters
+      ListOf* ps = k->getLevel() > 2 ? (ListOf*)k->getListOfLocalParameters() : (ListOf*)k->getListOfParameters();
+      for (unsigned j = 0; j < ps->size(); ++j) {
+        Parameter* p = static_cast<Parameter*>(ps->get(j));
         Obj* lp = make("CWeltavexParameter", p->getId());
         lp->parent = o;
         lp->vals["value"] = p->getValue();

@@ -108,6 +108,25 @@ public class ModelTests {
   }
 
   [Fact]
+  public void ReversibleMassActionWithLocalParametersSurvivesSbmlLevels() {
+    using var dm = Load();
+    var r = Find<CReaction>(dm, "R1");
+    Assert.False(r.setReactionScheme("A -> X"));
+    Assert.True(r.setReactionScheme("A = B"));
+    Assert.True(r.setFunction("Mass action (reversible)"));
+    r.setParameterValue("k1", 0.25);
+    r.setParameterValue("k2", 0.5);
+    foreach (int level in new[] { 2, 3 }) {
+      using var back = new CDataModel();
+      Assert.True(back.importSBMLFromString(dm.exportSBMLToString(null, level, 1)));
+      var b = Find<CReaction>(back, "R1");
+      Assert.Equal(0.5, b.getFlux(), 12);  // (k1*A - k2*B) * c
+      Assert.Equal(0.5, b.getParameterValue("k2"));
+      Assert.Equal("A = B", b.getReactionScheme());
+    }
+  }
+
+  [Fact]
   public void SpeciesNamesQuoteSplitAndResolveWithTheirReferences() {
     using var dm = Load();
     CModel model = dm.getModel();
