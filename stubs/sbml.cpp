@@ -56,63 +56,58 @@ static Obj* entity(Obj* m, const char* list, const char* type, SBase* s, const s
   return o;
 }
 
-// The units the last imported document defines, with the SBML base units: dimensions and factor.
+// Units: the SBML base units, and per imported model the ones its document defines, with their
+// dimensions and factor to base units.
 struct UnitRec { std::string expr; std::map<std::string, double> dims; double factor = 1; };
-static std::map<std::string, UnitRec>& units() {
-  static std::map<std::string, UnitRec> u = {
-      {"mole", {"mol", {{"mole", 1}}, 1}}, {"item", {"#", {{"mole", 1}}, 1 / 6.02214076e23}},
-      {"second", {"s", {{"second", 1}}, 1}}, {"litre", {"l", {{"metre", 3}}, 1e-3}},
-      {"metre", {"m", {{"metre", 1}}, 1}}, {"gram", {"g", {{"kilogram", 1}}, 1e-3}},
-      {"kilogram", {"kg", {{"kilogram", 1}}, 1}}, {"dimensionless", {"1", {}, 1}}};
-  return u;
+static const std::map<std::string, UnitRec> baseUnits = {
+    {"mole", {"mol", {{"mole", 1}}, 1}}, {"item", {"#", {{"mole", 1}}, 1 / 6.02214076e23}},
+    {"second", {"s", {{"second", 1}}, 1}}, {"litre", {"l", {{"metre", 3}}, 1e-3}},
+    {"metre", {"m", {{"metre", 1}}, 1}}, {"gram", {"g", {{"kilogram", 1}}, 1e-3}},
+    {"kilogram", {"kg", {{"kilogram", 1}}, 1}}, {"dimensionless", {"1", {}, 1}},
+    {"substance", {"mol", {{"mole", 1}}, 1}}, {"volume", {"l", {{"metre", 3}}, 1e-3}},
+    {"time", {"s", {{"second", 1}}, 1}}, {"area", {"m^2", {{"metre", 2}}, 1}}, {"length", {"m", {{"metre", 1}}, 1}}};
+static std::map<Obj*, std::map<std::string, UnitRec>> docUnits;
+
+static const UnitRec* findUnit(Obj* m, const std::string& id) {
+  auto d = docUnits.find(m);
+  if (d != docUnits.end() && d->second.count(id)) return &d->second.at(id);
+  return baseUnits.count(id) ? &baseUnits.at(id) : nullptr;
 }
-static void importUnits(Model* sm) {
-  for (const char* k : {"substance", "volume", "time"}) units().erase(k);
+
+static void importUnits(Model* sm, Obj* m) {
+  auto& table = docUnits[m];
   for (unsigned i = 0; i < sm->getNumUnitDefinitions(); ++i) {
     UnitDefinition* d = sm->getUnitDefinition(i);
     UnitRec r;
     for (unsigned j = 0; j < d->getNumUnits(); ++j) {
       Unit* u = d->getUnit(j);
       const char* kind = UnitKind_toString(u->getKind());
-      auto base = units().count(kind) ? units()[kind] : UnitRec{kind, {{kind, 1}}, 1};
-      double e = u->getExponent(), f = u->getMultiplier() * pow(10.0, u->getScale()) * base.factor;
-      r.factor *= pow(f, e);
+      UnitRec base = baseUnits.count(kind) ? baseUnits.at(kind) : UnitRec{kind, {{kind, 1}}, 1};
+      double e = u->getExponent(), k = u->getMultiplier() * pow(10.0, u->getScale());
+      r.factor *= pow(k * base.factor, e);
       for (auto& x : base.dims) r.dims[x.first] += x.second * e;
-      std::string sym = (u->getMultiplier() * pow(10.0, u->getScale()) == 1 ? "" : str(Val(u->getMultiplier() * pow(10.0, u->getScale()))) + "*") + base.expr;
+      std::string sym = (k == 1 ? "" : str(Val(k)) + "*") + base.expr;
       r.expr += (r.expr.empty() ? "" : "*") + (e == 1 ? sym : "(" + sym + ")^" + str(Val(e)));
     }
-    units()[d->getId()] = r;
+    table[d->getId()] = r;
   }
-  for (auto k : {std::make_pair("substance", "mole"), std::make_pair("volume", "litre"), std::make_pair("time", "second")})
-    if (!units().count(k.first)) units()[k.first] = units()[k.second];
 }
 
 static std::string substance(Model* sm) {
   return sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : sm->getUnitDefinition("substance") ? "substance" : "mole";
 }
 
-static double unitFactor(Model* sm) {
-  std::string u = substance(sm);
-  if (u == "item") return 1;
-  if (UnitDefinition* d = sm->getUnitDefinition(u))
-    if (d->getNumUnits() == 1) {
-      Unit* x = d->getUnit(0);
-      double f = x->getMultiplier() * pow(10.0, x->getScale());
-      return x->getKind() == UNIT_KIND_ITEM ? f : f * 6.02214076e23;
-    }
-  return 6.02214076e23;
-}
-
 static Obj* importModel(Model* sm, Obj* dm) {
   Obj* m = make("CModel", sm->isSetName() ? sm->getName() : sm->getId());
   m->parent = dm;
   m->vals["sBMLId"] = sm->getId();
-  m->vals["quantityFactor"] = unitFactor(sm);
+  importUnits(sm, m);
+  const UnitRec* q = findUnit(m, substance(sm));
+  m->vals["quantityFactor"] = (q ? q->factor : 1) * 6.02214076e23;
   m->vals["quantityUnit"] = substance(sm);
   m->vals["timeUnit"] = sm->isSetTimeUnits() ? sm->getTimeUnits() : "second";
   m->vals["volumeUnit"] = sm->isSetVolumeUnits() ? sm->getVolumeUnits() : "litre";
   notes(m, sm);
-  importUnits(sm);
   std::map<std::string, Obj*> ids;
   for (unsigned i = 0; i < sm->getNumCompartments(); ++i) {
     Compartment* c = sm->getCompartment(i);
@@ -400,7 +395,8 @@ static Val importerRead(Call& c, bool file) {
   auto a = c.rest();
   Obj* dm = c.objArg(4);
   if (!dm) dm = ptr(imp->vals["dataModel"]);
-  if (!dm) { dm = make("CDataModel"); dm->parent = imp; imp->vals["ownDataModel"] = dm; }
+  if (!dm) { dm = make("CDataModel"); dm->parent = imp; }
+  imp->vals["dataModel"] = dm;
   std::string text = a[0]->s, err;
   if (file && !readFile(a[0]->s, text)) return Val();
   if (!readSBML(dm, text, err)) return Val();
@@ -426,48 +422,47 @@ static Reg impHandler("SBMLImporter_setImportHandler", [](Call& c) -> Val {
   return Val();
 });
 
-static Val unitInfo(const std::string& id) {
-  Obj* u = make("SBMLUnitSupport_SUnitInfo", id);
-  u->vals["id"] = id;
-  u->vals["valid"] = units().count(id) > 0;
-  u->vals["expression"] = units().count(id) ? units()[id].expr : std::string();
-  u->vals["allocated"] = false;
-  return u;
+static Obj* unitsModel(Call& c) { return modelOf(ptr(c.self()->vals["dataModel"])); }
+
+static void describe(Obj* u, const UnitRec* r) {
+  u->vals["valid"] = r != nullptr;
+  u->vals["expression"] = r ? r->expr : std::string();
+  u->vals["factor"] = r ? r->factor : 0.0;
+  std::string dims;
+  if (r) for (auto& d : r->dims) if (d.second != 0) dims += d.first + "^" + str(Val(d.second)) + " ";
+  u->vals["dims"] = dims;
 }
 static Reg unitImport("SBMLUnitSupport_importUnit", [](Call& c) -> Val {
   auto a = c.rest();
-  return a[0]->k == 's' ? unitInfo(a[0]->s) : unitInfo("");
+  std::string id = a[0]->k == 's' ? a[0]->s : "";
+  Obj* u = make("SBMLUnitSupport_SUnitInfo", id);
+  u->vals["id"] = id;
+  u->vals["allocated"] = false;
+  describe(u, findUnit(unitsModel(c), id));
+  return u;
 });
 static Reg unitExpr("SBMLUnitSupport_createUnitExpressionFor", [](Call& c) -> Val {
   Obj* u = c.objArg(0);
   if (!u) { raise(ArgumentNull, "null unit", "unitInfo"); return false; }
-  std::string id = getStr(u, "id");
-  bool ok = units().count(id) > 0;
-  u->vals["valid"] = ok;
-  if (ok) u->vals["expression"] = units()[id].expr;
+  const UnitRec* r = findUnit(unitsModel(c), getStr(u, "id"));
+  describe(u, r);
+  return r != nullptr;
+});
+// Two units agree in kind when their dimensions do; a constraint is a unit id or one of
+// substance, volume, time, area, length.
+static Reg unitValidate("SBMLUnitSupport_validateUnit", [](Call& c) -> Val {
+  Obj* u = c.objArg(0);
+  Obj* want = make("SBMLUnitSupport_SUnitInfo");
+  describe(want, findUnit(unitsModel(c), c.rest()[1]->s));
+  bool ok = u && truth(u->vals["valid"]) && truth(want->vals["valid"]) && getStr(u, "dims") == getStr(want, "dims");
+  destroy(want);
   return ok;
 });
-// Two units are the same when their dimensions and factors agree; a constraint is a unit id or
-// one of substance, volume, time, area, length.
-static bool sameDims(const UnitRec& a, const UnitRec& b) {
-  auto clean = [](std::map<std::string, double> d) { for (auto it = d.begin(); it != d.end();) it = it->second == 0 ? d.erase(it) : ++it; return d; };
-  return clean(a.dims) == clean(b.dims);
-}
-static const UnitRec* recOf(Obj* u) {
-  std::string id = u ? getStr(u, "id") : "";
-  return units().count(id) ? &units()[id] : nullptr;
-}
-static Reg unitValidate("SBMLUnitSupport_validateUnit", [](Call& c) -> Val {
-  const UnitRec* r = recOf(c.objArg(0));
-  std::string k = c.rest()[1]->s;
-  static const std::map<std::string, UnitRec> kinds = {{"area", {"m^2", {{"metre", 2}}, 1}}, {"length", {"m", {{"metre", 1}}, 1}}};
-  const UnitRec* want = kinds.count(k) ? &kinds.at(k) : k == "substance" ? &units()["mole"] : k == "volume" ? &units()["litre"]
-                      : k == "time" ? &units()["second"] : units().count(k) ? &units()[k] : nullptr;
-  return r && want && sameDims(*r, *want);
-});
 static Reg unitSame("SBMLUnitSupport_areSBMLUnitDefinitionsIdentical", [](Call& c) -> Val {
-  const UnitRec *a = recOf(c.objArg(0)), *b = recOf(c.objArg(1));
-  return a && b && sameDims(*a, *b) && fabs(a->factor - b->factor) <= 1e-12 * std::max(fabs(a->factor), fabs(b->factor));
+  Obj *a = c.objArg(0), *b = c.objArg(1);
+  if (!a || !b || !truth(a->vals["valid"]) || !truth(b->vals["valid"])) return false;
+  double x = getNum(a, "factor"), y = getNum(b, "factor");
+  return getStr(a, "dims") == getStr(b, "dims") && fabs(x - y) <= 1e-12 * std::max(fabs(x), fabs(y));
 });
 
 }  // namespace wx
