@@ -226,6 +226,10 @@ static Reg setFn("CReaction_setFunction", [](Call& c) -> Val {
   c.self()->vals["function"] = n;
   return true;
 });
+static Reg lawUnit("CReaction_getKineticLawUnit", [](Call& c) -> Val {
+  Obj* m = modelOf(c.self());
+  return m ? getStr(m, "quantityUnit", "mol") + "/" + getStr(m, "timeUnit", "s") : std::string();
+});
 static std::vector<Obj*> compartmentsOf(Obj* r) {
   std::vector<Obj*> cs;
   for (const char* l : {"Substrate", "Product"})

@@ -222,6 +222,15 @@ static Reg saveFile("CDataModel_saveModel", [](Call& c) -> Val {
   return (bool)(f << saveDataModel(c.self()));
 });
 
+static Reg defaultName("CDataModel_getDefaultFileName", [](Call& c) -> Val {
+  std::string f = getStr(c.self(), "fileName");
+  if (f.empty()) f = getStr(c.self(), "sBMLFileName");
+  if (f.empty()) f = "untitled";
+  auto slash = f.rfind('/'), dot = f.rfind('.');
+  if (dot != std::string::npos && (slash == std::string::npos || dot > slash)) f = f.substr(0, dot);
+  return f + c.rest()[0]->s;
+});
+
 // A stream is an object holding its text in vals["text"].
 static Reg contentType("CDataModel_contentType", [](Call& c) -> Val {
   Obj* s = c.objArg(0);

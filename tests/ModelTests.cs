@@ -29,6 +29,7 @@ public class ModelTests {
     string file = Temp();
     Assert.True(dm.saveModel(file));
     Assert.Equal(file, dm.getFileName());
+    Assert.Equal(Path.ChangeExtension(file, ".wx"), dm.getDefaultFileName(".wx"));
     Assert.True(back.loadFromFile(file));
     Assert.Equal(Path.GetDirectoryName(file), back.getReferenceDirectory());
     Assert.True(back.addModel(Data("ab.xml")));
