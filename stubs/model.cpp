@@ -179,9 +179,7 @@ void updateValues(Obj* m) {
     r->vals["particleFlux"] = f * quantityFactor(m);
   }
   for (Obj* o : entities(m)) {
-    if (status(o) == 3) o->vals["rate"] = evaluate(m, getStr(o, "expression"), v) ? v : NAN;
-    else if (status(o) != 2) o->vals["rate"] = 0.0;
-    else o->vals["rate"] = 0.0;
+    o->vals["rate"] = status(o) != 3 ? 0.0 : evaluate(m, getStr(o, "expression"), v) ? v : NAN;
   }
   for (Obj* r : m->lists["Reaction"]) {
     double f = getNum(r, "flux");

@@ -5,6 +5,7 @@
 
 #include <sbml/SBMLTypes.h>
 #include <sbml/math/L3Parser.h>
+#include <sbml/conversion/ConversionProperties.h>
 
 #include <cmath>
 #include <fstream>
@@ -199,6 +200,9 @@ bool readSBML(Obj* dm, const std::string& text, std::string& error) {
     delete doc;
     return false;
   }
+  ConversionProperties props;  // calls of function definitions become their bodies
+  props.addOption("expandFunctionDefinitions", true);
+  doc->convert(props);
   Obj* m = importModel(doc->getModel(), dm);
   if (Obj* old = ptr(dm->vals["model"])) destroy(old);
   dm->vals["model"] = m;
