@@ -27,7 +27,7 @@
 // a reaction "(R1)" or its name "R1", a local parameter "(R1).k1", a reference "A.InitialValue";
 // entities are also found by their SBML id and by common name (cn() of store.h).
 // Infix: numbers, + - * / ^, ( ), unary minus, exp log ln log10 sqrt sin cos tan abs floor ceil pow
-// min max, `time`, and references by SBML id, by name, or by common name in <...> (the CN that cn()
+// min max, < > <= >= == != && || ! (true is 1), piecewise(v1, c1, ..., otherwise), pi, `time`, and references by SBML id, by name, or by common name in <...> (the CN that cn()
 // of store.h gives, e.g. <CN=Root,Model=m#3,Metabolite=A#7>); a reference means the object's value.
 // Streams (SWIGTYPE_p_std__ostream / istream arguments) are store objects holding vals["text"].
 #pragma once
@@ -66,6 +66,7 @@ void syncParticles(Obj* metab);                                  // particle num
 
 void applyInitialState(Obj* model);                // current values := initial values (with initial assignments)
 std::vector<Obj*> stateVariables(Obj* model);      // entities whose value an ODE or reactions determine, fixed order
+// The state is the state variables' vals["value"] (species: concentrations); setState also sets the time.
 void getState(Obj* model, std::vector<double>& x);
 void setState(Obj* model, const std::vector<double>& x, double t);
 void updateValues(Obj* model);                     // assignment rules and reaction fluxes from the current state
