@@ -2,6 +2,13 @@
 // each task's problem and method, made of the concrete class that the task's kind names.
 #include "tasks.h"
 
+#include <algorithm>
+#include <cmath>
+
+#include "model.h"
+#include "output.h"
+#include "simulate.h"
+
 namespace wx {
 
 const std::vector<TaskKind>& taskKinds() {
@@ -70,15 +77,24 @@ Obj* makeTask(int type, Obj* parent) {
   return t;
 }
 
-Obj* taskList(Obj* dm) { return sub(dm, "taskList", "TaskVectorN"); }
+static void addTasks(Obj* list);
+
+// a data model's list holds the default tasks from its first use
+Obj* taskList(Obj* dm) {
+  bool fresh = !ptr(dm->vals["taskList"]);
+  Obj* l = sub(dm, "taskList", "TaskVectorN");
+  if (fresh) addTasks(l);
+  return l;
+}
 
 static Obj* taskOfType(Obj* list, int type) {
   for (Obj* t : list->children) if (integer(t->vals["type"]) == type) return t;
   return nullptr;
 }
 
-void addDefaultTasks(Obj* dm) {
-  Obj* list = taskList(dm);
+void addDefaultTasks(Obj* dm) { addTasks(taskList(dm)); }
+
+static void addTasks(Obj* list) {
   for (auto& k : taskKinds())
     if (!taskOfType(list, k.type)) makeTask(k.type, list);
 }
@@ -103,22 +119,37 @@ static Reg newTask("CWeltavexTask_new", [](Call& c) -> Val {
   return t;
 });
 
-static Reg getProblem("CWeltavexTask_getProblem", [](Call& c) -> Val {
-  Obj* t = c.self();
+static void problemDefaults(Obj* p, int type) {
+  if (type == 1 || type == 5) {
+    p->vals["duration"] = 1.0;
+    p->vals["stepNumber"] = 100LL;
+    p->vals["stepSize"] = 0.01;
+    p->vals["outputStartTime"] = 0.0;
+    p->vals["timeSeriesRequested"] = true;
+  }
+  if (type == 3) p->vals["subTaskType"] = 1LL;
+  if (type == 4) p->vals["steadyStateRequested"] = true;
+}
+
+Obj* problemOf(Obj* t) {
   if (Obj* p = ptr(t->vals["problem"])) return p;
-  const TaskKind* k = taskKind((int)integer(t->vals["type"]));
+  int type = (int)integer(t->vals["type"]);
+  const TaskKind* k = taskKind(type);
   Obj* p = sub(t, "problem", k ? k->problem : "CWeltavexProblem");
   p->name = k ? k->name : "Problem";
   p->vals["type"] = t->vals["type"];
+  problemDefaults(p, type);
   return p;
-});
+}
 
-static Reg getMethod("CWeltavexTask_getMethod", [](Call& c) -> Val {
-  Obj* t = c.self();
+Obj* methodOf(Obj* t) {
   if (Obj* m = ptr(t->vals["method"])) return m;
   const TaskKind* k = taskKind((int)integer(t->vals["type"]));
   return makeMethod(t, k ? k->methods[0] : 0);
-});
+}
+
+static Reg getProblem("CWeltavexTask_getProblem", [](Call& c) -> Val { return problemOf(c.self()); });
+static Reg getMethod("CWeltavexTask_getMethod", [](Call& c) -> Val { return methodOf(c.self()); });
 
 static Reg setMethodType("CWeltavexTask_setMethodType", [](Call& c) -> Val {
   Obj* t = c.self();
@@ -175,4 +206,284 @@ static Reg addDefault("CDataModel_addDefaultTasks", [](Call& c) -> Val {
   return true;
 });
 
+// ---------------------------------------------------------------- running tasks
+static std::map<int, TaskRun>& runs() {
+  static std::map<int, TaskRun> r;
+  return r;
+}
+RegRun::RegRun(int type, TaskRun run) { runs()[type] = run; }
+
+static std::map<Obj*, std::pair<std::vector<double>, double>> savedStates;
+
+Obj* taskOf(Obj* o) {
+  for (Obj* p = o; p; p = p->parent) if (isA(p, "CWeltavexTask")) return p;
+  return nullptr;
+}
+
+Obj* modelOfTask(Obj* t) {
+  if (Obj* m = ptr(problemOf(t)->vals["model"])) return m;
+  return modelOf(t);
+}
+
+bool taskFail(Obj* t, const std::string& message) {
+  t->vals["processError"] = message;
+  return false;
+}
+
+Obj* startTask(Obj* t, bool useInitialValues) {
+  t->vals["processError"] = std::string();
+  t->vals["processWarning"] = std::string();
+  Obj* m = modelOfTask(t);
+  if (!m) return taskFail(t, "The task '" + t->name + "' has no model to work on."), nullptr;
+  auto& saved = savedStates[t];
+  getState(m, saved.first);
+  saved.second = modelTime(m);
+  if (useInitialValues) applyInitialState(m);
+  else updateValues(m);
+  return m;
+}
+
+bool runTask(Obj* t, bool useInitialValues) {
+  Obj* m = startTask(t, useInitialValues);
+  if (!m) return false;
+  auto it = runs().find((int)integer(t->vals["type"]));
+  if (it == runs().end()) return taskFail(t, "The task '" + t->name + "' has nothing to compute.");
+  bool report = integer(t->vals.count("outputFlags") ? t->vals["outputFlags"] : Val(63LL)) & 8;
+  if (report) outputStart(t);
+  bool ok = it->second(t, m);
+  if (report) outputFinish(t);
+  if (!ok && getStr(t, "processError").empty()) taskFail(t, "The task '" + t->name + "' failed.");
+  return ok;
+}
+
+void restoreTask(Obj* t) {
+  Obj* m = modelOfTask(t);
+  auto it = savedStates.find(t);
+  if (!m || it == savedStates.end() || truth(t->vals["updateModel"])) return;
+  setState(m, it->second.first, it->second.second);
+}
+
+static void setFlags(Call& c) {
+  for (auto* a : c.rest())
+    if (a->k == 'p')
+      if (Obj* f = live(a->p)) c.self()->vals["outputFlags"] = f->vals["value"];
+}
+
+static Val process(Call& c) {
+  setFlags(c);
+  bool ok = runTask(c.self(), c.rest()[0]->i != 0);
+  restoreTask(c.self());
+  return ok;
+}
+static Reg taskProcess("CWeltavexTask_process", process);
+static Reg taskProcessFlags("CWeltavexTask_processWithOutputFlags", process);
+static Reg taskProcessRaw("CWeltavexTask_processRaw", [](Call& c) -> Val {
+  return runTask(c.self(), c.rest()[0]->i != 0);
+});
+
+static Val initialize(Call& c) {
+  setFlags(c);
+  Obj* t = c.self();
+  t->vals["processError"] = std::string();
+  if (!modelOfTask(t)) return taskFail(t, "The task '" + t->name + "' has no model to work on.");
+  problemOf(t);
+  methodOf(t);
+  return true;
+}
+static Reg taskInit("CWeltavexTask_initialize", initialize);
+static Reg taskInitRaw("CWeltavexTask_initializeRaw", initialize);
+static Reg taskInitRawH("CWeltavexTask_initializeRawWithOutputHandler", initialize);
+
+static Reg taskRestore("CWeltavexTask_restore", [](Call& c) -> Val {
+  Obj* t = c.self();
+  Val keep = t->vals["updateModel"];
+  if (!c.rest().empty()) t->vals["updateModel"] = c.rest()[0]->i != 0;
+  restoreTask(t);
+  t->vals["updateModel"] = keep;
+  return true;
+});
+
+static const std::map<std::string, long long> flagBits = {
+    {"NO_OUTPUT", 0}, {"OUTPUT_BEFORE", 1}, {"OUTPUT_DURING", 2}, {"OUTPUT_AFTER", 4}, {"REPORT", 8},
+    {"PLOT", 16}, {"TIME_SERIES", 32}, {"OUTPUT", 7}, {"OUTPUT_SE", 31}, {"OUTPUT_UI", 63},
+    {"ONLY_TIME_SERIES", 39}};
+static Val flag(Call& c) {
+  std::string n = c.method.substr(0, c.method.size() - 4);
+  Obj* f = make("SWIGTYPE_p_CFlagsT_CWeltavexTask__OutputFlagBase_t", n);
+  f->vals["value"] = flagBits.at(n);
+  return f;
+}
+static int flagsRegistered = [] {
+  for (auto& f : flagBits) Reg(("CWeltavexTask_" + f.first + "_get").c_str(), flag);
+  return 0;
+}();
+
+// the steady state, reached by integration
+static RegRun steadyRun(0, [](Obj* t, Obj* m) {
+  return steadyState(m) || taskFail(t, "No steady state was reached by integration.");
+});
+
+// ---------------------------------------------------------------- call backs
+static Reg setCallBack("*_setCallBack", [](Call& c) -> Val {
+  Obj* s = c.self();
+  Obj* l = c.objArg(0);
+  if (!l) { raise(ArgumentNull, "null reference", "callBack"); return false; }
+  if (Obj* old = ptr(s->vals["callBack"])) if (old->parent == s) destroy(old);
+  if (!isA(l, "CProcessReportLevel")) {
+    Obj* w = make("CProcessReportLevel");
+    w->vals["interface"] = l;
+    w->parent = s;
+    l = w;
+  }
+  s->vals["callBack"] = l;
+  return true;
+});
+static Reg getCallBack("*_getCallBack", [](Call& c) -> Val { return ptr(c.self()->vals["callBack"]); });
+static Reg clearCallBack("*_clearCallBack", [](Call& c) -> Val {
+  Obj* s = c.self();
+  if (Obj* old = ptr(s->vals["callBack"])) if (old->parent == s) destroy(old);
+  s->vals.erase("callBack");
+  return Val();
+});
+
+Obj* callBackOf(Obj* o) {
+  if (Obj* l = ptr(o->vals["callBack"])) return l;
+  Obj* t = taskOf(o);
+  if (!t) return nullptr;
+  for (Obj* x : {t, problemOf(t), methodOf(t)})
+    if (Obj* l = ptr(x->vals["callBack"])) return l;
+  return nullptr;
+}
+
+// ---------------------------------------------------------------- results
+Obj* makeArray(Obj* owner, const std::string& name, const std::string& type, const std::vector<size_t>& dims,
+               const std::vector<double>& data) {
+  if (Obj* old = ptr(owner->vals[name])) if (old->parent == owner) destroy(old);
+  Obj* a = make(type, name);
+  for (size_t i = 0; i < dims.size(); ++i) a->vals["dim" + std::to_string(i)] = (long long)dims[i];
+  a->vals["dimensionality"] = (long long)dims.size();
+  a->vals["numRows"] = (long long)(dims.empty() ? 0 : dims[0]);
+  a->vals["numCols"] = (long long)(dims.size() < 2 ? 1 : dims[1]);
+  a->vals["size"] = (long long)data.size();
+  for (double v : data) make("value", "", a)->vals["value"] = v;
+  a->parent = owner;
+  owner->vals[name] = a;
+  return a;
+}
+
+Obj* annotate(Obj* owner, const std::string& name, Obj* array, const std::vector<std::string>& rows,
+              const std::vector<std::string>& cols) {
+  if (Obj* old = ptr(owner->vals[name])) if (old->parent == owner) destroy(old);
+  Obj* a = make("CDataArray", name);
+  a->vals["array"] = array;
+  for (auto& r : rows) { Obj* e = make("CDataString", r); e->parent = a; a->lists["Row"].push_back(e); }
+  for (auto& r : cols) { Obj* e = make("CDataString", r); e->parent = a; a->lists["Column"].push_back(e); }
+  a->parent = owner;
+  owner->vals[name] = a;
+  return a;
+}
+
+static Val arrayAt(Call& c, const std::vector<long long>& idx) {
+  Obj* a = c.self();
+  if (Obj* inner = ptr(a->vals["array"])) a = inner;
+  long long flat = 0;
+  for (size_t i = 0; i < idx.size(); ++i) {
+    long long d = integer(a->vals["dim" + std::to_string(i)]);
+    if (idx.size() != (size_t)integer(a->vals["dimensionality"]) || idx[i] < 0 || idx[i] >= d) {
+      raise(ArgumentOutOfRange, "index out of range", "index");
+      return NAN;
+    }
+    flat = flat * d + idx[i];
+  }
+  return a->children[flat]->vals["value"];
+}
+static Reg arrayGet("CArrayInterface_get", [](Call& c) -> Val {
+  std::vector<long long> idx;
+  for (auto* a : c.rest()) {
+    if (a->k == 'p') {
+      if (Obj* v = live(a->p)) for (Obj* e : v->children) idx.push_back(integer(e->vals["value"]));
+    } else idx.push_back(a->i);
+  }
+  return arrayAt(c, idx);
+});
+static Reg matrixGet("FloatMatrix_get", [](Call& c) -> Val { return arrayAt(c, {c.rest()[0]->i, c.rest()[1]->i}); });
+static Reg arrayDims("*_dimensionality", [](Call& c) -> Val { return c.self()->vals["dimensionality"]; });
+
+// ---------------------------------------------------------------- linear algebra
+bool solve(std::vector<double> A, std::vector<double>& b, size_t n) {
+  for (size_t k = 0; k < n; ++k) {
+    size_t p = k;
+    for (size_t i = k + 1; i < n; ++i) if (std::fabs(A[i * n + k]) > std::fabs(A[p * n + k])) p = i;
+    if (std::fabs(A[p * n + k]) < 1e-300) return false;
+    for (size_t j = 0; j < n; ++j) std::swap(A[k * n + j], A[p * n + j]);
+    std::swap(b[k], b[p]);
+    for (size_t i = k + 1; i < n; ++i) {
+      double f = A[i * n + k] / A[k * n + k];
+      for (size_t j = k; j < n; ++j) A[i * n + j] -= f * A[k * n + j];
+      b[i] -= f * b[k];
+    }
+  }
+  for (size_t k = n; k-- > 0;) {
+    for (size_t j = k + 1; j < n; ++j) b[k] -= A[k * n + j] * b[j];
+    b[k] /= A[k * n + k];
+  }
+  return true;
+}
+
+std::vector<std::vector<double>> stoichiometry(Obj* m, const std::vector<Obj*>& species) {
+  auto& rs = m->lists["Reaction"];
+  std::vector<std::vector<double>> N(species.size(), std::vector<double>(rs.size()));
+  for (size_t j = 0; j < rs.size(); ++j)
+    for (const char* side : {"Substrate", "Product"})
+      for (Obj* e : rs[j]->lists[side])
+        for (size_t i = 0; i < species.size(); ++i)
+          if (ptr(e->vals["metab"]) == species[i])
+            N[i][j] += getNum(e, "stoichiometry", 1) * (side[0] == 'S' ? -1 : 1);
+  return N;
+}
+
+void splitState(Obj* m, std::vector<Obj*>& ind, std::vector<Obj*>& dep, std::vector<std::vector<double>>& link) {
+  ind.clear(), dep.clear(), link.clear();
+  std::vector<Obj*> state = stateVariables(m), species;
+  for (Obj* o : state) if (getNum(o, "status") == 2) species.push_back(o); else ind.push_back(o);
+  auto N = stoichiometry(m, species);
+  std::vector<std::vector<double>> basis, rows;  // orthonormal rows, and the independent rows
+  std::vector<size_t> depRows;
+  for (size_t i = 0; i < species.size(); ++i) {
+    std::vector<double> r = N[i];
+    for (auto& q : basis) {
+      double d = 0;
+      for (size_t j = 0; j < r.size(); ++j) d += r[j] * q[j];
+      for (size_t j = 0; j < r.size(); ++j) r[j] -= d * q[j];
+    }
+    double norm = 0;
+    for (double v : r) norm += v * v;
+    if (norm > 1e-18) {
+      for (double& v : r) v /= std::sqrt(norm);
+      basis.push_back(r), rows.push_back(N[i]), ind.push_back(species[i]);
+    } else depRows.push_back(i);
+  }
+  size_t k = rows.size(), off = ind.size() - k;
+  std::vector<double> G(k * k);  // rows * rows^T
+  for (size_t a = 0; a < k; ++a)
+    for (size_t b = 0; b < k; ++b)
+      for (size_t j = 0; j < N[0].size(); ++j) G[a * k + b] += rows[a][j] * rows[b][j];
+  for (size_t d : depRows) {
+    std::vector<double> rhs(k), l(ind.size());
+    for (size_t a = 0; a < k; ++a)
+      for (size_t j = 0; j < N[d].size(); ++j) rhs[a] += rows[a][j] * N[d][j];
+    solve(G, rhs, k);
+    for (size_t a = 0; a < k; ++a) l[off + a] = rhs[a];
+    dep.push_back(species[d]);
+    link.push_back(l);
+  }
+}
+
+}  // namespace wx
+
+namespace wx {
+// Until the reports' part of the stand-in gives these, a task writes no report lines.
+__attribute__((weak)) void outputStart(Obj*) {}
+__attribute__((weak)) void outputStep(Obj*) {}
+__attribute__((weak)) void outputFinish(Obj*) {}
 }  // namespace wx

@@ -1,6 +1,8 @@
 // Stand-in of the native WELTAVEX engine (not the engine itself): the kinds of task, their
-// problems and methods, as the stand-in numbers them.
+// problems and methods, as the stand-in numbers them, and what the task computations share.
 #pragma once
+#include <functional>
+
 #include "store.h"
 
 namespace wx {
@@ -23,5 +25,41 @@ const MethodKind* methodKind(int type);
 Obj* makeTask(int type, Obj* parent);
 Obj* taskList(Obj* dataModel);
 void addDefaultTasks(Obj* dataModel);
+
+// Running tasks. A kind's run computes its result on the model (its initial state already applied
+// when asked); it gives false with taskFail(task, message) when it can't.
+using TaskRun = std::function<bool(Obj* task, Obj* model)>;
+struct RegRun { RegRun(int type, TaskRun run); };
+Obj* problemOf(Obj* task);
+Obj* methodOf(Obj* task);
+Obj* taskOf(Obj* taskProblemOrMethod);
+Obj* modelOfTask(Obj* task);
+bool taskFail(Obj* task, const std::string& message);
+Obj* startTask(Obj* task, bool useInitialValues);  // the model, its state saved for restore; null on failure
+bool runTask(Obj* task, bool useInitialValues);    // start and run, without restoring
+void restoreTask(Obj* task);                       // back to the saved state unless the task updates the model
+bool advance(Obj* model, double tEnd, int substeps);  // integrates from the model's time to tEnd
+
+// Progress, through the CProcessReportLevel that the task, its problem or its method was given.
+Obj* callBackOf(Obj* taskProblemOrMethod);
+long long progressAdd(Obj* level, const std::string& name, double value, double end);
+bool progressSet(Obj* level, long long handle, double value);  // false when the handle is not handed out
+bool progressFinish(Obj* level, long long handle);
+
+// Results: a CArray / FloatMatrix with vals dim0, dim1 (, dim2) and its values as the children's "value",
+// row-major; an annotated one (CDataArray) holds the array in vals "array" and its rows' and columns'
+// names in the lists "Row" and "Column".
+Obj* makeArray(Obj* owner, const std::string& name, const std::string& type, const std::vector<size_t>& dims,
+               const std::vector<double>& data);
+Obj* annotate(Obj* owner, const std::string& name, Obj* array, const std::vector<std::string>& rows,
+              const std::vector<std::string>& cols);
+
+// Linear algebra: solves A x = b (n x n, row-major) by Gaussian elimination; false when singular.
+bool solve(std::vector<double> A, std::vector<double>& b, size_t n);
+// The species of the state split into independent ones and the dependent ones that conservation of
+// the stoichiometry ties to them (dependent = link * independent + constant).
+void splitState(Obj* model, std::vector<Obj*>& independent, std::vector<Obj*>& dependent,
+                std::vector<std::vector<double>>& link);
+std::vector<std::vector<double>> stoichiometry(Obj* model, const std::vector<Obj*>& species);
 
 }  // namespace wx

@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using org.WELTAVEX;
+using Xunit;
+
+public class TimeCourseTests {
+  internal static CDataModel Load() {
+    var dm = new CDataModel();
+    Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "ab.xml")));
+    return dm;
+  }
+
+  [Fact]
+  public void TimeCourseFollowsTheExactDecay() {
+    using var dm = Load();
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
+    var problem = (CTrajectoryProblem)task.getProblem();
+    problem.setDuration(2);
+    problem.setStepNumber(20);
+    Assert.True(task.process(true));
+    CTimeSeries ts = task.getTimeSeries();
+    Assert.Equal(21u, ts.getRecordedSteps());
+    Assert.Equal(3u, ts.getNumVariables());
+    Assert.Equal(new[] { "Time", "A", "B" }, new[] { ts.getTitle(0), ts.getTitle(1), ts.getTitle(2) });
+    Assert.Equal("A", ts.getSBMLId(1));
+    Assert.Equal(2.0, ts.getConcentrationData(20, 0), 9);
+    Assert.Equal(Math.Exp(-1), ts.getConcentrationData(20, 1), 7);
+    Assert.Equal(1 - Math.Exp(-1), ts.getConcentrationData(20, 2), 7);
+    Assert.Equal(ts.getConcentrationData(20, 1) * 2 * 6.02214076e23, ts.getData(20, 1), 1e12);
+    string file = Path.GetTempFileName();
+    Assert.Equal(0, ts.save(file, false, ";"));
+    string[] lines = File.ReadAllLines(file);
+    Assert.Equal("Time;A;B", lines[0]);
+    Assert.Equal(22, lines.Length);
+    File.Delete(file);
+    Assert.Equal(1.0, ((CMetab)dm.findObjectByDisplayName("A")).getValue(), 12);
+  }
+}
