@@ -127,7 +127,13 @@ static void problemDefaults(Obj* p, int type) {
     p->vals["outputStartTime"] = 0.0;
     p->vals["timeSeriesRequested"] = true;
   }
-  if (type == 3) p->vals["subTaskType"] = 1LL;
+  if (type == 3) {
+    p->vals["subTaskType"] = 1LL;
+    Obj* v = make("CSensItem", "Parameter values");
+    v->vals["listType"] = 3LL;
+    v->parent = p;
+    p->lists["Variable"].push_back(v);
+  }
   if (type == 4) p->vals["steadyStateRequested"] = true;
 }
 
@@ -235,6 +241,7 @@ Obj* startTask(Obj* t, bool useInitialValues) {
   t->vals["processWarning"] = std::string();
   Obj* m = modelOfTask(t);
   if (!m) return taskFail(t, "The task '" + t->name + "' has no model to work on."), nullptr;
+  t->vals["useInitialValues"] = useInitialValues;
   auto& saved = savedStates[t];
   getState(m, saved.first);
   saved.second = modelTime(m);
@@ -486,4 +493,18 @@ namespace wx {
 __attribute__((weak)) void outputStart(Obj*) {}
 __attribute__((weak)) void outputStep(Obj*) {}
 __attribute__((weak)) void outputFinish(Obj*) {}
+}  // namespace wx
+
+namespace wx {
+// a task's description and result: named parts of the task they are made for
+static Val taskPart(Call& c, const char* name) {
+  Obj* src = nullptr;
+  Obj* parent = nullptr;
+  for (auto* a : c.rest()) (a->name.find("arent") != std::string::npos ? parent : src) = live(a->p);
+  Obj* o = src ? copyObj(src, nullptr) : make(c.cls, name);
+  if (parent) adopt(parent, o);
+  return o;
+}
+static Reg description("CWeltavexTask_CDescription_new", [](Call& c) { return taskPart(c, "Description"); });
+static Reg resultPart("CWeltavexTask_CResult_new", [](Call& c) { return taskPart(c, "Result"); });
 }  // namespace wx

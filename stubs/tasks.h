@@ -39,6 +39,10 @@ Obj* startTask(Obj* task, bool useInitialValues);  // the model, its state saved
 bool runTask(Obj* task, bool useInitialValues);    // start and run, without restoring
 void restoreTask(Obj* task);                       // back to the saved state unless the task updates the model
 bool advance(Obj* model, double tEnd, int substeps);  // integrates from the model's time to tEnd
+Obj* timeSeriesOf(Obj* task);
+void resetTimeSeries(Obj* task, Obj* model);  // empty, with the columns of the model's time and values
+void recordTimeSeries(Obj* task);             // a row of the model's current state
+int substepsOf(Obj* trajectoryProblem, double interval);
 
 // Progress, through the CProcessReportLevel that the task, its problem or its method was given.
 Obj* callBackOf(Obj* taskProblemOrMethod);

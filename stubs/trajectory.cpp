@@ -74,7 +74,6 @@ struct Series {
 };
 static std::map<Obj*, Series> series;
 
-static Obj* seriesOf(Obj* task) { return sub(task, "timeSeries", "CTimeSeries"); }
 
 static void clearSeries(Obj* s, Obj* m) {
   Series& d = series[s];
@@ -97,6 +96,10 @@ static void recordRow(Obj* s) {
   d.values.push_back(v);
   d.data.push_back(n);
 }
+
+Obj* timeSeriesOf(Obj* task) { return sub(task, "timeSeries", "CTimeSeries"); }
+void resetTimeSeries(Obj* task, Obj* m) { clearSeries(timeSeriesOf(task), m); }
+void recordTimeSeries(Obj* task) { recordRow(timeSeriesOf(task)); }
 
 // the series, or null when the step or the variable is out of range
 static Series* at(Call& c, long long step, long long var) {
@@ -167,13 +170,13 @@ static Reg tsSave("CTimeSeries_save", [](Call& c) -> Val {
 static bool record(Obj* t) {
   Obj* p = problemOf(t);
   long long flags = t->vals.count("outputFlags") ? integer(t->vals["outputFlags"]) : 63;
-  if (truth(p->vals["timeSeriesRequested"]) && (flags & 32)) recordRow(seriesOf(t));
+  if (truth(p->vals["timeSeriesRequested"]) && (flags & 32)) recordRow(timeSeriesOf(t));
   if (flags & 8) outputStep(t);
   if (Obj* l = callBackOf(t)) return progressSet(l, integer(t->vals["progressHandle"]), modelTime(modelOfTask(t)));
   return true;
 }
 
-static int substeps(Obj* p, double interval) {
+int substepsOf(Obj* p, double interval) {
   double h = std::fabs(getNum(p, "duration", 1)) / 1000;
   return h > 0 ? (int)std::max(1.0, std::ceil(std::fabs(interval) / h - 1e-9)) : 1;
 }
@@ -185,7 +188,7 @@ static Obj* start(Obj* t, bool useInitialValues, bool ignoreSteadyState, bool pr
   Obj* p = problemOf(t);
   if (truth(p->vals["startInSteadyState"]) && !ignoreSteadyState && !steadyState(m))
     return taskFail(t, "No steady state to start from was reached."), nullptr;
-  clearSeries(seriesOf(t), m);
+  clearSeries(timeSeriesOf(t), m);
   double t0 = modelTime(m);
   t->vals["startTime"] = t0;
   if (Obj* l = callBackOf(t)) t->vals["progressHandle"] = progressAdd(l, "Time", t0, t0 + getNum(p, "duration"));
@@ -197,7 +200,7 @@ static bool step(Obj* t, double next) {
   Obj* m = modelOfTask(t);
   Obj* p = problemOf(t);
   double from = modelTime(m);
-  int n = substeps(p, next - from);
+  int n = substepsOf(p, next - from);
   bool each = truth(p->vals["automaticStepSize"]);
   for (int i = 1; i <= (each ? n : 1); ++i) {
     double to = each ? from + (next - from) * i / n : next;
@@ -252,7 +255,7 @@ static Reg processStep("CTrajectoryTask_processStep", [](Call& c) -> Val {
   if (!modelOfTask(t)) return taskFail(t, "The task '" + t->name + "' has no model to work on.");
   return step(t, c.rest()[0]->d);
 });
-static Reg timeSeries("CTrajectoryTask_getTimeSeries", [](Call& c) -> Val { return seriesOf(c.self()); });
+static Reg timeSeries("CTrajectoryTask_getTimeSeries", [](Call& c) -> Val { return timeSeriesOf(c.self()); });
 
 // ---------------------------------------------------------------- the method
 static Reg methodStart("CTrajectoryMethod_start", [](Call& c) -> Val {
@@ -265,7 +268,7 @@ static Reg methodStep("CTrajectoryMethod_step", [](Call& c) -> Val {
   Obj* m = t ? modelOfTask(t) : nullptr;
   double dt = c.rest()[0]->d;
   if (!m || !(dt >= 0)) return -1LL;
-  return advance(m, modelTime(m) + dt, substeps(problemOf(t), dt)) ? 0LL : -1LL;
+  return advance(m, modelTime(m) + dt, substepsOf(problemOf(t), dt)) ? 0LL : -1LL;
 });
 static Reg methodValid("CTrajectoryMethod_isValidProblem", [](Call& c) -> Val {
   Obj* p = c.objArg(0);

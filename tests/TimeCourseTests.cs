@@ -35,4 +35,51 @@ public class TimeCourseTests {
     File.Delete(file);
     Assert.Equal(1.0, ((CMetab)dm.findObjectByDisplayName("A")).getValue(), 12);
   }
+
+  [Fact]
+  public void StepSizeNumberAndDurationFollowEachOther() {
+    using var dm = Load();
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
+    var problem = (CTrajectoryProblem)task.getProblem();
+    problem.setDuration(10);
+    Assert.Equal(0.1, problem.getStepSize(), 12);
+    problem.setStepSize(0.25);
+    Assert.Equal(40u, problem.getStepNumber());
+    problem.setStepSize(3);
+    Assert.Equal(4u, problem.getStepNumber());
+    problem.setStepNumber(10);
+    Assert.Equal(1.0, problem.getStepSize(), 12);
+    problem.setOutputStartTime(5);
+    Assert.True(task.process(true));
+    Assert.Equal(6u, task.getTimeSeries().getRecordedSteps());
+    Assert.Equal(5.0, task.getTimeSeries().getConcentrationData(0, 0), 12);
+  }
+
+  [Fact]
+  public void HandDrivenStepsOutputValuesAndUpdateModel() {
+    using var dm = Load();
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
+    var problem = (CTrajectoryProblem)task.getProblem();
+    var a = (CMetab)dm.findObjectByDisplayName("A");
+    Assert.True(task.processStart(true));
+    Assert.True(task.processStep(1.0));
+    Assert.Equal(2u, task.getTimeSeries().getRecordedSteps());
+    Assert.Equal(Math.Exp(-0.5), a.getValue(), 7);
+    var method = (CTrajectoryMethod)task.getMethod();
+    Assert.Equal(CTrajectoryMethod.NORMAL, method.step(1.0));
+    Assert.Equal(Math.Exp(-1), a.getValue(), 7);
+
+    problem.setValues("1, 0.5");
+    problem.setUseValues(true);
+    Assert.True(task.process(true));
+    Assert.Equal(3u, task.getTimeSeries().getRecordedSteps());
+    Assert.Equal(Math.Exp(-0.5), task.getTimeSeries().getConcentrationData(2, 1), 7);
+    Assert.Equal(Math.Exp(-1), a.getValue(), 7);
+
+    task.setUpdateModel(true);
+    problem.setUseValues(false);
+    problem.setDuration(4);
+    Assert.True(task.process(true));
+    Assert.Equal(Math.Exp(-2), a.getValue(), 7);
+  }
 }
