@@ -244,6 +244,9 @@ static Reg methodRestore("CSensMethod_restore", [](Call& c) -> Val {
   t->vals["updateModel"] = keep;
   return true;
 });
+static Reg subtaskCount("CSensMethod_getNumberOfSubtaskCalculations", [](Call& c) -> Val {
+  return integer(c.self()->vals["numberOfSubtaskCalculations"]);
+});
 static Reg methodValid("CSensMethod_isValidProblem", [](Call& c) -> Val { return isA(c.objArg(0), "CSensProblem"); });
 static Reg updateMatrices("CSensTask_updateMatrices", [](Call& c) -> Val { return modelOfTask(c.self()) != nullptr; });
 
