@@ -149,6 +149,8 @@ static Reg stUserOrder("CStateTemplate_getUserOrder", [](Call& c) -> Val {
     make("value", "", v)->vals["value"] = (long long)(std::find(all.begin(), all.end(), o) - all.begin());
   return v;
 });
+static Reg stInd0("CStateTemplate_getNumIndependent", [](Call& c) -> Val { return count(c, "numIndependent"); });
+static Reg stDep0("CStateTemplate_getNumDependent", [](Call& c) -> Val { return count(c, "numDependent"); });
 static Reg stVariable("CStateTemplate_getNumVariable", [](Call& c) -> Val {
   return count(c, "numIndependent") + count(c, "numDependent");
 });

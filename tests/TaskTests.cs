@@ -1,0 +1,101 @@
+using System;
+using org.WELTAVEX;
+using Xunit;
+
+public class TaskTests {
+  static IntPtr Ptr(CProcessReportLevel l) => CProcessReportLevel.getCPtr(l).Handle;
+
+  [Fact]
+  public void TaskListHoldsTheDefaultTasksAndRunsThem() {
+    using var dm = TimeCourseTests.Load();
+    Assert.Equal(6u, dm.getNumTasks());
+    Assert.IsType<CTrajectoryTask>(dm.getTask(1));
+    Assert.IsType<CLNATask>(dm.getTask("Linear Noise Approximation"));
+    Assert.Null(dm.getTask("No such task"));
+    CWeltavexTask added = dm.addTask(1);
+    Assert.IsType<CTrajectoryTask>(added);
+    Assert.Equal(6u, dm.getNumTasks());
+    Assert.Equal(added.getKey(), dm.getTask("Time-Course").getKey());
+    Assert.False(added.setMethodType(10));
+    Assert.True(added.setMethodType(1));
+
+    CWeltavexTask steady = dm.getTask("Steady-State");
+    var a = (CMetab)dm.findObjectByDisplayName("A");
+    var b = (CMetab)dm.findObjectByDisplayName("B");
+    Assert.True(steady.process(true));
+    Assert.Equal(1.0, a.getValue(), 12);  // restored: the task does not update the model
+    steady.setUpdateModel(true);
+    Assert.True(steady.processWithOutputFlags(true, CWeltavexTask.NO_OUTPUT));
+    Assert.Equal(0.0, a.getValue(), 8);
+    Assert.Equal(1.0, b.getValue(), 8);
+  }
+
+  [Fact]
+  public void TaskWithoutModelFailsWithItsError() {
+    using var dm = new CDataModel();
+    CWeltavexTask task = dm.getTask("Time-Course");
+    Assert.False(task.initialize(CWeltavexTask.OUTPUT_UI));
+    Assert.False(task.process(true));
+    Assert.Contains("no model", task.getProcessError());
+    Assert.False(((CTrajectoryTask)task).processStep(1));
+  }
+
+  [Fact]
+  public void ProgressReachesTheCallBackWhileATaskRuns() {
+    using var level = new CProcessReportLevel();
+    uint h = level.addItem("x", 1.0);
+    Assert.True(level.progressItem(h));
+    Assert.True(level.resetItem(h));
+    Assert.False(level.progressItem(h + 5));
+    Assert.False(level.resetItem(h + 5));
+    Assert.False(level.finishItem(h + 5));
+    Assert.True(level.finishItem(h));
+    Assert.False(level.progressItem(h));
+    Assert.True(level.proceed());
+    Assert.True(level.finish());
+    Assert.False(level.proceed());
+
+    using var dm = TimeCourseTests.Load();
+    using var callBack = new CProcessReportLevel();
+    CWeltavexTask task = dm.getTask("Time-Course");
+    Assert.True(task.setCallBack(callBack));
+    Assert.Equal(Ptr(callBack), Ptr(task.getCallBack()));
+    Assert.True(task.process(true));
+    Assert.Equal(1u, callBack.addItem("next", 0));  // the run had its own item
+    task.clearCallBack();
+    Assert.Equal(IntPtr.Zero, Ptr(task.getCallBack()));
+    var problem = task.getProblem();
+    Assert.True(problem.setCallBack(callBack));
+    Assert.Equal(Ptr(callBack), Ptr(problem.getCallBack()));
+  }
+
+  [Fact]
+  public void SliderDrivesItsObjectAndStateTemplateOrdersTheEntities() {
+    using var dm = TimeCourseTests.Load();
+    var k1 = (CModelValue)dm.findObjectByDisplayName("k1");
+    using var slider = new CSlider("k1", dm);
+    Assert.True(slider.setSliderObject(k1));
+    Assert.Equal(0.5, slider.getSliderValue());
+    Assert.Equal(0.25, slider.getMinValue());
+    Assert.Equal(1.0, slider.getMaxValue());
+    Assert.True(slider.setSliderValue(2));
+    Assert.Equal(2.0, slider.getMaxValue());
+    Assert.Equal(2.0, k1.getValue());
+    slider.resetValue();
+    Assert.Equal(0.5, k1.getValue());
+    k1.setValue(0.7);
+    slider.sync();
+    Assert.Equal(0.7, slider.getSliderValue());
+    Assert.True(slider.isValid());
+    Assert.False(slider.setMinValue(0) && slider.setScaling(CSlider.logarithmic));
+
+    using var st = new CStateTemplate(dm.getModel());
+    Assert.Equal(1u, st.getNumIndependent());
+    Assert.Equal(1u, st.getNumDependent());
+    Assert.Equal(2u, st.getNumVariable());
+    Assert.Equal(2u, st.getNumFixed());
+    Assert.Equal("A", st.getIndependent(0).getObjectDisplayName());
+    Assert.Equal("B", st.getDependent(0).getObjectDisplayName());
+    Assert.Equal(3u, st.getIndex(k1));
+  }
+}
