@@ -50,14 +50,49 @@ static Obj* entity(Obj* m, const char* list, const char* type, SBase* s, const s
   Obj* o = make(type, name.empty() ? s->getId() : name);
   o->parent = m;
   m->lists[list].push_back(o);
-  o->vals["sbmlId"] = s->getId();
+  o->vals["sBMLId"] = s->getId();
   o->vals["status"] = 0LL;
   notes(o, s);
   return o;
 }
 
+// The units the last imported document defines, with the SBML base units: dimensions and factor.
+struct UnitRec { std::string expr; std::map<std::string, double> dims; double factor = 1; };
+static std::map<std::string, UnitRec>& units() {
+  static std::map<std::string, UnitRec> u = {
+      {"mole", {"mol", {{"mole", 1}}, 1}}, {"item", {"#", {{"mole", 1}}, 1 / 6.02214076e23}},
+      {"second", {"s", {{"second", 1}}, 1}}, {"litre", {"l", {{"metre", 3}}, 1e-3}},
+      {"metre", {"m", {{"metre", 1}}, 1}}, {"gram", {"g", {{"kilogram", 1}}, 1e-3}},
+      {"kilogram", {"kg", {{"kilogram", 1}}, 1}}, {"dimensionless", {"1", {}, 1}}};
+  return u;
+}
+static void importUnits(Model* sm) {
+  for (const char* k : {"substance", "volume", "time"}) units().erase(k);
+  for (unsigned i = 0; i < sm->getNumUnitDefinitions(); ++i) {
+    UnitDefinition* d = sm->getUnitDefinition(i);
+    UnitRec r;
+    for (unsigned j = 0; j < d->getNumUnits(); ++j) {
+      Unit* u = d->getUnit(j);
+      const char* kind = UnitKind_toString(u->getKind());
+      auto base = units().count(kind) ? units()[kind] : UnitRec{kind, {{kind, 1}}, 1};
+      double e = u->getExponent(), f = u->getMultiplier() * pow(10.0, u->getScale()) * base.factor;
+      r.factor *= pow(f, e);
+      for (auto& x : base.dims) r.dims[x.first] += x.second * e;
+      std::string sym = (u->getMultiplier() * pow(10.0, u->getScale()) == 1 ? "" : str(Val(u->getMultiplier() * pow(10.0, u->getScale()))) + "*") + base.expr;
+      r.expr += (r.expr.empty() ? "" : "*") + (e == 1 ? sym : "(" + sym + ")^" + str(Val(e)));
+    }
+    units()[d->getId()] = r;
+  }
+  for (auto k : {std::make_pair("substance", "mole"), std::make_pair("volume", "litre"), std::make_pair("time", "second")})
+    if (!units().count(k.first)) units()[k.first] = units()[k.second];
+}
+
+static std::string substance(Model* sm) {
+  return sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : sm->getUnitDefinition("substance") ? "substance" : "mole";
+}
+
 static double unitFactor(Model* sm) {
-  std::string u = sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : "mole";
+  std::string u = substance(sm);
   if (u == "item") return 1;
   if (UnitDefinition* d = sm->getUnitDefinition(u))
     if (d->getNumUnits() == 1) {
@@ -71,12 +106,13 @@ static double unitFactor(Model* sm) {
 static Obj* importModel(Model* sm, Obj* dm) {
   Obj* m = make("CModel", sm->isSetName() ? sm->getName() : sm->getId());
   m->parent = dm;
-  m->vals["sbmlId"] = sm->getId();
+  m->vals["sBMLId"] = sm->getId();
   m->vals["quantityFactor"] = unitFactor(sm);
-  m->vals["quantityUnit"] = sm->isSetSubstanceUnits() ? sm->getSubstanceUnits() : "mole";
+  m->vals["quantityUnit"] = substance(sm);
   m->vals["timeUnit"] = sm->isSetTimeUnits() ? sm->getTimeUnits() : "second";
   m->vals["volumeUnit"] = sm->isSetVolumeUnits() ? sm->getVolumeUnits() : "litre";
   notes(m, sm);
+  importUnits(sm);
   std::map<std::string, Obj*> ids;
   for (unsigned i = 0; i < sm->getNumCompartments(); ++i) {
     Compartment* c = sm->getCompartment(i);
@@ -106,7 +142,7 @@ static Obj* importModel(Model* sm, Obj* dm) {
     auto refs = [&](const char* side, ListOf* l) {
       for (unsigned j = 0; j < l->size(); ++j) {
         SimpleSpeciesReference* sr = static_cast<SimpleSpeciesReference*>(l->get(j));
-        Obj* e = make("CChemEqElement", sr->getSpecies());
+        Obj* e = make("CChemEqElement", std::string(side) + " " + sr->getSpecies());
         e->parent = o;
         o->lists[side].push_back(e);
         e->vals["metab"] = ids.count(sr->getSpecies()) ? ids[sr->getSpecies()] : nullptr;
@@ -186,14 +222,14 @@ bool readSBML(Obj* dm, const std::string& text, std::string& error) {
 }
 
 static std::string unique(std::set<std::string>& used, Obj* o) {
-  std::string id = getStr(o, "sbmlId");
+  std::string id = getStr(o, "sBMLId");
   if (id.empty()) {
     id = o->name;
     for (char& ch : id) if (!isalnum((unsigned char)ch) && ch != '_') ch = '_';
     if (id.empty() || isdigit((unsigned char)id[0])) id = "_" + id;
     std::string base = id;
     for (int n = 1; used.count(id); ++n) id = base + "_" + std::to_string(n);
-    o->vals["sbmlId"] = id;
+    o->vals["sBMLId"] = id;
   }
   used.insert(id);
   return id;
@@ -214,7 +250,16 @@ std::string writeSBML(Obj* dm, int level, int version) {
   sm->setId(unique(used, m));
   annotate(sm, m);
   std::string qu = getStr(m, "quantityUnit", "mole");
-  if (level > 2 && (qu == "mole" || qu == "item")) sm->setSubstanceUnits(qu);
+  if (qu != "mole" && qu != "item" && SyntaxChecker::isValidSBMLSId(qu)) {
+    UnitDefinition* d = sm->createUnitDefinition();
+    d->setId(level > 2 ? qu : "substance");
+    Unit* u = d->createUnit();
+    u->setKind(UNIT_KIND_MOLE);
+    u->setExponent(1);
+    u->setScale(0);
+    u->setMultiplier(quantityFactor(m) / 6.02214076e23);
+  }
+  if (level > 2) sm->setSubstanceUnits(qu);
   if (level > 2) sm->setTimeUnits("second");
   for (Obj* o : entities(m)) unique(used, o);
   for (Obj* r : m->lists["Reaction"]) unique(used, r);
@@ -222,7 +267,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
   auto constant = [](Obj* o) { return getNum(o, "status") == 0; };
   for (Obj* o : m->lists["Compartment"]) {
     Compartment* c = sm->createCompartment();
-    c->setId(getStr(o, "sbmlId"));
+    c->setId(getStr(o, "sBMLId"));
     annotate(c, o);
     c->setSize(getNum(o, "initialValue", 1));
     c->setConstant(constant(o));
@@ -230,9 +275,9 @@ std::string writeSBML(Obj* dm, int level, int version) {
   }
   for (Obj* o : m->lists["Metabolite"]) {
     Species* s = sm->createSpecies();
-    s->setId(getStr(o, "sbmlId"));
+    s->setId(getStr(o, "sBMLId"));
     annotate(s, o);
-    if (Obj* c = ptr(o->vals["compartment"])) s->setCompartment(getStr(c, "sbmlId"));
+    if (Obj* c = ptr(o->vals["compartment"])) s->setCompartment(getStr(c, "sBMLId"));
     s->setInitialConcentration(getNum(o, "initialValue"));
     s->setHasOnlySubstanceUnits(false);
     s->setBoundaryCondition(getNum(o, "status") != 2);
@@ -240,7 +285,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
   }
   for (Obj* o : m->lists["ModelValue"]) {
     Parameter* p = sm->createParameter();
-    p->setId(getStr(o, "sbmlId"));
+    p->setId(getStr(o, "sBMLId"));
     annotate(p, o);
     p->setValue(getNum(o, "initialValue"));
     p->setConstant(constant(o));
@@ -249,14 +294,14 @@ std::string writeSBML(Obj* dm, int level, int version) {
     int st = (int)getNum(o, "status");
     if (st == 1 || st == 3) {
       Rule* r = st == 1 ? (Rule*)sm->createAssignmentRule() : (Rule*)sm->createRateRule();
-      r->setVariable(getStr(o, "sbmlId"));
+      r->setVariable(getStr(o, "sBMLId"));
       ASTNode* n = toMath(m, nullptr, getStr(o, "expression"));
       if (n) r->setMath(n);
       delete n;
     }
     if (!getStr(o, "initialExpression").empty() && st != 1) {
       InitialAssignment* a = sm->createInitialAssignment();
-      a->setSymbol(getStr(o, "sbmlId"));
+      a->setSymbol(getStr(o, "sBMLId"));
       ASTNode* n = toMath(m, nullptr, getStr(o, "initialExpression"));
       if (n) a->setMath(n);
       delete n;
@@ -264,7 +309,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
   }
   for (Obj* o : m->lists["Reaction"]) {
     Reaction* r = sm->createReaction();
-    r->setId(getStr(o, "sbmlId"));
+    r->setId(getStr(o, "sBMLId"));
     annotate(r, o);
     r->setReversible(truth(o->vals["reversible"]));
     if (level > 2 && version < 2) r->setFast(false);
@@ -272,9 +317,9 @@ std::string writeSBML(Obj* dm, int level, int version) {
       for (Obj* e : o->lists[side]) {
         Obj* x = ptr(e->vals["metab"]);
         if (!x) continue;
-        if (side[0] == 'M') { r->createModifier()->setSpecies(getStr(x, "sbmlId")); continue; }
+        if (side[0] == 'M') { r->createModifier()->setSpecies(getStr(x, "sBMLId")); continue; }
         SpeciesReference* sr = side[0] == 'S' ? r->createReactant() : r->createProduct();
-        sr->setSpecies(getStr(x, "sbmlId"));
+        sr->setSpecies(getStr(x, "sBMLId"));
         sr->setStoichiometry(getNum(e, "stoichiometry", 1));
         if (level > 2) sr->setConstant(true);
       }
@@ -289,7 +334,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
   }
   for (Obj* o : m->lists["Event"]) {
     Event* ev = sm->createEvent();
-    ev->setId(getStr(o, "sbmlId"));
+    ev->setId(getStr(o, "sBMLId"));
     annotate(ev, o);
     if (level > 2 && version < 2) ev->setUseValuesFromTriggerTime(true);
     Trigger* t = ev->createTrigger();
@@ -301,7 +346,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
       Obj* x = ptr(a->vals["target"]);
       if (!x) continue;
       EventAssignment* ea = ev->createEventAssignment();
-      ea->setVariable(getStr(x, "sbmlId"));
+      ea->setVariable(getStr(x, "sBMLId"));
       if (ASTNode* n = toMath(m, nullptr, getStr(a, "expression"))) { ea->setMath(n); delete n; }
     }
   }
@@ -325,7 +370,7 @@ static Val importFile(Call& c) {
   std::string text, err, name = c.rest()[0]->s;
   if (!readFile(name, text)) return false;
   if (!readSBML(c.self(), text, err)) return false;
-  c.self()->vals["sbmlFileName"] = name;
+  c.self()->vals["sBMLFileName"] = name;
   c.self()->vals["fileName"] = std::string();
   return true;
 }
@@ -352,8 +397,84 @@ static Reg exportFile("CDataModel_exportSBML", [](Call& c) -> Val {
   std::string s = writeSBML(c.self(), level, version);
   std::ofstream f(name, std::ios::binary);
   if (s.empty() || !(f << s)) return false;
-  c.self()->vals["sbmlFileName"] = name;
+  c.self()->vals["sBMLFileName"] = name;
   return true;
+});
+
+// ---------------------------------------------------------------- SBMLImporter, SBMLUnitSupport
+static Val importerRead(Call& c, bool file) {
+  Obj* imp = c.self();
+  auto a = c.rest();
+  Obj* dm = c.objArg(4);
+  if (!dm) dm = ptr(imp->vals["dataModel"]);
+  if (!dm) { dm = make("CDataModel"); dm->parent = imp; imp->vals["ownDataModel"] = dm; }
+  std::string text = a[0]->s, err;
+  if (file && !readFile(a[0]->s, text)) return Val();
+  if (!readSBML(dm, text, err)) return Val();
+  imp->vals["importedModel"] = ptr(dm->vals["model"]);
+  return ptr(dm->vals["model"]);
+}
+static Reg impRead("SBMLImporter_readSBML", [](Call& c) -> Val { return importerRead(c, true); });
+static Reg impParse("SBMLImporter_parseSBML", [](Call& c) -> Val { return importerRead(c, false); });
+static Reg impDelete("SBMLImporter_deleteWeltavexModel", [](Call& c) -> Val {
+  if (Obj* m = ptr(c.self()->vals["importedModel"])) destroy(m);
+  return Val();
+});
+static Reg impEmpty("SBMLImporter_isEmptyOrWhiteSpace", [](Call& c) -> Val {
+  return c.rest()[0]->s.find_first_not_of(" \t\r\n") == std::string::npos;
+});
+static Reg impApprox("SBMLImporter_areApproximatelyEqual", [](Call& c) -> Val {
+  auto a = c.rest();
+  double x = a[0]->d, y = a[1]->d, t = a.size() > 2 ? a[2]->d : 32 * 2.220446049250313e-16;
+  return fabs(x - y) <= t * std::max(fabs(x), fabs(y)) || x == y;
+});
+static Reg impHandler("SBMLImporter_setImportHandler", [](Call& c) -> Val {
+  c.self()->vals["processReport"] = c.objArg(0);
+  return Val();
+});
+
+static Val unitInfo(const std::string& id) {
+  Obj* u = make("SBMLUnitSupport_SUnitInfo", id);
+  u->vals["id"] = id;
+  u->vals["valid"] = units().count(id) > 0;
+  u->vals["expression"] = units().count(id) ? units()[id].expr : std::string();
+  u->vals["allocated"] = false;
+  return u;
+}
+static Reg unitImport("SBMLUnitSupport_importUnit", [](Call& c) -> Val {
+  auto a = c.rest();
+  return a[0]->k == 's' ? unitInfo(a[0]->s) : unitInfo("");
+});
+static Reg unitExpr("SBMLUnitSupport_createUnitExpressionFor", [](Call& c) -> Val {
+  Obj* u = c.objArg(0);
+  if (!u) { raise(ArgumentNull, "null unit", "unitInfo"); return false; }
+  std::string id = getStr(u, "id");
+  bool ok = units().count(id) > 0;
+  u->vals["valid"] = ok;
+  if (ok) u->vals["expression"] = units()[id].expr;
+  return ok;
+});
+// Two units are the same when their dimensions and factors agree; a constraint is a unit id or
+// one of substance, volume, time, area, length.
+static bool sameDims(const UnitRec& a, const UnitRec& b) {
+  auto clean = [](std::map<std::string, double> d) { for (auto it = d.begin(); it != d.end();) it = it->second == 0 ? d.erase(it) : ++it; return d; };
+  return clean(a.dims) == clean(b.dims);
+}
+static const UnitRec* recOf(Obj* u) {
+  std::string id = u ? getStr(u, "id") : "";
+  return units().count(id) ? &units()[id] : nullptr;
+}
+static Reg unitValidate("SBMLUnitSupport_validateUnit", [](Call& c) -> Val {
+  const UnitRec* r = recOf(c.objArg(0));
+  std::string k = c.rest()[1]->s;
+  static const std::map<std::string, UnitRec> kinds = {{"area", {"m^2", {{"metre", 2}}, 1}}, {"length", {"m", {{"metre", 1}}, 1}}};
+  const UnitRec* want = kinds.count(k) ? &kinds.at(k) : k == "substance" ? &units()["mole"] : k == "volume" ? &units()["litre"]
+                      : k == "time" ? &units()["second"] : units().count(k) ? &units()[k] : nullptr;
+  return r && want && sameDims(*r, *want);
+});
+static Reg unitSame("SBMLUnitSupport_areSBMLUnitDefinitionsIdentical", [](Call& c) -> Val {
+  const UnitRec *a = recOf(c.objArg(0)), *b = recOf(c.objArg(1));
+  return a && b && sameDims(*a, *b) && fabs(a->factor - b->factor) <= 1e-12 * std::max(fabs(a->factor), fabs(b->factor));
 });
 
 }  // namespace wx
