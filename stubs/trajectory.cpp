@@ -134,7 +134,7 @@ static Reg tsKey("CTimeSeries_getKey", [](Call& c) -> Val {
 });
 static Reg tsId("CTimeSeries_getSBMLId", [](Call& c) -> Val {
   Obj* o = column(c);
-  return !o ? std::string() : isA(o, "CModel") ? std::string("time") : getStr(o, "sbmlId");
+  return !o ? std::string() : isA(o, "CModel") ? std::string("time") : getStr(o, "sBMLId");
 });
 static Reg tsClear("CTimeSeries_clear", [](Call& c) -> Val {
   Series& d = series[c.self()];

@@ -23,11 +23,11 @@ public class TaskTests {
     var a = (CMetab)dm.findObjectByDisplayName("A");
     var b = (CMetab)dm.findObjectByDisplayName("B");
     Assert.True(steady.process(true));
-    Assert.Equal(1.0, a.getValue(), 12);  // restored: the task does not update the model
+    Assert.Equal(1.0, a.getConcentration(), 12);  // restored: the task does not update the model
     steady.setUpdateModel(true);
     Assert.True(steady.processWithOutputFlags(true, CWeltavexTask.NO_OUTPUT));
-    Assert.Equal(0.0, a.getValue(), 8);
-    Assert.Equal(1.0, b.getValue(), 8);
+    Assert.Equal(0.0, a.getConcentration(), 8);
+    Assert.Equal(1.0, b.getConcentration(), 8);
   }
 
   [Fact]

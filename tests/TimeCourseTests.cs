@@ -33,7 +33,7 @@ public class TimeCourseTests {
     Assert.Equal("Time;A;B", lines[0]);
     Assert.Equal(22, lines.Length);
     File.Delete(file);
-    Assert.Equal(1.0, ((CMetab)dm.findObjectByDisplayName("A")).getValue(), 12);
+    Assert.Equal(1.0, ((CMetab)dm.findObjectByDisplayName("A")).getConcentration(), 12);
   }
 
   [Fact]
@@ -64,22 +64,22 @@ public class TimeCourseTests {
     Assert.True(task.processStart(true));
     Assert.True(task.processStep(1.0));
     Assert.Equal(2u, task.getTimeSeries().getRecordedSteps());
-    Assert.Equal(Math.Exp(-0.5), a.getValue(), 7);
+    Assert.Equal(Math.Exp(-0.5), a.getConcentration(), 7);
     var method = (CTrajectoryMethod)task.getMethod();
     Assert.Equal(CTrajectoryMethod.NORMAL, method.step(1.0));
-    Assert.Equal(Math.Exp(-1), a.getValue(), 7);
+    Assert.Equal(Math.Exp(-1), a.getConcentration(), 7);
 
     problem.setValues("1, 0.5");
     problem.setUseValues(true);
     Assert.True(task.process(true));
     Assert.Equal(3u, task.getTimeSeries().getRecordedSteps());
     Assert.Equal(Math.Exp(-0.5), task.getTimeSeries().getConcentrationData(2, 1), 7);
-    Assert.Equal(Math.Exp(-1), a.getValue(), 7);
+    Assert.Equal(Math.Exp(-1), a.getConcentration(), 7);
 
     task.setUpdateModel(true);
     problem.setUseValues(false);
     problem.setDuration(4);
     Assert.True(task.process(true));
-    Assert.Equal(Math.Exp(-2), a.getValue(), 7);
+    Assert.Equal(Math.Exp(-2), a.getConcentration(), 7);
   }
 }
