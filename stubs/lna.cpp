@@ -56,7 +56,7 @@ static std::vector<double> flat(const Matrix& M) {
 
 static void store(Obj* method, const std::string& name, const Matrix& M, const std::vector<Obj*>& s, const Matrix* scaleBy) {
   std::vector<std::string> n;
-  for (Obj* o : s) n.push_back(displayName(o));
+  for (Obj* o : s) n.push_back(o ? displayName(o) : "");
   Obj* a = makeArray(method, name, "FloatMatrix", {M.size(), M.size()}, flat(M));
   annotate(method, name + "Ann", a, n, n);
   annotate(method, "unscaled" + name + "Ann", a, n, n);
@@ -146,6 +146,21 @@ static Reg reduced("CLNAMethod_calculateCovarianceMatrixReduced", [](Call& c) ->
   return truth(onModel(c, lna)) ? 0LL : -1LL;
 });
 static Reg fullR("CLNAMethod_calculateCovarianceMatrixFull", [](Call& c) -> Val { onModel(c, lna); return Val(); });
+static Reg resize("CLNAMethod_resizeAllMatrices", [](Call& c) -> Val {
+  Obj* t = taskOf(c.self());
+  Obj* m = t ? modelOfTask(t) : nullptr;
+  std::vector<Obj*> ind, dep;
+  Matrix link;
+  if (m) splitState(m, ind, dep, link);
+  size_t n = 0, all = dep.size();
+  for (Obj* o : ind) if (getNum(o, "status") == 2) ++n, ++all;
+  Matrix x(1, std::vector<double>(all));
+  std::vector<Obj*> none(all);
+  store(c.self(), "CovarianceMatrix", Matrix(all, std::vector<double>(all)), none, &x);
+  for (const char* r : {"CovarianceMatrixReduced", "BMatrixReduced"})
+    store(c.self(), r, Matrix(n, std::vector<double>(n)), std::vector<Obj*>(n), &x);
+  return Val();
+});
 static Reg valid("CLNAMethod_isValidProblem", [](Call& c) -> Val { return isA(c.objArg(0), "CLNAProblem"); });
 static Reg subTask("CLNAProblem_getSubTask", [](Call& c) -> Val {
   Obj* o = c.self();

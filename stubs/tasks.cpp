@@ -255,13 +255,15 @@ bool runTask(Obj* t, bool useInitialValues) {
   if (!m) return false;
   auto it = runs().find((int)integer(t->vals["type"]));
   if (it == runs().end()) return taskFail(t, "The task '" + t->name + "' has nothing to compute.");
-  bool report = integer(t->vals.count("outputFlags") ? t->vals["outputFlags"] : Val(63LL)) & 8;
+  bool report = outputFlags(t) & 8;
   if (report) outputStart(t);
   bool ok = it->second(t, m);
   if (report) outputFinish(t);
   if (!ok && getStr(t, "processError").empty()) taskFail(t, "The task '" + t->name + "' failed.");
   return ok;
 }
+
+long long outputFlags(Obj* t) { return t->vals.count("outputFlags") ? integer(t->vals["outputFlags"]) : 63; }
 
 void restoreTask(Obj* t) {
   Obj* m = modelOfTask(t);
@@ -324,6 +326,9 @@ static int flagsRegistered = [] {
   for (auto& f : flagBits) Reg(("CWeltavexTask_" + f.first + "_get").c_str(), flag);
   return 0;
 }();
+
+static Reg problemCopy("CWeltavexProblem_copy", [](Call& c) -> Val { return copyObj(c.self(), nullptr); });
+static Reg problemSubTask("CWeltavexProblem_getSubTask", [](Call&) -> Val { return Val(); });  // only some kinds have one
 
 // the steady state, reached by integration
 static RegRun steadyRun(0, [](Obj* t, Obj* m) {

@@ -169,7 +169,7 @@ static Reg tsSave("CTimeSeries_save", [](Call& c) -> Val {
 // ---------------------------------------------------------------- the task
 static bool record(Obj* t) {
   Obj* p = problemOf(t);
-  long long flags = t->vals.count("outputFlags") ? integer(t->vals["outputFlags"]) : 63;
+  long long flags = outputFlags(t);
   if (truth(p->vals["timeSeriesRequested"]) && (flags & 32)) recordRow(timeSeriesOf(t));
   if (flags & 8) outputStep(t);
   if (Obj* l = callBackOf(t)) return progressSet(l, integer(t->vals["progressHandle"]), modelTime(modelOfTask(t)));
@@ -241,8 +241,12 @@ static RegRun trajectoryRun(1, [](Obj* t, Obj*) {
 });
 
 static Val processAs(Call& c, bool (*f)(Obj*, bool, bool)) {
-  bool ok = f(c.self(), c.rest()[0]->i != 0, false);
-  restoreTask(c.self());
+  Obj* t = c.self();
+  bool report = outputFlags(t) & 8;
+  if (report) outputStart(t);
+  bool ok = f(t, c.rest()[0]->i != 0, false);
+  if (report) outputFinish(t);
+  restoreTask(t);
   return ok;
 }
 static Reg processTrajectory("CTrajectoryTask_processTrajectory", [](Call& c) { return processAs(c, trajectory); });
