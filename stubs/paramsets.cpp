@@ -421,7 +421,7 @@ static std::vector<Obj*> setsOf(Obj* m) {
 static Reg saveSets("CDataModel_saveModelParameterSets", [](Call& c) -> Val {
   Obj* m = modelOf(c.self());
   std::ofstream out(c.rest()[0]->s);
-  if (!m || !out) { raise(IO, "cannot write " + c.rest()[0]->s); return false; }
+  if (!m || !out) return false;
   for (Obj* s : setsOf(m)) saveParam(out, s, 0);
   return (bool)out;
 });
@@ -429,7 +429,7 @@ static Reg saveSets("CDataModel_saveModelParameterSets", [](Call& c) -> Val {
 static Reg loadSets("CDataModel_loadModelParameterSets", [](Call& c) -> Val {
   Obj* m = modelOf(c.self());
   std::ifstream in(c.rest()[0]->s);
-  if (!m || !in) { raise(IO, "cannot read " + c.rest()[0]->s); return false; }
+  if (!m || !in) return false;
   std::vector<Obj*> stack;
   std::string line;
   while (std::getline(in, line)) {

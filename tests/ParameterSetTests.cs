@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using org.WELTAVEX;
+using Xunit;
+
+public class ParameterSetTests {
+  const int Compartment = 1, Species = 2, GlobalQuantity = 3, ReactionParameter = 4;
+  const int Concentration = 0, ParticleNumbers = 1;
+
+  static CDataModel Load(string file = "ab.xml") {
+    var dm = new CDataModel();
+    Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", file)));
+    return dm;
+  }
+
+  static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "wx-params-" + Guid.NewGuid() + ext);
+
+  [Fact]
+  public void J15_SetsTakeTheModelWriteItBackAndRoundTripAFile() {
+    using var dm = Load();
+    CModel model = dm.getModel();
+    var set = new CModelParameterSet("saved", model);
+    set.createFromModel();
+    Assert.Equal(4, set.size());
+    Assert.True(set.compareWithModel(Concentration));
+    var a = (CModelParameterSpecies)set.getModelParameter("A", Species);
+    Assert.Equal(1.0, a.getValue(Concentration));
+    Assert.Equal(2.0 * 6.02214076e23, a.getValue(ParticleNumbers), 1e9);  // 1 mol/l in 2 l
+    a.setValue(3, Concentration);
+    Assert.False(set.compareWithModel(Concentration));
+    Assert.True(set.updateModel());
+    var metab = (CMetab)dm.findObjectByDisplayName("A");
+    Assert.Equal(3.0, metab.getInitialConcentration());
+
+    string file = Temp(".txt");
+    Assert.True(dm.saveModelParameterSets(file));
+    metab.setInitialConcentration(9);
+    Assert.True(dm.loadModelParameterSets(file));
+    var back = (CModelParameterSet)model.getObject(new CRegisteredCommonName("saved"));
+    Assert.Equal(3.0, ((CModelParameterSpecies)back.getModelParameter("A", Species)).getValue(Concentration));
+    Assert.True(back.updateModel());
+    Assert.Equal(3.0, metab.getInitialConcentration());
+
+    string ini = Temp(".ini");
+    File.WriteAllLines(ini, new[] { "[values]", "k1 = 0.25", "; comment", "B=2" });
+    dm.reparameterizeFromIniFile(ini);
+    Assert.Equal(0.25, ((CModelValue)dm.findObjectByDisplayName("k1")).getInitialValue());
+    Assert.Equal(2.0, ((CMetab)dm.findObjectByDisplayName("B")).getInitialConcentration());
+    Assert.True(CDataModel.changeModelParameter(metab, 4));
+    Assert.Equal(4.0, metab.getInitialConcentration());
+  }
+
+  [Fact]
+  public void ActiveSetsCompartmentsReactionParametersDiffAndRefresh() {
+    using var dm = Load("abk.xml");
+    CModel model = dm.getModel();
+    var metab = (CMetab)dm.findObjectByDisplayName("A");
+    var active = new CModelParameterSet(model, model);
+    var other = new CModelParameterSet("other", model);
+    other.createFromModel();
+    Assert.True(active.isActive());
+    Assert.False(other.isActive());
+    Assert.Equal(0, active.diff(other, Concentration));
+
+    // the active set writes through, another set only on updateModel
+    ((CModelParameterSpecies)active.getModelParameter("A", Species)).setValue(2, Concentration);
+    Assert.Equal(2.0, metab.getInitialConcentration());
+    ((CModelParameterSpecies)other.getModelParameter("A", Species)).setValue(5, Concentration);
+    Assert.Equal(2.0, metab.getInitialConcentration());
+    Assert.Equal(1, active.diff(other, Concentration));
+    other.assignSetContent(active, false);
+    Assert.Equal(0, active.diff(other, Concentration));
+
+    // species keep their amounts when the compartment changes in particle numbers, else their concentration
+    var c = (CModelParameterCompartment)other.getModelParameter("c", Compartment);
+    var a = (CModelParameterSpecies)other.getModelParameter("A", Species);
+    double amount = a.getValue(ParticleNumbers);
+    c.setValue(4, ParticleNumbers);
+    Assert.Equal(1.0, a.getValue(Concentration), 12);
+    Assert.Equal(amount, a.getValue(ParticleNumbers), 1e9);
+    c.setValue(8, Concentration);
+    Assert.Equal(1.0, a.getValue(Concentration), 12);
+
+    // local reaction parameters sit in a group per reaction
+    var k = (CModelParameterReactionParameter)other.getModelParameter("(R1).k", ReactionParameter);
+    Assert.Equal(dm.findObjectByDisplayName("R1").getKey(), k.getReaction().getKey());
+    CModelParameterGroup kinetic = other.toGroup().getChild(3) as CModelParameterGroup;
+    Assert.Equal(1u, kinetic.size());
+    Assert.Equal(1u, kinetic.getChild(0).getNumChildren());
+
+    // a refresh takes the model's values again; with modifyExistence also new and removed objects
+    metab.setInitialConcentration(6);
+    Assert.True(other.refreshFromModel(false));
+    Assert.Equal(6.0, a.getValue(Concentration));
+    other.toGroup().remove(0u);
+    Assert.Equal(3, active.diff(other, Concentration));
+    Assert.True(other.refreshFromModel(true));
+    Assert.Equal(4, other.size());
+    Assert.True(other.compareWithModel(Concentration));
+  }
+
+  [Fact]
+  public void UnknownNamesAndFilesAreReported() {
+    using var dm = Load();
+    var set = new CModelParameterSet("s", dm.getModel());
+    set.createFromModel();
+    Assert.Null(set.getModelParameter("CN=Root,Model=nothing#999"));
+    Assert.Null(set.getModelParameter("A", GlobalQuantity));
+    Assert.False(dm.loadModelParameterSets(Temp(".missing")));
+    string ini = Temp(".ini");
+    File.WriteAllLines(ini, new[] { "k1=0.125", "nothing=1", "B=not a number" });
+    var e = Assert.Throws<ArgumentException>(() => dm.reparameterizeFromIniFile(ini));
+    Assert.Contains("nothing", e.Message);
+    Assert.Contains("B", e.Message);
+    Assert.Equal(0.125, ((CModelValue)dm.findObjectByDisplayName("k1")).getInitialValue());
+    Assert.Throws<IOException>(() => dm.reparameterizeFromIniFile(Temp(".missing")));
+    set.getModelParameter("A", Species).setCN(new CRegisteredCommonName("CN=Root,Model=gone#999"));
+    Assert.False(set.updateModel());
+  }
+}
