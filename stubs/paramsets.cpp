@@ -44,7 +44,28 @@ static Obj* modelOfSet(Obj* s) {
   return modelOf(s->parent);
 }
 
-static Obj* objectOf(Obj* p) { return resolveCN(modelOfSet(setOf(p)), getStr(p, "cn")); }
+static bool fits(Obj* o, long long type) {
+  switch (type) {
+    case 1: return isA(o, "CCompartment");
+    case 2: return isA(o, "CMetab");
+    case 3: return isA(o, "CModelValue");
+    case 4: return o->parent && isA(o->parent, "CReaction");
+    default: return false;
+  }
+}
+
+static long long ptype(Obj* p);
+
+// The model object a parameter names; common names carry the store's ids, so a set read from a file
+// or another session finds its object again by name and type.
+static Obj* objectOf(Obj* p) {
+  Obj* m = modelOfSet(setOf(p));
+  if (Obj* o = resolveCN(m, getStr(p, "cn"))) return o;
+  Obj* o = findEntity(m, p->name);
+  if (!o || !fits(o, ptype(p))) return nullptr;
+  p->vals["cn"] = cn(o);
+  return o;
+}
 
 static void leaves(Obj* g, std::vector<Obj*>& out) {
   for (Obj* c : g->children) {
@@ -296,6 +317,19 @@ static Reg rpGlobalGet("CModelParameterReactionParameter_getGlobalQuantityCN", [
 });
 
 // ---------------------------------------------------------------- every parameter
+static Reg unit("CModelParameterGroup_getObjectUnit", [](Call& c) -> Val {
+  Obj* p = c.objArg(0);
+  Obj* o = p ? objectOf(p) : nullptr;
+  Obj* m = modelOf(o);
+  std::string u;
+  if (isA(o, "CCompartment")) u = getStr(m, "volumeUnit");
+  else if (isA(o, "CMetab")) u = getStr(m, "quantityUnit") + "/" + getStr(m, "volumeUnit");
+  Obj* r = sub(c.self(), "unit", "CValidatedUnit");
+  r->name = u;
+  r->vals["expression"] = u;
+  return r;
+});
+
 static Reg pName("CModelParameter_getName", [](Call& c) -> Val { return c.self()->name; });
 static Reg pCompile("CModelParameter_compile", [](Call& c) -> Val {
   if (Obj* s = setOf(c.self())) compileSet(s);
@@ -304,8 +338,13 @@ static Reg pCompile("CModelParameter_compile", [](Call& c) -> Val {
 static Reg pSetCN("CModelParameter_setCN", [](Call& c) -> Val {
   Obj* n = c.objArg(0);
   if (!n) { raise(ArgumentNull, "null common name", "cn"); return Val(); }
-  c.self()->vals["cn"] = getStr(n, "cn", n->name);
-  if (Obj* o = objectOf(c.self())) c.self()->name = displayName(o);
+  std::string t = getStr(n, "cn", n->name);
+  c.self()->vals["cn"] = t;
+  Obj* o = resolveCN(modelOfSet(setOf(c.self())), t);
+  // unresolved, the parameter takes the last name in the common name
+  std::string last = t.substr(t.rfind(',') == std::string::npos ? 0 : t.rfind(',') + 1);
+  last = last.substr(last.find('=') + 1);
+  c.self()->name = o ? displayName(o) : last.substr(0, last.rfind('#'));
   return Val();
 });
 static Reg pUpdate("CModelParameter_updateModel", [](Call& c) -> Val { return updateParam(c.self()); });

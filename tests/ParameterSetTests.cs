@@ -34,12 +34,12 @@ public class ParameterSetTests {
 
     string file = Temp(".txt");
     Assert.True(dm.saveModelParameterSets(file));
-    metab.setInitialConcentration(9);
-    Assert.True(dm.loadModelParameterSets(file));
-    var back = (CModelParameterSet)model.getObject(new CRegisteredCommonName("saved"));
+    using var dm2 = Load();  // the same model read again: the set finds its objects by name
+    Assert.True(dm2.loadModelParameterSets(file));
+    var back = (CModelParameterSet)dm2.getModel().getObject(new CRegisteredCommonName("saved"));
     Assert.Equal(3.0, ((CModelParameterSpecies)back.getModelParameter("A", Species)).getValue(Concentration));
     Assert.True(back.updateModel());
-    Assert.Equal(3.0, metab.getInitialConcentration());
+    Assert.Equal(3.0, ((CMetab)dm2.findObjectByDisplayName("A")).getInitialConcentration());
 
     string ini = Temp(".ini");
     File.WriteAllLines(ini, new[] { "[values]", "k1 = 0.25", "; comment", "B=2" });
