@@ -4,6 +4,7 @@
 #include "model.h"
 
 #include <cctype>
+#include <algorithm>
 #include <cmath>
 #include <memory>
 
@@ -298,6 +299,17 @@ bool rewrite(Obj* model, const std::string& infix, int form, std::string& out) {
   return rewriteIn(model, nullptr, infix, form, out);
 }
 
+static void collect(const Node* n, std::vector<Obj*>& out) {
+  if (n->k == 'r' && std::find(out.begin(), out.end(), n->ref) == out.end()) out.push_back(n->ref);
+  for (auto& c : n->a) collect(c.get(), out);
+}
+std::vector<Obj*> references(Obj* model, Obj* scope, const std::string& infix) {
+  std::vector<Obj*> out;
+  P n = model ? parse(model, scope, infix) : nullptr;
+  if (n) collect(n.get(), out);
+  return out;
+}
+
 std::string mathML(Obj* model, const std::string& infix) {
   P n = model ? parse(model, nullptr, infix) : nullptr;
   return n ? "<math xmlns=\"http://www.w3.org/1998/Math/MathML\">\n" + mml(n.get(), 1) + "</math>" : "";
@@ -373,7 +385,7 @@ static Reg exInitial("CExpression_createInitialExpression", [](Call& c) -> Val {
   e->vals["dataModel"] = dm;
   if (m && rewrite(m, s, 1, out)) {
     for (Obj* x : entities(m)) {
-      std::string from = "<" + cn(x) + ">", to = "<" + cn(sub(x, "initialValueReference", "CDataObject")) + ">";
+      std::string from = "<" + cn(x) + ">", to = "<" + cn(sub(x, isA(x, "CMetab") ? "initialConcentrationReference" : "initialValueReference", "CDataObject")) + ">";
       for (size_t p = out.find(from); p != std::string::npos; p = out.find(from, p + to.size())) out.replace(p, from.size(), to);
     }
     s = out;

@@ -60,6 +60,36 @@ static Val setExprPtr(Call& c, const char* k) {
 static Reg setEP("CModelEntity_setExpressionPtr", [](Call& c) -> Val { return setExprPtr(c, "expression"); });
 static Reg setIEP("CModelEntity_setInitialExpressionPtr", [](Call& c) -> Val { return setExprPtr(c, "initialExpression"); });
 
+static Val compileEntity(Call& c) {
+  Obj* o = c.self();
+  Obj* m = modelOf(o);
+  updateValues(m);
+  double v;
+  int st = (int)getNum(o, "status");
+  if (isA(o, "CReaction")) return issue(evaluateIn(m, o, kineticLaw(o), v));
+  return issue((st != 1 && st != 3) || evaluate(m, getStr(o, "expression"), v));
+}
+static Reg entCompile("CModelEntity_compile", compileEntity);
+static Reg metabCompile("CMetab_compile", compileEntity);
+static Reg reactionCompile("CReaction_compile", compileEntity);
+static Reg entCalc("CModelEntity_calculate", [](Call& c) -> Val { refresh(c.self()); return Val(); });
+static Reg metabCalc("CMetab_calculate", [](Call& c) -> Val { refresh(c.self()); return Val(); });
+static Reg metabUnits("CMetab_getUnits", [](Call& c) -> Val {
+  Obj* m = modelOf(c.self());
+  return m ? getStr(m, "quantityUnit", "mol") + "/" + getStr(m, "volumeUnit", "l") : std::string();
+});
+static Reg dependent("CMetab_getCountOfDependentReactions", [](Call& c) -> Val {
+  Obj* m = modelOf(c.self());
+  long long n = 0;
+  for (Obj* r : m ? m->lists["Reaction"] : std::vector<Obj*>()) {
+    bool in = false;
+    for (const char* l : {"Substrate", "Product"})
+      for (Obj* e : r->lists[l]) in = in || ptr(e->vals["metab"]) == c.self();
+    n += in;
+  }
+  return n;
+});
+
 static Val display(Call& c) { return c.self() ? displayName(c.self()) : std::string(); }
 static Reg dnMetab("CMetab_getObjectDisplayName", display);
 static Reg dnReaction("CReaction_getObjectDisplayName", display);
@@ -288,6 +318,49 @@ static Reg mniSplit("CMetabNameInterface_splitDisplayName", [](Call& c) -> Val {
   p->vals["first"] = unquote(n);
   p->vals["second"] = unquote(k);
   return p;
+});
+
+// ---------------------------------------------------------------- CModelAnalyzer
+// One result per reaction: the problems of its kinetic law against its chemical equation.
+static Reg analyzer("new_CModelAnalyzer", [](Call& c) -> Val {
+  Obj* m = c.objArg(0);
+  if (!m) { raise(ArgumentNull, "null model", "model"); return Val(); }
+  Obj* a = make("CModelAnalyzer");
+  Obj* results = sub(a, "reactionResults", "CReactionResultStdVector");
+  for (Obj* r : m->lists["Reaction"]) {
+    std::string law = kineticLaw(r), msg;
+    auto refs = references(m, r, law);
+    double v;
+    if (!evaluateIn(m, r, law, v)) msg += "the kinetic law does not evaluate\n";
+    std::vector<Obj*> inEq;
+    for (const char* l : {"Substrate", "Product", "Modifier"})
+      for (Obj* e : r->lists[l])
+        if (Obj* x = ptr(e->vals["metab"])) {
+          inEq.push_back(x);
+          if (l[0] != 'P' && std::find(refs.begin(), refs.end(), x) == refs.end())
+            msg += std::string(l) + " " + x->name + " is not in the kinetic law\n";
+        }
+    for (Obj* x : refs)
+      if (isA(x, "CMetab") && std::find(inEq.begin(), inEq.end(), x) == inEq.end())
+        msg += "species " + x->name + " is in the kinetic law but not in the reaction\n";
+    Obj* res = make("CReactionResult", r->name, results);
+    res->vals["reaction"] = r;
+    res->vals["messages"] = msg;
+  }
+  return a;
+});
+static Reg analyzerReport("CModelAnalyzer_writeReport", [](Call& c) -> Val {
+  Obj* os = c.objArg(0);
+  if (!os) { raise(ArgumentNull, "null stream", "os"); return Val(); }
+  bool verbose = c.rest()[2]->i != 0;
+  std::string t;
+  for (Obj* res : sub(c.self(), "reactionResults", "CReactionResultStdVector")->children) {
+    std::string msg = getStr(res, "messages");
+    if (msg.empty() && !verbose) continue;
+    t += "Reaction " + res->name + ":\n" + (msg.empty() ? "no problems\n" : msg);
+  }
+  os->vals["text"] = getStr(os, "text") + t;
+  return Val();
 });
 
 // ---------------------------------------------------------------- conversions
