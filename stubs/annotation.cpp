@@ -459,6 +459,17 @@ static Val newDescription(Call& c) {
   return d;
 }
 static Reg newBD("CBiologicalDescription_new", newDescription), newRef("CReference_new", newDescription);
+static Val descriptionFromData(Call& c) {
+  Obj* data = c.objArg(0);
+  if (!data) return Val();
+  Obj* d = copyObj(data, nullptr);
+  d->type = c.cls;
+  d->vals.erase("written");
+  if (Obj* p = c.objArg(1)) adopt(p, d);
+  sync(d);
+  return d;
+}
+static Reg bdData("CBiologicalDescription_fromData", descriptionFromData), refData("CReference_fromData", descriptionFromData);
 static bool descDone = [] {
   for (const char* cls : {"CBiologicalDescription", "CReference"}) {
     std::string k = cls;

@@ -79,8 +79,8 @@ static Reg cloneGO("CLGraphicalObject_clone", [](Call& c) -> Val { return cloneO
 static Val fromData(Call& c) {
   Obj* data = c.objArg(0);
   if (!data) return Val();
-  Obj* o = make(c.cls, getStr(data, "name", data->name));
-  o->vals = data->vals;
+  Obj* o = copyObj(data, nullptr);
+  o->type = c.cls;
   if (Obj* p = c.objArg(1)) o->parent = p;
   return track(o);
 }
@@ -164,6 +164,11 @@ static bool settersDone = [] {
   }
   return true;
 }();
+static Reg setGroup("CLStyle_setGroup", [](Call& c) -> Val {
+  if (Obj* g = c.objArg(0)) own(c.self(), "group", g, g->type);
+  else if (Obj* old = ptr(c.self()->vals["group"])) destroy(old);
+  return Val();
+});
 static Reg initDefaults("CLRenderPoint_initDefaults", [](Call& c) -> Val {
   for (const char* k : {"x", "y", "z"}) own(c.self(), k, nullptr, "CLRelAbsVector");
   return Val();
