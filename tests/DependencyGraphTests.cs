@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+using org.WELTAVEX;
+using Xunit;
+using ObjectSet = org.WELTAVEX.SWIGTYPE_p_std__setT_CObjectInterface_const_p_t;
+
+public class DependencyGraphTests {
+  [DllImport("libc.so.6")] static extern IntPtr open_memstream(out IntPtr buf, out UIntPtr size);
+  [DllImport("libc.so.6")] static extern int fclose(IntPtr f);
+
+  // no call of the binding makes an object set; a null-terminated array of object pointers is one
+  static ObjectSet Set(params CObjectInterface[] objects) {
+    IntPtr[] items = objects.Select(o => CObjectInterface.getCPtr(o).Handle).Append(IntPtr.Zero).ToArray();
+    IntPtr p = Marshal.AllocHGlobal(IntPtr.Size * items.Length);
+    Marshal.Copy(items, 0, p, items.Length);
+    return new ObjectSet(p, false);
+  }
+
+  [Fact]
+  public void GraphFollowsTheExpressions() {
+    using var top = new CModelValue("top");
+    var a = new CModelValue("a", top);
+    var b = new CModelValue("b", top);
+    var c = new CModelValue("c", top);
+    b.setExpression("2 * a");
+    c.setExpression("b^2");
+    using var g = new CMathDependencyGraph();
+    g.addObject(c);
+    Assert.True(g.contains(a) && g.dependsOn(c, null, a));
+    Assert.False(g.dependsOn(a, null, c));
+    Assert.False(g.hasCircularDependencies(c, null, a));
+
+    var direct = Set();
+    Assert.True(g.appendDirectDependents(Set(a), direct));
+    Assert.True(g.dependsOn(b, null, direct));
+    Assert.False(g.dependsOn(a, null, direct));
+    var all = Set();
+    Assert.False(g.appendAllDependents(Set(a), all, Set(b)));
+    Assert.True(g.appendAllDependents(Set(a), all));
+    Assert.True(g.dependsOn(c, null, all) && !g.dependsOn(a, null, all));
+    IntPtr seq = Marshal.AllocHGlobal(IntPtr.Size);
+    var sequence = new SWIGTYPE_p_CMathUpdateSequence(seq, false);
+    Assert.True(g.getUpdateSequence(sequence, null, Set(a), Set(c)));
+    Assert.True(g.dependsOn(b, null, new ObjectSet(seq, false)) && !g.dependsOn(a, null, new ObjectSet(seq, false)));
+
+    IntPtr f = open_memstream(out IntPtr buf, out _);
+    g.exportDOTFormat(new SWIGTYPE_p_std__ostream(f, false), "deps");
+    fclose(f);
+    string dot = Marshal.PtrToStringAnsi(buf);
+    Assert.StartsWith("digraph \"deps\" {", dot);
+    Assert.Contains("\"a\" -> \"b\";", dot);
+    Assert.Contains("\"b\" -> \"c\";", dot);
+    Assert.Throws<ArgumentNullException>(() => g.exportDOTFormat(null, "deps"));
+
+    using var copy = new CMathDependencyGraph(g);
+    g.removePrerequisite(c, b);
+    Assert.False(g.dependsOn(c, null, a));
+    g.removeObject(b);
+    Assert.False(g.contains(b));
+    Assert.True(copy.dependsOn(c, null, a));
+
+    a.setExpression("c + 1");
+    using var loop = new CMathDependencyGraph();
+    loop.addObject(c);
+    Assert.True(loop.hasCircularDependencies(c, null, null));
+    Assert.False(loop.getUpdateSequence(sequence, null, Set(a), Set(c)));
+  }
+}
