@@ -155,7 +155,10 @@ static Val appendDependents(Call& c, bool all) {
   auto changed = setOf(c.arg("changedObjects"));
   auto ignoredList = setOf(c.arg("ignoredObjects"));
   std::set<Obj*> reached(changed.begin(), changed.end()), ignored(ignoredList.begin(), ignoredList.end());
-  auto& out = sets[c.arg("dependentObjects")->p];
+  const Arg* d = c.arg("dependentObjects");
+  if (d->null) { raise(ArgumentNull, "dependentObjects is null", "dependentObjects"); return false; }
+  if (!sets.count(d->p)) sets[d->p] = setOf(d);
+  auto& out = sets[d->p];
   bool appended = false, grew = true;
   while (grew) {
     grew = false;
