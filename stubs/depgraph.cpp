@@ -195,7 +195,11 @@ static Reg sequence("CMathDependencyGraph_getUpdateSequence", [](Call& c) -> Val
   return true;
 });
 
-static std::string label(Obj* o) { return o->name.empty() ? cn(o) : o->name; }
+static std::string label(Obj* o) {
+  std::string r;
+  for (char ch : o->name.empty() ? cn(o) : o->name) r += (ch == '"' || ch == '\\') ? std::string("\\") + ch : std::string(1, ch);
+  return r;
+}
 
 static Reg dot("CMathDependencyGraph_exportDOTFormat", [](Call& c) -> Val {
   const Arg* os = c.arg("os");
