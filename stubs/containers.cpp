@@ -146,6 +146,7 @@ static Reg pivF("FloatMatrix_applyPivot", applyPivot), pivI("IntMatrix_applyPivo
 // ---------------------------------------------------------------- arrays
 static Obj* data(Obj* o) {
   Obj* m = ptr(o->vals["matrix"]);
+  if (!m) m = ptr(o->vals["array"]);
   return m ? m : o;
 }
 

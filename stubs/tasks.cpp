@@ -372,11 +372,14 @@ Obj* makeArray(Obj* owner, const std::string& name, const std::string& type, con
                const std::vector<double>& data) {
   if (Obj* old = ptr(owner->vals[name])) if (old->parent == owner) destroy(old);
   Obj* a = make(type, name);
-  for (size_t i = 0; i < dims.size(); ++i) a->vals["dim" + std::to_string(i)] = (long long)dims[i];
-  a->vals["dimensionality"] = (long long)dims.size();
-  a->vals["numRows"] = (long long)(dims.empty() ? 0 : dims[0]);
-  a->vals["numCols"] = (long long)(dims.size() < 2 ? 1 : dims[1]);
-  a->vals["size"] = (long long)data.size();
+  // the layout of containers.cpp: a matrix keeps its rows and columns, an array its extents
+  if (isA(type, "FloatMatrix") && dims.size() == 2) {
+    a->vals["numRows"] = (long long)dims[0];
+    a->vals["numCols"] = (long long)dims[1];
+  } else {
+    Obj* size = sub(a, "size", "SizeTStdVector");
+    for (size_t d : dims) make("value", "", size)->vals["value"] = (long long)d;
+  }
   for (double v : data) make("value", "", a)->vals["value"] = v;
   a->parent = owner;
   owner->vals[name] = a;
@@ -394,32 +397,6 @@ Obj* annotate(Obj* owner, const std::string& name, Obj* array, const std::vector
   owner->vals[name] = a;
   return a;
 }
-
-static Val arrayAt(Call& c, const std::vector<long long>& idx) {
-  Obj* a = c.self();
-  if (Obj* inner = ptr(a->vals["array"])) a = inner;
-  long long flat = 0;
-  for (size_t i = 0; i < idx.size(); ++i) {
-    long long d = integer(a->vals["dim" + std::to_string(i)]);
-    if (idx.size() != (size_t)integer(a->vals["dimensionality"]) || idx[i] < 0 || idx[i] >= d) {
-      raise(ArgumentOutOfRange, "index out of range", "index");
-      return NAN;
-    }
-    flat = flat * d + idx[i];
-  }
-  return a->children[flat]->vals["value"];
-}
-static Reg arrayGet("CArrayInterface_get", [](Call& c) -> Val {
-  std::vector<long long> idx;
-  for (auto* a : c.rest()) {
-    if (a->k == 'p') {
-      if (Obj* v = live(a->p)) for (Obj* e : v->children) idx.push_back(integer(e->vals["value"]));
-    } else idx.push_back(a->i);
-  }
-  return arrayAt(c, idx);
-});
-static Reg matrixGet("FloatMatrix_get", [](Call& c) -> Val { return arrayAt(c, {c.rest()[0]->i, c.rest()[1]->i}); });
-static Reg arrayDims("*_dimensionality", [](Call& c) -> Val { return c.self()->vals["dimensionality"]; });
 
 // ---------------------------------------------------------------- linear algebra
 bool solve(std::vector<double> A, std::vector<double>& b, size_t n) {

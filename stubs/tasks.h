@@ -51,7 +51,7 @@ long long progressAdd(Obj* level, const std::string& name, double value, double 
 bool progressSet(Obj* level, long long handle, double value);  // false when the handle is not handed out
 bool progressFinish(Obj* level, long long handle);
 
-// Results: a CArray / FloatMatrix with vals dim0, dim1 (, dim2) and its values as the children's "value",
+// Results: a FloatMatrix with numRows/numCols, or a CArray with its extents in its "size" sub-object, and the children's "value",
 // row-major; an annotated one (CDataArray) holds the array in vals "array" and its rows' and columns'
 // names in the lists "Row" and "Column".
 Obj* makeArray(Obj* owner, const std::string& name, const std::string& type, const std::vector<size_t>& dims,

@@ -29,7 +29,7 @@ static Obj* own() {
   static Obj* v = nullptr;
   if (!live(v)) {
     v = make("CVersion", "WELTAVEX");
-    Call c("CVersion_setVersion__SWIG_3", 'p', "CVersion");
+    Call c("CVersion_setVersion__SWIG_3", 'p', "CVersion", true);
     c.add('p', v, "self");
     c.add('s', WELTAVEX_VERSION, "version");
     dispatch(c);
