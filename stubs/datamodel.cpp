@@ -1,5 +1,6 @@
 // Stand-in of the native WELTAVEX engine (not the engine itself): the data model's own handlers.
 #include "model.h"
+#include "tasks.h"
 
 namespace wx {
 
@@ -24,6 +25,7 @@ static Reg newModel("CDataModel_newModel", [](Call& c) -> Val {
   dm->vals["model"] = model;
   dm->vals["contentType"] = 0LL;
   dm->vals["fileName"] = std::string();
+  addDefaultTasks(dm);
   return true;
 });
 
