@@ -2,6 +2,7 @@
 // build on, a fixed-step fourth-order Runge-Kutta integration over the model API of model.h.
 #include "simulate.h"
 #include "tasks.h"
+#include "events.h"
 
 #include <algorithm>
 #include <cmath>
@@ -33,8 +34,10 @@ bool integrate(Obj* m, double h, int n) {
   std::vector<double> x;
   getState(m, x);
   double t = modelTime(m);
-  for (int i = 0; i < n; ++i, t += h)
+  for (int i = 0; i < n; ++i, t += h) {
     if (!rk4(m, x, t, h)) return false;
+    if (eventsStep(m, t + h)) getState(m, x);
+  }
   return true;
 }
 
@@ -56,6 +59,7 @@ bool timeCourse(Obj* m, double duration, long long steps, double outputStart,
   double t0 = modelTime(m), dt = duration / steps;
   if (!finite(x)) return false;
   updateValues(m);
+  eventsStart(m);
   if (outputStart <= t0) onStep(t0);
   int sub = (int)std::max(1LL, 1000 / steps);
   for (long long s = 1; s <= steps; ++s) {

@@ -1,0 +1,217 @@
+// Stand-in of the native WELTAVEX engine (not the engine itself): the events of a model (triggers,
+// delays, assignments) as the time course meets them, and the math event classes of the binding.
+#include "events.h"
+
+#include <cmath>
+
+namespace wx {
+
+// The top-level split of s at one of the operators, outside parentheses and <...> names.
+static bool split(const std::string& s, const std::vector<std::string>& ops, std::string& l, std::string& op, std::string& r) {
+  std::vector<int> depth(s.size() + 1, 0);  // parentheses depth, and -1 inside a <CN=...> name
+  int d = 0;
+  for (size_t i = 0; i < s.size(); ++i) {
+    if (s.compare(i, 4, "<CN=") == 0) {
+      size_t e = s.find('>', i);
+      e = e == std::string::npos ? s.size() - 1 : e;
+      for (; i <= e; ++i) depth[i] = -1;
+      --i;
+      continue;
+    }
+    if (s[i] == '(') ++d;
+    depth[i] = d;
+    if (s[i] == ')') --d;
+  }
+  for (size_t i = s.size(); i-- > 0;) {
+    if (depth[i] != 0) continue;
+    for (const std::string& o : ops)
+      if (i + 1 >= o.size() && s.compare(i + 1 - o.size(), o.size(), o) == 0) {
+        size_t b = i + 1 - o.size();
+        if (depth[b] != 0) continue;
+        if ((o == "<" || o == ">") && ((i + 1 < s.size() && s[i + 1] == '=') || (b > 0 && (s[b - 1] == '<' || s[b - 1] == '>'))))
+          continue;
+        if (o == "=" && ((b > 0 && std::string("<>=!").find(s[b - 1]) != std::string::npos) || (i + 1 < s.size() && s[i + 1] == '=')))
+          continue;
+        l = s.substr(0, b);
+        op = o;
+        r = s.substr(i + 1);
+        return true;
+      }
+  }
+  return false;
+}
+
+static std::string trim(const std::string& s) {
+  size_t a = s.find_first_not_of(" \t\n"), b = s.find_last_not_of(" \t\n");
+  return a == std::string::npos ? "" : s.substr(a, b - a + 1);
+}
+
+bool condition(Obj* m, const std::string& text, bool& out) {
+  std::string s = trim(text), l, op, r;
+  if (s.size() > 1 && s.front() == '(' && s.back() == ')') {
+    int depth = 0;
+    bool outer = true;
+    for (size_t i = 0; i + 1 < s.size(); ++i) {
+      depth += s[i] == '(' ? 1 : s[i] == ')' ? -1 : 0;
+      if (depth == 0) outer = false;
+    }
+    if (outer) return condition(m, s.substr(1, s.size() - 2), out);
+  }
+  if (split(s, {"||", " or "}, l, op, r) || split(s, {"&&", " and "}, l, op, r)) {
+    bool a, b;
+    if (!condition(m, l, a) || !condition(m, r, b)) return false;
+    out = (op == "||" || op == " or ") ? (a || b) : (a && b);
+    return true;
+  }
+  if (split(s, {">=", "<=", "==", "!=", ">", "<", "="}, l, op, r)) {
+    double a, b;
+    if (!evaluate(m, l, a) || !evaluate(m, r, b)) return false;
+    out = op == ">=" ? a >= b : op == "<=" ? a <= b : op == ">" ? a > b : op == "<" ? a < b : op == "!=" ? a != b : a == b;
+    return true;
+  }
+  double v;
+  if (s == "true" || s == "false") { out = s == "true"; return true; }
+  if (!evaluate(m, s, v)) return false;
+  out = v != 0;
+  return true;
+}
+
+static void assign(Obj* m, Obj* ev) {
+  std::vector<std::pair<Obj*, double>> values;
+  for (Obj* a : ev->lists["Assignment"]) {
+    double v;
+    if (Obj* t = ptr(a->vals["target"]))
+      if (evaluate(m, getStr(a, "expression"), v)) values.push_back({t, v});
+  }
+  for (auto& p : values) setValueOf(p.first, p.second);
+}
+
+void eventsStart(Obj* m) {
+  for (Obj* ev : m->lists["Event"]) {
+    bool t = false;
+    condition(m, getStr(ev, "trigger"), t);
+    ev->vals["triggered"] = t;
+    ev->vals.erase("executionTime");
+  }
+}
+
+bool eventsStep(Obj* m, double time) {
+  bool changed = false;
+  for (Obj* ev : m->lists["Event"]) {
+    if (truth(ev->vals["disabled"])) continue;
+    auto pending = ev->vals.find("executionTime");
+    if (pending != ev->vals.end() && !std::holds_alternative<std::monostate>(pending->second) &&
+        num(pending->second) <= time + 1e-12) {
+      ev->vals.erase("executionTime");
+      assign(m, ev);
+      changed = true;
+    }
+    bool t = false;
+    if (!condition(m, getStr(ev, "trigger"), t)) continue;
+    bool was = truth(ev->vals["triggered"]);
+    ev->vals["triggered"] = t;
+    if (!t || was) continue;
+    double delay = 0;
+    if (!getStr(ev, "delay").empty()) evaluate(m, getStr(ev, "delay"), delay);
+    ev->vals["calculationTime"] = time;
+    if (delay > 0) {
+      ev->vals["executionTime"] = time + delay;
+    } else {
+      assign(m, ev);
+      changed = true;
+    }
+  }
+  if (changed) updateValues(m);
+  return changed;
+}
+
+// ---------------------------------------------------------------- CMathEvent and its parts
+static Obj* eventModel(Call& c) {
+  for (auto* a : c.rest())
+    if (a->k == 'p')
+      if (Obj* m = modelOf(live(a->p))) return m;
+  return modelOf(ptr(c.self()->vals["container"]));
+}
+
+static Val setExpr(Call& c, const char* key) {
+  Obj* s = c.self();
+  s->vals[key] = c.rest()[0]->s;
+  if (c.rest().size() > 1) if (Obj* k = c.objArg(1)) s->vals["container"] = k;
+  return Val();
+}
+static Reg setTrigger("CMathEvent_setTriggerExpression", [](Call& c) { return setExpr(c, "trigger"); });
+static Reg setDelay("CMathEvent_setDelayExpression", [](Call& c) { return setExpr(c, "delay"); });
+static Reg setPriority("CMathEvent_setPriorityExpression", [](Call& c) { return setExpr(c, "priority"); });
+
+static Reg getTrigger("CMathEvent_getTrigger", [](Call& c) -> Val {
+  return sub(c.self(), "triggerObject", "CMathEvent_CTrigger");
+});
+
+static Reg triggerExpression("CMathEvent_CTrigger_setExpression", [](Call& c) -> Val {
+  Obj* s = c.self();
+  if (s->parent) s->parent->vals["trigger"] = c.rest()[0]->s;
+  if (Obj* k = c.objArg(1)) (s->parent ? s->parent : s)->vals["container"] = k;
+  return Val();
+});
+
+static Reg triggerTrue("CMathEvent_CTrigger_isTrue", [](Call& c) -> Val {
+  Obj* ev = c.self()->parent;
+  bool t = false;
+  if (!ev || !condition(modelOf(ptr(ev->vals["container"])), getStr(ev, "trigger"), t)) return false;
+  return t;
+});
+
+static double delayOf(Obj* ev) {
+  double d = 0;
+  if (!getStr(ev, "delay").empty()) evaluate(modelOf(ptr(ev->vals["container"])), getStr(ev, "delay"), d);
+  return d;
+}
+
+static Reg calculationTime("CMathEvent_getCalculationTime", [](Call& c) -> Val {
+  Obj* ev = c.self();
+  return ev->vals.count("calculationTime") ? num(ev->vals["calculationTime"]) : modelTime(eventModel(c));
+});
+
+static Reg executionTime("CMathEvent_getExecutionTime", [](Call& c) -> Val {
+  Obj* ev = c.self();
+  double t = ev->vals.count("calculationTime") ? num(ev->vals["calculationTime"]) : modelTime(eventModel(c));
+  return t + delayOf(ev);
+});
+
+static Reg delayAssignment("CMathEvent_delayAssignment", [](Call& c) -> Val {
+  return !getStr(c.self(), "delay").empty() && delayOf(c.self()) > 0;
+});
+
+static Reg fire("CMathEvent_fire", [](Call& c) -> Val {
+  Obj* ev = c.self();
+  Obj* m = eventModel(c);
+  ev->vals["calculationTime"] = modelTime(m);
+  ev->vals["fired"] = true;
+  if (delayOf(ev) > 0) ev->vals["executionTime"] = modelTime(m) + delayOf(ev);
+  else if (m) assign(m, ev);
+  return Val();
+});
+
+static Reg fireAtInitialTime("CMathEvent_fireAtInitialTime", [](Call& c) -> Val {
+  bool t = false;
+  Obj* ev = c.self();
+  return condition(modelOf(ptr(ev->vals["container"])), getStr(ev, "trigger"), t) && t &&
+         !truth(ev->vals.count("triggered") ? ev->vals["triggered"] : Val(false));
+});
+
+static Reg rootToggle("CMathEvent_CTrigger_CRootProcessor_toggle", [](Call& c) -> Val {
+  Obj* s = c.self();
+  auto r = c.rest();
+  bool equality = r.size() > 1 ? r[1]->i != 0 : truth(s->vals["mEquality"]);
+  // an equality root is true at the root itself, an inequality one only past it
+  if (equality == truth(s->vals["mEquality"])) s->vals["true"] = !truth(s->vals["true"]);
+  s->vals["toggleTime"] = r[0]->d;
+  return Val();
+});
+
+static Reg rootTrue("CMathEvent_CTrigger_CRootProcessor_isTrue", [](Call& c) -> Val { return truth(c.self()->vals["true"]); });
+static Reg rootEquality("CMathEvent_CTrigger_CRootProcessor_isEquality", [](Call& c) -> Val {
+  return truth(c.self()->vals["mEquality"]);
+});
+
+}  // namespace wx

@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using org.WELTAVEX;
+using Xunit;
+
+public class MathEventTests {
+  [Fact]
+  public void EventOfTheModelFiresDuringTheTimeCourse() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")));
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
+    var problem = (CTrajectoryProblem)task.getProblem();
+    problem.setDuration(2);
+    problem.setStepNumber(20);
+    Assert.True(task.process(true));
+    CTimeSeries ts = task.getTimeSeries();
+    Assert.Equal(Math.Exp(-0.5), ts.getConcentrationData(20, 1), 3);
+    Assert.Equal(ts.getConcentrationData(10, 1), ts.getConcentrationData(20, 1), 3);
+  }
+
+  [Fact]
+  public void TriggerDelayAndTimesFollowTheExpressions() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")));
+    CMathContainer container = dm.getTask("Time-Course").getMathContainer();
+    using var ev = new CMathEvent();
+    ev.setTriggerExpression("A > 0.5 && k1 < 1", container);
+    Assert.True(ev.getTrigger().isTrue());
+    ev.setTriggerExpression("(A <= 0.5) || B > 1", container);
+    Assert.False(ev.getTrigger().isTrue());
+    Assert.False(ev.delayAssignment());
+    ev.setDelayExpression("2 * k1 + 1", container);
+    Assert.True(ev.delayAssignment());
+    Assert.Equal(ev.getCalculationTime() + 2, ev.getExecutionTime(), 12);
+    ev.setTriggerExpression("A >", container);
+    Assert.False(ev.getTrigger().isTrue());
+  }
+}
