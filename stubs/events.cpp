@@ -2,76 +2,12 @@
 // delays, assignments) as the time course meets them, and the math event classes of the binding.
 #include "events.h"
 
-#include <cmath>
 
 namespace wx {
 
-// The top-level split of s at one of the operators, outside parentheses and <...> names.
-static bool split(const std::string& s, const std::vector<std::string>& ops, std::string& l, std::string& op, std::string& r) {
-  std::vector<int> depth(s.size() + 1, 0);  // parentheses depth, and -1 inside a <CN=...> name
-  int d = 0;
-  for (size_t i = 0; i < s.size(); ++i) {
-    if (s.compare(i, 4, "<CN=") == 0) {
-      size_t e = s.find('>', i);
-      e = e == std::string::npos ? s.size() - 1 : e;
-      for (; i <= e; ++i) depth[i] = -1;
-      --i;
-      continue;
-    }
-    if (s[i] == '(') ++d;
-    depth[i] = d;
-    if (s[i] == ')') --d;
-  }
-  for (size_t i = s.size(); i-- > 0;) {
-    if (depth[i] != 0) continue;
-    for (const std::string& o : ops)
-      if (i + 1 >= o.size() && s.compare(i + 1 - o.size(), o.size(), o) == 0) {
-        size_t b = i + 1 - o.size();
-        if (depth[b] != 0) continue;
-        if ((o == "<" || o == ">") && ((i + 1 < s.size() && s[i + 1] == '=') || (b > 0 && (s[b - 1] == '<' || s[b - 1] == '>'))))
-          continue;
-        if (o == "=" && ((b > 0 && std::string("<>=!").find(s[b - 1]) != std::string::npos) || (i + 1 < s.size() && s[i + 1] == '=')))
-          continue;
-        l = s.substr(0, b);
-        op = o;
-        r = s.substr(i + 1);
-        return true;
-      }
-  }
-  return false;
-}
-
-static std::string trim(const std::string& s) {
-  size_t a = s.find_first_not_of(" \t\n"), b = s.find_last_not_of(" \t\n");
-  return a == std::string::npos ? "" : s.substr(a, b - a + 1);
-}
-
 bool condition(Obj* m, const std::string& text, bool& out) {
-  std::string s = trim(text), l, op, r;
-  if (s.size() > 1 && s.front() == '(' && s.back() == ')') {
-    int depth = 0;
-    bool outer = true;
-    for (size_t i = 0; i + 1 < s.size(); ++i) {
-      depth += s[i] == '(' ? 1 : s[i] == ')' ? -1 : 0;
-      if (depth == 0) outer = false;
-    }
-    if (outer) return condition(m, s.substr(1, s.size() - 2), out);
-  }
-  if (split(s, {"||", " or "}, l, op, r) || split(s, {"&&", " and "}, l, op, r)) {
-    bool a, b;
-    if (!condition(m, l, a) || !condition(m, r, b)) return false;
-    out = (op == "||" || op == " or ") ? (a || b) : (a && b);
-    return true;
-  }
-  if (split(s, {">=", "<=", "==", "!=", ">", "<", "="}, l, op, r)) {
-    double a, b;
-    if (!evaluate(m, l, a) || !evaluate(m, r, b)) return false;
-    out = op == ">=" ? a >= b : op == "<=" ? a <= b : op == ">" ? a > b : op == "<" ? a < b : op == "!=" ? a != b : a == b;
-    return true;
-  }
   double v;
-  if (s == "true" || s == "false") { out = s == "true"; return true; }
-  if (!evaluate(m, s, v)) return false;
+  if (!evaluate(m, text, v)) return false;
   out = v != 0;
   return true;
 }

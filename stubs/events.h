@@ -1,5 +1,5 @@
 // Stand-in of the native WELTAVEX engine (not the engine itself): the events of a model during a
-// time course, and conditions (comparisons joined by and/or) over the model's values.
+// time course, and their conditions over the model's values.
 #pragma once
 #include "model.h"
 
