@@ -16,6 +16,8 @@ LIBSBML_CPP_NAMESPACE_USE
 
 namespace wx {
 
+void importLayouts(Obj* dm, Model* sm, Obj* model);
+
 static void timeNames(ASTNode* n, bool toSBML) {
   if (!n) return;
   if (!toSBML && n->getType() == AST_NAME_TIME) n->setName("time");
@@ -207,6 +209,7 @@ bool readSBML(Obj* dm, const std::string& text, std::string& error) {
   if (Obj* old = ptr(dm->vals["model"])) destroy(old);
   dm->vals["model"] = m;
   dm->vals["contentType"] = 2LL;
+  importLayouts(dm, doc->getModel(), m);
   delete doc;
   return true;
 }

@@ -7,6 +7,7 @@
 #include <cstring>
 #include <algorithm>
 #include <cctype>
+#include <mutex>
 #include <unordered_map>
 #include <unordered_set>
 
@@ -328,7 +329,11 @@ static std::unordered_map<std::string, Handler>& handlers() {
 }
 Reg::Reg(const char* name, Handler h) { handlers()[name] = h; }
 
+// One call at a time: the wrappers' finalizers delete objects from another thread.
+static std::recursive_mutex storeLock;
+
 void* retPtr(const Val& v) {
+  std::lock_guard<std::recursive_mutex> lock(storeLock);
   if (auto p = std::get_if<Obj*>(&v)) return live(*p);
   return nullptr;
 }
@@ -338,6 +343,7 @@ long long retInt(const Val& v) { return integer(v); }
 double retDouble(const Val& v) { return num(v); }
 
 Val dispatch(Call& c) {
+  std::lock_guard<std::recursive_mutex> lock(storeLock);
   Call* outer = current;
   current = &c;
   Val r;

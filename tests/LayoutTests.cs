@@ -90,9 +90,21 @@ public class LayoutTests {
     Assert.Equal(1u, curve.getNumElements());
     Assert.Null(curve.getCurveElement(1));
 
+    Assert.False(new CDataModel().removeLayout("Layout_0"));
+  }
+
+  [Fact]
+  public void LayoutsComeFromSbmlAndRoundTripThroughTheModelFile() {
     using var dm = new CDataModel();
-    CListOfLayouts layouts = dm.getListOfLayouts();
+    Assert.True(dm.importSBML(System.IO.Path.Combine(System.AppContext.BaseDirectory, "data", "layout.xml")));
+    Assert.Equal(1u, dm.getListOfLayouts().size());
+    using var copy = new CDataModel();
+    Assert.True(copy.loadModelFromString(dm.saveModelToString(), ""));
+    CListOfLayouts layouts = copy.getListOfLayouts();
+    Assert.Equal(1u, layouts.size());
+    CDataObject layout = layouts.get(0);
+    Assert.Equal("main", layout.getObjectDisplayName());
+    Assert.True(copy.removeLayout(layout.getKey()));
     Assert.Equal(0u, layouts.size());
-    Assert.False(dm.removeLayout("Layout_0"));
   }
 }
