@@ -1,0 +1,22 @@
+// Stand-in of the native WELTAVEX engine (not the engine itself): what the optimization and the
+// parameter-estimation set-up share.
+#pragma once
+#include <functional>
+#include <string>
+#include <vector>
+
+#include "model.h"
+
+namespace wx {
+
+// Runs the sub-task of type `type` (0 steady state, 1 time course, else none) from the initial state.
+bool runSubtask(Obj* model, int type);
+// A vector object (FloatVector, SizeTVector ...): its elements are "value" children.
+std::vector<double> vecOf(Obj* v);
+Obj* setVec(Obj* owner, const std::string& key, const std::vector<double>& x, const char* type = "FloatVector");
+// The bounds of an optimization item (numbers or expressions; 1e-6 and 1e6 unless given).
+double lowerOf(Obj* item);
+double upperOf(Obj* item);
+double violationOf(Obj* item, double value);
+
+}  // namespace wx
