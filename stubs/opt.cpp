@@ -51,8 +51,7 @@ bool runSubtask(Obj* m, int type) {
   if (type != 1) return true;
   Obj* tc = nullptr;
   for (Obj* t : taskList(m->parent)->children) if (integer(t->vals["type"]) == 1) tc = problemOf(t);
-  double d = tc ? getNum(tc, "duration", 1) : 1;
-  return timeCourse(m, d, tc ? (long long)getNum(tc, "stepNumber", 100) : 100, d + 1, [](double) {});
+  return advance(m, modelTime(m) + (tc ? getNum(tc, "duration", 1) : 1), tc ? (int)getNum(tc, "stepNumber", 100) : 100);
 }
 
 // The object an item stands for: an entity's initial value, for a constraint its current value.
@@ -65,8 +64,8 @@ static Obj* targetOf(Obj* item, bool current = false) {
   return t;
 }
 
-static bool isConstraint(Obj* item) { return truth(item->vals["constraint"]); }
-static double itemValue(Obj* item) { return valueOf(targetOf(item, isConstraint(item))); }
+static bool isConstraint(Obj* item) { return truth(item->vals["constraint"]) || isA(item, "CFitConstraint"); }
+double itemValue(Obj* item) { return valueOf(targetOf(item, isConstraint(item))); }
 
 static Obj* counters(Obj* p) { return sub(p, "counters", "COptProblem_sCounter"); }
 static void bump(Obj* p, const char* k) { counters(p)->vals[k] = (long long)getNum(counters(p), k) + 1; }
@@ -257,7 +256,7 @@ static Val addItem(Call& c, const char* list) {
   if (!cnObj) { raise(ArgumentNull, "null reference", "objectCN"); return Val(); }
   Obj* p = c.self();
   std::string s = getStr(cnObj, "cn", cnObj->name);
-  Obj* item = make("COptItem", s);
+  Obj* item = make("COptItem", std::string(list) == "OptItem" ? "OptimizationItem" : "OptimizationConstraint");
   item->parent = p;
   item->vals["objectCN"] = s;
   if (std::string(list) == "OptConstraint") item->vals["constraint"] = true;
@@ -273,8 +272,7 @@ static Val itemList(Call& c, const char* list, const char* key) {
   v->children = c.self()->lists[list];  // not owned: the problem keeps its items
   return v;
 }
-static Reg itemList0("COptProblem_getOptItemList__SWIG_0", [](Call& c) { return itemList(c, "OptItem", "optItemList"); });
-static Reg itemList1("COptProblem_getOptItemList__SWIG_1", [](Call& c) { return itemList(c, "OptItem", "optItemList"); });
+static Reg optItems("COptProblem_getOptItemList", [](Call& c) { return itemList(c, "OptItem", "optItemList"); });
 static Reg consList("COptProblem_getConstraintList", [](Call& c) { return itemList(c, "OptConstraint", "constraintList"); });
 
 static Reg setObjective("COptProblem_setObjectiveFunction", [](Call& c) -> Val {
@@ -351,11 +349,8 @@ static Val setSolution(Call& c) {
   }
   return true;
 }
-static Reg setSolution0("COptProblem_setSolution__SWIG_0", setSolution);
-static Reg setSolution1("COptProblem_setSolution__SWIG_1", setSolution);
-static Val solutionVariables(Call& c) { return sub(c.self(), "solutionVariables", "FloatVector"); }
-static Reg solution0("COptProblem_getSolutionVariables__SWIG_0", solutionVariables);
-static Reg solution1("COptProblem_getSolutionVariables__SWIG_1", solutionVariables);
+static Reg setSolution_("COptProblem_setSolution", setSolution);
+static Reg solutionVars("COptProblem_getSolutionVariables", [](Call& c) -> Val { return sub(c.self(), "solutionVariables", "FloatVector"); });
 static Reg solutionValue("COptProblem_getSolutionValue", [](Call& c) -> Val {
   return getNum(c.self(), "solutionValue", truth(c.self()->vals["maximize"]) ? -INFINITY : INFINITY);
 });
@@ -398,9 +393,7 @@ static Val statistics(Call& c) {
   setVec(c.self(), "variableGradients", g);
   return ok;
 }
-static Reg stats0("COptProblem_calculateStatistics__SWIG_0", statistics);
-static Reg stats1("COptProblem_calculateStatistics__SWIG_1", statistics);
-static Reg stats2("COptProblem_calculateStatistics__SWIG_2", statistics);
+static Reg stats("COptProblem_calculateStatistics", statistics);
 
 static double violationSum(Obj* p, const char* list) {
   double s = 0;
@@ -438,7 +431,7 @@ static Reg reset("COptProblem_reset", [](Call& c) -> Val {
 
 // ---------------------------------------------------------------- items
 static Reg itemValue_("COptItem_getItemValue", [](Call& c) -> Val { return itemValue(c.self()); });
-static Reg itemValid("COptItem_isValid__SWIG_0", [](Call& c) -> Val {
+static Reg itemValid("COptItem_isValid", [](Call& c) -> Val {
   return targetOf(c.self(), isConstraint(c.self())) != nullptr && lowerOf(c.self()) <= upperOf(c.self());
 });
 static Val compileItem(Call& c) {
@@ -447,8 +440,7 @@ static Val compileItem(Call& c) {
   if (ok && !isConstraint(i) && !i->vals.count("startValue")) i->vals["startValue"] = itemValue(i);
   return ok;
 }
-static Reg itemCompile0("COptItem_compile__SWIG_0", compileItem);
-static Reg itemCompile1("COptItem_compile__SWIG_1", compileItem);
+static Reg itemCompile("COptItem_compile", compileItem);
 static Reg itemCheck("COptItem_checkConstraint", [](Call& c) -> Val {
   double v = itemValue(c.self());
   return v < lowerOf(c.self()) ? -1LL : v > upperOf(c.self()) ? 1LL : 0LL;

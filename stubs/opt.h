@@ -18,5 +18,7 @@ Obj* setVec(Obj* owner, const std::string& key, const std::vector<double>& x, co
 double lowerOf(Obj* item);
 double upperOf(Obj* item);
 double violationOf(Obj* item, double value);
+// An item's value: the initial value of the object it names, for a constraint the current value.
+double itemValue(Obj* item);
 
 }  // namespace wx
