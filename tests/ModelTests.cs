@@ -55,6 +55,42 @@ public class ModelTests {
   }
 
   [Fact]
+  public void SbmlRulesInitialAssignmentsEventsNotesAndUnitsSurviveTheRoundTrip() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Data("rules.xml")));
+    using var back = new CDataModel();
+    Assert.True(back.importSBMLFromString(dm.exportSBMLToString(null, 2, 4)));
+    foreach (var m in new[] { dm, back }) {
+      var total = Find<CModelValue>(m, "total");
+      Assert.Equal(CModelEntity.Status_ASSIGNMENT, total.getStatus());
+      Assert.Equal(4.0, total.getValue(), 12);
+      Assert.Equal(1.0, Find<CModelValue>(m, "p0").getInitialValue(), 12);
+      var s = Find<CMetab>(m, "S");
+      Assert.Equal(CModelEntity.Status_ODE, s.getStatus());
+      Assert.Equal(-0.2, s.getConcentrationRate(), 12);
+      Assert.Equal(2e-3 * 6.02214076e23, s.getValue(), 1e6);
+      Assert.Contains("decay rate", Find<CModelValue>(m, "kd").getNotes());
+      Assert.NotNull(Find<CEvent>(m, "stop"));
+    }
+  }
+
+  [Fact]
+  public void SbmlImporterAndUnitSupportReadTheDocumentsUnits() {
+    using var dm = new CDataModel();
+    using var imp = new SBMLImporter();
+    Assert.NotNull(imp.readSBML(Data("rules.xml"), null, null, null, dm));
+    Assert.NotNull(Find<CMetab>(dm, "S"));
+    Assert.Null(imp.parseSBML("<notsbml/>", null, null, null, dm));
+    Assert.NotNull(Find<CMetab>(dm, "S"));
+    var perMin = imp.importUnit("per_min", null);
+    Assert.True(perMin.valid);
+    Assert.False(imp.validateUnit(perMin, "time"));
+    Assert.True(imp.validateUnit(imp.importUnit("mmol", null), "substance"));
+    Assert.False(SBMLUnitSupport.areSBMLUnitDefinitionsIdentical(imp.importUnit("mmol", null), imp.importUnit("mole", null)));
+    Assert.False(imp.importUnit("furlong", null).valid);
+  }
+
+  [Fact]
   public void J6_EntitiesValuesAndFluxes() {
     using var dm = Load();
     var a = Find<CMetab>(dm, "A");
@@ -72,6 +108,25 @@ public class ModelTests {
   }
 
   [Fact]
+  public void SpeciesNamesQuoteSplitAndResolveWithTheirReferences() {
+    using var dm = Load();
+    CModel model = dm.getModel();
+    Assert.True(CMetabNameInterface.doesExist(model, "A", "c"));
+    Assert.False(CMetabNameInterface.doesExist(model, "A", "d"));
+    Assert.Equal("\"my A\"{c}", CMetabNameInterface.createUniqueDisplayName("my A", "c", true));
+    var pair = CMetabNameInterface.splitDisplayName("\"my A\"{c}");
+    Assert.Equal(("my A", "c"), (pair.first, pair.second));
+    CMetab a = CMetabNameInterface.getMetabolite(model, "A", "c");
+    Assert.Equal("A", CMetabNameInterface.getDisplayName(model, a, true));
+    CDataObject init = a.getInitialConcentrationReference();
+    Assert.Equal("A.InitialConcentration", init.getObjectDisplayName());
+    using var e = new CExpression("e", dm);
+    e.setInfix("\"A.InitialConcentration\" * 2");
+    Assert.Equal(2.0, e.calcValue());
+    Assert.Equal("\"A.InitialConcentration\" * 2", e.getDisplayString());
+  }
+
+  [Fact]
   public void J7_ExpressionsEvaluateAndShowDisplayNames() {
     using var dm = Load();
     using var e = new CExpression("e", dm);
@@ -82,7 +137,10 @@ public class ModelTests {
     Assert.Equal(2.0, e.calcValue(), 12);
     Assert.Equal("A * k1 * 4", e.getDisplayString());
     Assert.True(e.updateInfix());
-    Assert.Equal(2.0, e.calcValue(), 12);
+    Find<CMetab>(dm, "A").setConcentration(5);
+    Assert.Equal(10.0, e.calcValue(), 12);
+    using var initial = CExpression.createInitialExpression(e, dm);
+    Assert.Equal(2.0, initial.calcValue(), 12);
   }
 
   [Fact]
