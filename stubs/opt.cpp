@@ -151,6 +151,8 @@ static void defaults(Obj* m) {
 struct Point { std::vector<double> x; double f = INFINITY, v = INFINITY; };
 static bool better(const Point& a, const Point& b) { return a.v < b.v || (a.v == b.v && a.f < b.f); }
 
+static bool statistics(Obj* p, double factor, double resolution);
+
 static bool optimise(Obj* method, Obj* prob, std::string& err) {
   Run r;
   if (!prepare(prob, r, err)) return false;
@@ -212,6 +214,7 @@ static bool optimise(Obj* method, Obj* prob, std::string& err) {
   bool update = task && truth(task->vals["updateModel"]);
   for (size_t i = 0; i < n; ++i) setValueOf(r.targets[i], update ? best.x[i] : before[i]);
   runSubtask(r.model, r.subtask);
+  if (truth(prob->vals["calculateStatistics"])) statistics(prob, 1e-3, 1e-9);
   prob->vals["executionTime"] = std::chrono::duration<double>(std::chrono::steady_clock::now() - t0).count();
   return true;
 }
@@ -244,6 +247,11 @@ static Reg methodInit("COptMethod_initialize", [](Call& c) -> Val {
 });
 
 static Reg validProblem("COptMethod_isValidProblem", [](Call& c) -> Val { return isA(c.objArg(0), "COptProblem"); });
+static Reg setProblem("COptMethod_setProblem", [](Call& c) -> Val {
+  if (!isA(c.objArg(0), "COptProblem")) return false;
+  c.self()->vals["problem"] = c.objArg(0);
+  return true;
+});
 static Reg maxVerbosity("COptMethod_getMaxLogVerbosity", [](Call&) -> Val { return 1LL; });
 static Reg bestParams("COptMethod_getBestParameters", [](Call& c) -> Val { return ptr(c.self()->vals["bestParameters"]); });
 static Reg currentParams("COptMethod_getCurrentParameters", [](Call& c) -> Val { return ptr(c.self()->vals["currentParameters"]); });
@@ -292,6 +300,7 @@ static Reg setSubtask("COptProblem_setSubtaskType", [](Call& c) -> Val {
   r->vals["name"] = s;
   return r;
 });
+static Reg isMax("COptProblem_maximize", [](Call& c) -> Val { return truth(c.self()->vals["maximize"]); });
 static Reg getSubtaskType("COptProblem_getSubtaskType", [](Call& c) -> Val { return (long long)getNum(c.self(), "subtaskType", 0); });
 static Reg getSubTask("COptProblem_getSubTask", [](Call& c) -> Val {
   Obj* dm = root(c.self());
@@ -370,13 +379,11 @@ static Reg calculateValue("COptProblem_calculateValue", [](Call& c) -> Val {
 });
 
 // gradients of the objective at the solution by central differences
-static Val statistics(Call& c) {
-  auto r0 = c.rest();
-  double factor = r0.size() > 0 ? r0[0]->d : 1e-3, resolution = r0.size() > 1 ? r0[1]->d : 1e-9;
+static bool statistics(Obj* p, double factor, double resolution) {
   Run r;
   std::string err;
-  if (!prepare(c.self(), r, err)) return false;
-  std::vector<double> x = vecOf(ptr(c.self()->vals["solutionVariables"])), g(x.size()), before;
+  if (!prepare(p, r, err)) return false;
+  std::vector<double> x = vecOf(ptr(p->vals["solutionVariables"])), g(x.size()), before;
   for (Obj* t : r.targets) before.push_back(valueOf(t));
   if (x.size() != r.items.size()) x = before;
   bool ok = true;
@@ -390,10 +397,13 @@ static Val statistics(Call& c) {
   }
   double f, v;
   r.eval(before, f, v);
-  setVec(c.self(), "variableGradients", g);
+  setVec(p, "variableGradients", g);
   return ok;
 }
-static Reg stats("COptProblem_calculateStatistics", statistics);
+static Reg stats("COptProblem_calculateStatistics", [](Call& c) -> Val {
+  auto r = c.rest();
+  return statistics(c.self(), r.size() > 0 ? r[0]->d : 1e-3, r.size() > 1 ? r[1]->d : 1e-9);
+});
 
 static double violationSum(Obj* p, const char* list) {
   double s = 0;
