@@ -23,9 +23,10 @@ std::vector<double> vecOf(Obj* v) {
 
 Obj* setVec(Obj* owner, const std::string& k, const std::vector<double>& x, const char* type) {
   Obj* v = sub(owner, k, type);
-  while (!v->children.empty()) destroy(v->children.back());
+  while (v->children.size() > x.size()) destroy(v->children.back());
+  while (v->children.size() < x.size()) make("value", "", v);
   v->vals.erase("size");
-  for (double d : x) make("value", "", v)->vals["value"] = d;
+  for (size_t i = 0; i < x.size(); ++i) v->children[i]->vals["value"] = x[i];
   return v;
 }
 
