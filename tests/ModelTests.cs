@@ -29,6 +29,7 @@ public class ModelTests {
     string file = Temp();
     Assert.True(dm.saveModel(file));
     Assert.Equal(file, dm.getFileName());
+    Assert.Equal(Path.ChangeExtension(file, ".wx"), dm.getDefaultFileName(".wx"));
     Assert.True(back.loadFromFile(file));
     Assert.Equal(Path.GetDirectoryName(file), back.getReferenceDirectory());
     Assert.True(back.addModel(Data("ab.xml")));
@@ -108,6 +109,25 @@ public class ModelTests {
   }
 
   [Fact]
+  public void ReversibleMassActionWithLocalParametersSurvivesSbmlLevels() {
+    using var dm = Load();
+    var r = Find<CReaction>(dm, "R1");
+    Assert.False(r.setReactionScheme("A -> X"));
+    Assert.True(r.setReactionScheme("A = B"));
+    Assert.True(r.setFunction("Mass action (reversible)"));
+    r.setParameterValue("k1", 0.25);
+    r.setParameterValue("k2", 0.5);
+    foreach (int level in new[] { 2, 3 }) {
+      using var back = new CDataModel();
+      Assert.True(back.importSBMLFromString(dm.exportSBMLToString(null, level, 1)));
+      var b = Find<CReaction>(back, "R1");
+      Assert.Equal(0.5, b.getFlux(), 12);  // (k1*A - k2*B) * c
+      Assert.Equal(0.5, b.getParameterValue("k2"));
+      Assert.Equal("A = B", b.getReactionScheme());
+    }
+  }
+
+  [Fact]
   public void SpeciesNamesQuoteSplitAndResolveWithTheirReferences() {
     using var dm = Load();
     CModel model = dm.getModel();
@@ -174,6 +194,10 @@ public class ModelTests {
     Assert.Null(dm.findObjectByDisplayName("R1"));
     Assert.Equal(CModelEntity.Status_ODE, a.getStatus());
     Assert.Equal(-0.25, a.getConcentrationRate(), 12);
+    using (var saved = new CDataModel()) {
+      Assert.True(saved.loadModelFromString(dm.saveModelToString(), "."));
+      Assert.Equal(-0.25, Find<CMetab>(saved, "A").getConcentrationRate(), 12);
+    }
     Assert.True(dm.convertODEsToReactions());
     Assert.Equal(CModelEntity.Status_REACTIONS, a.getStatus());
     Assert.Equal(-0.25, a.getConcentrationRate(), 12);
