@@ -298,7 +298,7 @@ static Reg setSubtask("COptProblem_setSubtaskType", [](Call& c) -> Val {
   if (isA(dm, "CDataModel"))
     for (Obj* t : taskList(dm)->children) if (integer(t->vals["type"]) == c.rest()[0]->i) s = cn(t);
   Obj* r = make("CRegisteredCommonName", s);
-  r->vals["name"] = s;
+  r->vals["cn"] = s;
   return r;
 });
 static Reg isMax("COptProblem_maximize", [](Call& c) -> Val { return truth(c.self()->vals["maximize"]); });
