@@ -5,6 +5,9 @@
 #pragma once
 #include "model.h"
 
+#include <functional>
+#include <map>
+
 namespace wx {
 
 Obj* reportList(Obj* dataModel);  // CReportDefinitionVector
@@ -19,5 +22,17 @@ Obj* taskByType(Obj* dataModel, int type);
 Obj* problemOf(Obj* task);
 Obj* reportOf(Obj* task);  // the task's CReport
 std::vector<Obj*> allObjects(Obj* root);
+
+// SED-ML (sedml.cpp): a parsed document is a SedDocument with lists Model, Simulation, Task,
+// DataGenerator, Output; fetch reads a file the document names (a model source), false if it can't.
+using Fetch = std::function<bool(const std::string& location, std::string& text)>;
+std::string writeSedml(Obj* dataModel, const std::string& modelLocation);
+Obj* parseSedml(const std::string& text);  // nullptr when the text is no SED-ML document
+bool importSedml(Obj* dataModel, Obj* doc, const Fetch& fetch, Obj* options, bool deleteOldData);
+bool readFile(const std::string& path, std::string& text);
+bool writeFile(const std::string& path, const std::string& text, bool overwrite);
+// Archives (archive.cpp): the entries of a zip file by location, false when the file is no zip.
+bool readZip(const std::string& path, std::map<std::string, std::string>& entries);
+std::string sedmlEntry(const std::map<std::string, std::string>& entries);  // location of the SED-ML, or ""
 
 }  // namespace wx
