@@ -58,12 +58,6 @@ Obj* taskByType(Obj* dm, int type) {
   return nullptr;
 }
 
-Obj* problemOf(Obj* task) {
-  Call c("CWeltavexTask_getProblem", 'p', "CWeltavexProblem", false);
-  c.add('p', (void*)task, "self");
-  return ptr(dispatch(c));
-}
-
 Obj* reportOf(Obj* task) { return sub(task, "report", "CReport"); }
 
 std::vector<Obj*> allObjects(Obj* o) {
@@ -247,7 +241,10 @@ static Reg repClose("CReport_close", [](Call& c) -> Val { closeReport(c.self());
 void outputStart(Obj* task) {
   Obj* rep = ptr(task->vals["report"]);
   if (!rep || !ptr(rep->vals["reportDefinition"]) || getStr(rep, "target").empty()) return;
-  if (!openReport(rep, modelOf(task))) raise(IO, "the report target " + getStr(rep, "target") + " cannot be written");
+  if (!openReport(rep, modelOf(task))) {
+    taskFail(task, "The report target " + getStr(rep, "target") + " cannot be written.");
+    raise(IO, "the report target " + getStr(rep, "target") + " cannot be written");
+  }
   writePart(rep, 1);
 }
 void outputStep(Obj* task) {

@@ -19,7 +19,6 @@ Obj* newPlot(Obj* dataModel, const std::string& name, int taskType);
 Obj* timeRef(Obj* model);
 Obj* itemObject(Obj* model, const std::string& text);  // the object an item names, or nullptr
 Obj* taskByType(Obj* dataModel, int type);
-Obj* problemOf(Obj* task);
 Obj* reportOf(Obj* task);  // the task's CReport
 std::vector<Obj*> allObjects(Obj* root);
 
@@ -28,7 +27,7 @@ std::vector<Obj*> allObjects(Obj* root);
 using Fetch = std::function<bool(const std::string& location, std::string& text)>;
 std::string writeSedml(Obj* dataModel, const std::string& modelLocation);
 Obj* parseSedml(const std::string& text);  // nullptr when the text is no SED-ML document
-bool importSedml(Obj* dataModel, Obj* doc, const Fetch& fetch, Obj* options, bool deleteOldData);
+bool importSedml(Obj* dataModel, Obj* doc, const Fetch& fetch, Obj* options, bool deleteOldData, bool haveModel = false);
 bool readFile(const std::string& path, std::string& text);
 bool writeFile(const std::string& path, const std::string& text, bool overwrite);
 // Archives (archive.cpp): the entries of a zip file by location, false when the file is no zip.

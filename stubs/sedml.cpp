@@ -248,13 +248,13 @@ static bool ignored(Obj* opts, const std::string& id) {
   return id != rep && std::find(plots.begin(), plots.end(), id) == plots.end();
 }
 
-bool importSedml(Obj* dm, Obj* doc, const Fetch& fetch, Obj* opts, bool deleteOld) {
+bool importSedml(Obj* dm, Obj* doc, const Fetch& fetch, Obj* opts, bool deleteOld, bool haveModel) {
   Obj* task = nullptr;
   for (Obj* t : doc->lists["Task"])
     if ((opt(opts, "taskId").empty() || t->name == opt(opts, "taskId")) && timeCourseOf(doc, t)) { task = t; break; }
   if (!task) return false;
   Obj* m = byId(doc, "Model", opt(opts, "modelId").empty() ? getStr(task, "modelReference") : opt(opts, "modelId"));
-  if (!(opts && truth(opts->vals["skipModelImport"]))) {
+  if (!haveModel && !(opts && truth(opts->vals["skipModelImport"]))) {
     std::string sbml, err;
     if (!m || !fetch(getStr(m, "source"), sbml) || !readSBML(dm, sbml, err)) return false;
   }
