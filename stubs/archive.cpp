@@ -125,7 +125,8 @@ static Reg exportCombine("CDataModel_exportCombineArchive", [](Call& c) -> Val {
   if (flag(c, "includeWELTAVEX", true)) e["model.wvx"] = saveDataModel(dm);
   if (flag(c, "includeSBML", true) || sedml)
     e["model.xml"] = writeSBML(dm, (int)number(c, "sbmlLevel", 3), (int)number(c, "sbmlVersion", 1));
-  if (sedml) e["simulation.sedml"] = writeSedml(dm, "model.xml");
+  if (sedml)
+    e["simulation.sedml"] = writeSedml(dm, "model.xml", (int)number(c, "sedmlLevel", 1), (int)number(c, "sedmlVersion", 4));
   if (flag(c, "includeData", true)) addData(dm, e);
   return !e.empty() && writeZip(f, e, true);
 });

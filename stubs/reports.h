@@ -25,7 +25,7 @@ std::vector<Obj*> allObjects(Obj* root);
 // SED-ML (sedml.cpp): a parsed document is a SedDocument with lists Model, Simulation, Task,
 // DataGenerator, Output; fetch reads a file the document names (a model source), false if it can't.
 using Fetch = std::function<bool(const std::string& location, std::string& text)>;
-std::string writeSedml(Obj* dataModel, const std::string& modelLocation);
+std::string writeSedml(Obj* dataModel, const std::string& modelLocation, int level = 1, int version = 4);
 Obj* parseSedml(const std::string& text);  // nullptr when the text is no SED-ML document
 bool importSedml(Obj* dataModel, Obj* doc, const Fetch& fetch, Obj* options, bool deleteOldData, bool haveModel = false);
 bool readFile(const std::string& path, std::string& text);

@@ -35,7 +35,7 @@ bool writeFile(const std::string& path, const std::string& text, bool overwrite)
 static std::string esc(const std::string& s) {
   std::string r;
   for (char ch : s)
-    r += ch == '<' ? "&lt;" : ch == '>' ? "&gt;" : ch == '&' ? "&amp;" : ch == '"' ? "&quot;" : ch == '\'' ? "&apos;" : std::string(1, ch);
+    r += ch == '<' ? "&lt;" : ch == '>' ? "&gt;" : ch == '&' ? "&amp;" : ch == '"' ? "&quot;" : std::string(1, ch);
   return r;
 }
 
@@ -46,8 +46,8 @@ static std::string xpath(Obj* o) {
   const char* lists[][3] = {{"CMetab", "Species", "species"}, {"CCompartment", "Compartments", "compartment"},
                             {"CModelValue", "Parameters", "parameter"}, {"CReaction", "Reactions", "reaction"}};
   for (auto& l : lists)
-    if (isA(o, l[0]) && !getStr(o, "sbmlId").empty())
-      return std::string("/sbml:sbml/sbml:model/sbml:listOf") + l[1] + "/sbml:" + l[2] + "[@id='" + getStr(o, "sbmlId") + "']";
+    if (isA(o, l[0]) && !getStr(o, "sBMLId").empty())
+      return std::string("/sbml:sbml/sbml:model/sbml:listOf") + l[1] + "/sbml:" + l[2] + "[@id='" + getStr(o, "sBMLId") + "']";
   return "";
 }
 
@@ -59,7 +59,7 @@ static Obj* variableObject(Obj* o) {
 }
 
 // ---------------------------------------------------------------- export
-std::string writeSedml(Obj* dm, const std::string& location) {
+std::string writeSedml(Obj* dm, const std::string& location, int level, int version) {
   Obj* model = modelOf(dm);
   Obj* task = taskByType(dm, 1);
   Obj* p = task ? problemOf(task) : nullptr;
@@ -67,7 +67,8 @@ std::string writeSedml(Obj* dm, const std::string& location) {
   double t0 = getNum(model, "initialTime"), dur = getNum(p, "duration", 1), out = getNum(p, "outputStartTime", t0);
   std::ostringstream s;
   s << "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n"
-    << "<sedML xmlns=\"http://sed-ml.org/sed-ml/level1/version4\" level=\"1\" version=\"4\">\n"
+    << "<sedML xmlns=\"http://sed-ml.org/sed-ml/level" << level << "/version" << version << "\" level=\"" << level
+    << "\" version=\"" << version << "\">\n"
     << "  <listOfModels>\n    <model id=\"model\" language=\"urn:sedml:language:sbml\" source=\"" << esc(location)
     << "\"/>\n  </listOfModels>\n  <listOfSimulations>\n    <uniformTimeCourse id=\"sim\" initialTime=\"" << num(t0)
     << "\" outputStartTime=\"" << num(out) << "\" outputEndTime=\"" << num(t0 + dur) << "\" numberOfPoints=\""
@@ -344,7 +345,7 @@ static Reg exportText("CDataModel_exportSEDMLToString", [](Call& c) -> Val {
   const Arg* l = c.arg("modelLocation");
   std::string sbml = getStr(c.self(), "sbmlFileName");
   std::string loc = l && !l->s.empty() ? l->s : sbml.empty() ? "model.xml" : sbml.substr(sbml.rfind('/') + 1);
-  return writeSedml(c.self(), loc);
+  return writeSedml(c.self(), loc, (int)c.arg("sedmlLevel")->i, (int)c.arg("sedmlVersion")->i);
 });
 
 // the SED-ML file and the SBML model beside it (<name>_model.xml)
@@ -353,7 +354,8 @@ static Reg exportFile("CDataModel_exportSEDML", [](Call& c) -> Val {
   const Arg* o = c.arg("overwriteFile");
   bool over = o && o->i;
   std::string base = f.substr(0, f.rfind('.') == std::string::npos || f.rfind('.') < f.rfind('/') + 1 ? f.size() : f.rfind('.'));
-  std::string sbmlFile = base + "_model.xml", sed = writeSedml(c.self(), sbmlFile.substr(sbmlFile.rfind('/') + 1));
+  std::string sbmlFile = base + "_model.xml", sed = writeSedml(c.self(), sbmlFile.substr(sbmlFile.rfind('/') + 1),
+      c.arg("sedmlLevel") ? (int)c.arg("sedmlLevel")->i : 1, c.arg("sedmlVersion") ? (int)c.arg("sedmlVersion")->i : 4);
   if (sed.empty() || !writeFile(sbmlFile, writeSBML(c.self(), 3, 1), over) || !writeFile(f, sed, over)) return false;
   c.self()->vals["sEDMLFileName"] = f;
   return true;
@@ -487,7 +489,7 @@ static Reg newVar("new_VariableInfo", [](Call& c) -> Val {
   Obj* e = variableObject(o);
   bool t = model && o == timeRef(model);
   v->vals["name"] = t ? std::string("Time") : displayName(e);
-  v->vals["sbmlId"] = getStr(e, "sbmlId");
+  v->vals["sbmlId"] = getStr(e, "sBMLId");
   v->vals["symbol"] = std::string(t ? TIME : "");
   v->vals["xpath"] = t ? "" : xpath(e);
   return v;
