@@ -215,6 +215,10 @@ static void writePart(Obj* rep, int part) {
 }
 
 static void closeReport(Obj* rep) { targets.erase(rep); }
+static void separateReport(Obj* rep) {
+  auto it = targets.find(rep);
+  if (it != targets.end()) it->second->out << "\n";
+}
 
 static Reg repAppend("CReport_append", [](Call& c) -> Val { return truth(c.self()->vals["append"]); });
 static Reg repConfirm("CReport_confirmOverwrite", [](Call& c) -> Val { return truth(c.self()->vals["confirmOverwrite"]); });
@@ -225,11 +229,7 @@ static Reg repOutput("CReport_output", [](Call& c) -> Val {
   for (int part : {1, 2, 4}) if (c.rest()[0]->i & part) writePart(c.self(), part);
   return Val();
 });
-static Reg repSeparate("CReport_separate", [](Call& c) -> Val {
-  auto it = targets.find(c.self());
-  if (it != targets.end()) it->second->out << "\n";
-  return Val();
-});
+static Reg repSeparate("CReport_separate", [](Call& c) -> Val { separateReport(c.self()); return Val(); });
 static Reg repFinish("CReport_finish", [](Call& c) -> Val {
   writePart(c.self(), 4);
   auto it = targets.find(c.self());
@@ -253,6 +253,19 @@ void outputStep(Obj* task) {
 void outputFinish(Obj* task) {
   if (Obj* rep = ptr(task->vals["report"])) { writePart(rep, 4); closeReport(rep); }
 }
+
+// a task's output by hand: 1 starts its report (header), 2 writes a body line, 4 finishes it
+static Reg taskOutput("CWeltavexTask_output", [](Call& c) -> Val {
+  long long a = c.rest()[0]->i;
+  if (a & 1) outputStart(c.self());
+  if (a & 2) outputStep(c.self());
+  if (a & 4) outputFinish(c.self());
+  return Val();
+});
+static Reg taskSeparate("CWeltavexTask_separate", [](Call& c) -> Val {
+  separateReport(ptr(c.self()->vals["report"]));
+  return Val();
+});
 
 // ---------------------------------------------------------------- default outputs
 struct OutputKind {

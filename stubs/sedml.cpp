@@ -39,7 +39,7 @@ static std::string esc(const std::string& s) {
   return r;
 }
 
-static std::string num(double v) { return str(Val(v)); }
+static std::string fmt(double v) { return str(Val(v)); }
 
 // the XPath of an entity in the SBML model, "" for what has none
 static std::string xpath(Obj* o) {
@@ -70,8 +70,8 @@ std::string writeSedml(Obj* dm, const std::string& location, int level, int vers
     << "<sedML xmlns=\"http://sed-ml.org/sed-ml/level" << level << "/version" << version << "\" level=\"" << level
     << "\" version=\"" << version << "\">\n"
     << "  <listOfModels>\n    <model id=\"model\" language=\"urn:sedml:language:sbml\" source=\"" << esc(location)
-    << "\"/>\n  </listOfModels>\n  <listOfSimulations>\n    <uniformTimeCourse id=\"sim\" initialTime=\"" << num(t0)
-    << "\" outputStartTime=\"" << num(out) << "\" outputEndTime=\"" << num(t0 + dur) << "\" numberOfPoints=\""
+    << "\"/>\n  </listOfModels>\n  <listOfSimulations>\n    <uniformTimeCourse id=\"sim\" initialTime=\"" << fmt(t0)
+    << "\" outputStartTime=\"" << fmt(out) << "\" outputEndTime=\"" << fmt(t0 + dur) << "\" numberOfPoints=\""
     << (long long)getNum(p, "stepNumber", 100) << "\">\n      <algorithm kisaoID=\"KISAO:0000032\"/>\n"
     << "    </uniformTimeCourse>\n  </listOfSimulations>\n  <listOfTasks>\n"
     << "    <task id=\"task\" modelReference=\"model\" simulationReference=\"sim\"/>\n  </listOfTasks>\n";
@@ -303,9 +303,8 @@ bool importSedml(Obj* dm, Obj* doc, const Fetch& fetch, Obj* opts, bool deleteOl
 }
 
 static Obj* options(Call& c) {
-  Obj* o = nullptr;
-  for (auto* a : c.rest()) if (a->name == "pOptions") o = live(a->p);
-  return o;
+  const Arg* a = c.arg("pOptions");
+  return a ? live(a->p) : nullptr;
 }
 static bool deleteOld(Call& c) {
   const Arg* a = c.arg("deleteOldData");
