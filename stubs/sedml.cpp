@@ -164,7 +164,10 @@ Obj* parseSedml(const std::string& text) {
   Obj* doc = make("SedDocument");
   for (xmlNode* m : elements(element(root, "listOfModels"), "model")) node(doc, "Model", m);
   for (xmlNode* s : elements(element(root, "listOfSimulations"))) node(doc, "Simulation", s);
-  for (xmlNode* t : elements(element(root, "listOfTasks"))) node(doc, "Task", t);
+  for (xmlNode* t : elements(element(root, "listOfTasks"))) {
+    Obj* task = node(doc, "Task", t);
+    for (xmlNode* s : elements(element(t, "listOfSubTasks"), "subTask")) node(task, "SubTask", s);
+  }
   for (xmlNode* d : elements(element(root, "listOfDataGenerators"), "dataGenerator")) {
     Obj* g = node(doc, "DataGenerator", d);
     for (xmlNode* v : elements(element(d, "listOfVariables"), "variable")) node(g, "Variable", v);
