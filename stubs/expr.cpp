@@ -4,6 +4,7 @@
 #include "model.h"
 
 #include <cctype>
+#include <algorithm>
 #include <cmath>
 #include <memory>
 
@@ -280,16 +281,16 @@ std::string mml(const Node* n, int depth) {
 }  // namespace
 
 bool evaluateIn(Obj* model, Obj* scope, const std::string& infix, double& out) {
-  P n = model ? parse(model, scope, infix) : nullptr;
+  P n = parse(model, scope, infix);
   if (!n) return false;
   out = eval(n.get(), model);
   return true;
 }
 bool evaluate(Obj* model, const std::string& infix, double& out) { return evaluateIn(model, nullptr, infix, out); }
-bool parses(Obj* model, const std::string& infix) { return model && parse(model, nullptr, infix) != nullptr; }
+bool parses(Obj* model, const std::string& infix) { return parse(model, nullptr, infix) != nullptr; }
 
 bool rewriteIn(Obj* model, Obj* scope, const std::string& infix, int form, std::string& out) {
-  P n = model ? parse(model, scope, infix) : nullptr;
+  P n = parse(model, scope, infix);
   if (!n) return false;
   out = text(n.get(), form);
   return true;
@@ -298,8 +299,19 @@ bool rewrite(Obj* model, const std::string& infix, int form, std::string& out) {
   return rewriteIn(model, nullptr, infix, form, out);
 }
 
+static void collect(const Node* n, std::vector<Obj*>& out) {
+  if (n->k == 'r' && std::find(out.begin(), out.end(), n->ref) == out.end()) out.push_back(n->ref);
+  for (auto& c : n->a) collect(c.get(), out);
+}
+std::vector<Obj*> references(Obj* model, Obj* scope, const std::string& infix) {
+  std::vector<Obj*> out;
+  P n = parse(model, scope, infix);
+  if (n) collect(n.get(), out);
+  return out;
+}
+
 std::string mathML(Obj* model, const std::string& infix) {
-  P n = model ? parse(model, nullptr, infix) : nullptr;
+  P n = parse(model, nullptr, infix);
   return n ? "<math xmlns=\"http://www.w3.org/1998/Math/MathML\">\n" + mml(n.get(), 1) + "</math>" : "";
 }
 
@@ -373,7 +385,7 @@ static Reg exInitial("CExpression_createInitialExpression", [](Call& c) -> Val {
   e->vals["dataModel"] = dm;
   if (m && rewrite(m, s, 1, out)) {
     for (Obj* x : entities(m)) {
-      std::string from = "<" + cn(x) + ">", to = "<" + cn(sub(x, "initialValueReference", "CDataObject")) + ">";
+      std::string from = "<" + cn(x) + ">", to = "<" + cn(sub(x, isA(x, "CMetab") ? "initialConcentrationReference" : "initialValueReference", "CDataObject")) + ">";
       for (size_t p = out.find(from); p != std::string::npos; p = out.find(from, p + to.size())) out.replace(p, from.size(), to);
     }
     s = out;

@@ -3,6 +3,7 @@
 // conversions and the math export of the model's ODEs.
 #include "model.h"
 
+#include <algorithm>
 #include <cmath>
 #include <fstream>
 
@@ -59,6 +60,36 @@ static Val setExprPtr(Call& c, const char* k) {
 }
 static Reg setEP("CModelEntity_setExpressionPtr", [](Call& c) -> Val { return setExprPtr(c, "expression"); });
 static Reg setIEP("CModelEntity_setInitialExpressionPtr", [](Call& c) -> Val { return setExprPtr(c, "initialExpression"); });
+
+static Val compileEntity(Call& c) {
+  Obj* o = c.self();
+  Obj* m = modelOf(o);
+  updateValues(m);
+  double v;
+  int st = (int)getNum(o, "status");
+  if (isA(o, "CReaction")) return issue(evaluateIn(m, o, kineticLaw(o), v));
+  return issue((st != 1 && st != 3) || evaluate(m, getStr(o, "expression"), v));
+}
+static Reg entCompile("CModelEntity_compile", compileEntity);
+static Reg metabCompile("CMetab_compile", compileEntity);
+static Reg reactionCompile("CReaction_compile", compileEntity);
+static Reg entCalc("CModelEntity_calculate", [](Call& c) -> Val { refresh(c.self()); return Val(); });
+static Reg metabCalc("CMetab_calculate", [](Call& c) -> Val { refresh(c.self()); return Val(); });
+static Reg metabUnits("CMetab_getUnits", [](Call& c) -> Val {
+  Obj* m = modelOf(c.self());
+  return m ? getStr(m, "quantityUnit", "mol") + "/" + getStr(m, "volumeUnit", "l") : std::string();
+});
+static Reg dependent("CMetab_getCountOfDependentReactions", [](Call& c) -> Val {
+  Obj* m = modelOf(c.self());
+  long long n = 0;
+  for (Obj* r : m ? m->lists["Reaction"] : std::vector<Obj*>()) {
+    bool in = false;
+    for (const char* l : {"Substrate", "Product"})
+      for (Obj* e : r->lists[l]) in = in || ptr(e->vals["metab"]) == c.self();
+    n += in;
+  }
+  return n;
+});
 
 static Val display(Call& c) { return c.self() ? displayName(c.self()) : std::string(); }
 static Reg dnMetab("CMetab_getObjectDisplayName", display);
@@ -290,6 +321,49 @@ static Reg mniSplit("CMetabNameInterface_splitDisplayName", [](Call& c) -> Val {
   return p;
 });
 
+// ---------------------------------------------------------------- CModelAnalyzer
+// One result per reaction: the problems of its kinetic law against its chemical equation.
+static Reg analyzer("new_CModelAnalyzer", [](Call& c) -> Val {
+  Obj* m = c.objArg(0);
+  if (!m) { raise(ArgumentNull, "null model", "model"); return Val(); }
+  Obj* a = make("CModelAnalyzer");
+  Obj* results = sub(a, "reactionResults", "CReactionResultStdVector");
+  for (Obj* r : m->lists["Reaction"]) {
+    std::string law = kineticLaw(r), msg;
+    auto refs = references(m, r, law);
+    double v;
+    if (!evaluateIn(m, r, law, v)) msg += "the kinetic law does not evaluate\n";
+    std::vector<Obj*> inEq;
+    for (const char* l : {"Substrate", "Product", "Modifier"})
+      for (Obj* e : r->lists[l])
+        if (Obj* x = ptr(e->vals["metab"])) {
+          inEq.push_back(x);
+          if (l[0] != 'P' && std::find(refs.begin(), refs.end(), x) == refs.end())
+            msg += std::string(l) + " " + x->name + " is not in the kinetic law\n";
+        }
+    for (Obj* x : refs)
+      if (isA(x, "CMetab") && std::find(inEq.begin(), inEq.end(), x) == inEq.end())
+        msg += "species " + x->name + " is in the kinetic law but not in the reaction\n";
+    Obj* res = make("CReactionResult", r->name, results);
+    res->vals["reaction"] = r;
+    res->vals["messages"] = msg;
+  }
+  return a;
+});
+static Reg analyzerReport("CModelAnalyzer_writeReport", [](Call& c) -> Val {
+  Obj* os = c.objArg(0);
+  if (!os) { raise(ArgumentNull, "null stream", "os"); return Val(); }
+  bool verbose = c.rest()[2]->i != 0;
+  std::string t;
+  for (Obj* res : sub(c.self(), "reactionResults", "CReactionResultStdVector")->children) {
+    std::string msg = getStr(res, "messages");
+    if (msg.empty() && !verbose) continue;
+    t += "Reaction " + res->name + ":\n" + (msg.empty() ? "no problems\n" : msg);
+  }
+  os->vals["text"] = getStr(os, "text") + t;
+  return Val();
+});
+
 // ---------------------------------------------------------------- conversions
 static Obj* newEntity(Obj* m, const char* list, const char* type, const std::string& name) {
   Obj* o = make(type, name);
@@ -380,6 +454,11 @@ static Reg deleteOld("CDataModel_deleteOldData", [](Call& c) -> Val {
 
 // ---------------------------------------------------------------- math export
 // The model's ODEs in C (form 3), Berkeley Madonna (4) or XPP (5).
+static std::string number(double v) {
+  char b[32];
+  snprintf(b, sizeof b, "%.15g", v);
+  return b;
+}
 static std::string mathModel(Obj* m, int form) {
   auto name = [&](Obj* o) {
     std::string s;
@@ -388,17 +467,17 @@ static std::string mathModel(Obj* m, int form) {
   };
   std::string out, consts, inits, eqs, odes;
   auto line = [&](std::string& to, const std::string& n, const std::string& v, const char* kind) {
-    if (form == 3) to += std::string(kind[0] == 'i' ? "  x0_" : "  double ") + n + " = " + v + ";\n";
+    if (form == 3) to += kind[0] == 'i' ? "  x0[" + std::to_string(std::count(to.begin(), to.end(), '\n')) + "] = " + v + ";  /* " + n + " */\n" : "  double " + n + " = " + v + ";\n";
     else if (form == 4) to += (kind[0] == 'i' ? "init " : "") + n + " = " + v + "\n";
     else to += (kind[0] == 'c' ? "par " : kind[0] == 'i' ? "init " : "") + n + (kind[0] == 'e' ? " = " : "=") + v + "\n";
   };
   for (Obj* r : m->lists["Reaction"])
-    for (Obj* p : r->lists["Parameter"]) line(consts, name(p), str(Val(getNum(p, "value"))), "c");
+    for (Obj* p : r->lists["Parameter"]) line(consts, name(p), number(getNum(p, "value")), "c");
   for (Obj* o : entities(m)) {
     int st = (int)getNum(o, "status");
-    if (st == 0) line(consts, name(o), str(Val(getNum(o, "initialValue"))), "c");
+    if (st == 0) line(consts, name(o), number(getNum(o, "initialValue")), "c");
     else if (st == 1) { std::string e; rewrite(m, getStr(o, "expression"), form, e); line(eqs, name(o), e, "e"); }
-    else line(inits, name(o), str(Val(getNum(o, "initialValue"))), "i");
+    else line(inits, name(o), number(getNum(o, "initialValue")), "i");
   }
   for (Obj* r : m->lists["Reaction"]) { std::string e; rewriteIn(m, r, kineticLaw(r), form, e); line(eqs, name(r), e, "e"); }
   std::map<Obj*, std::string> rate;
