@@ -81,6 +81,7 @@ public class SedmlTests {
     Assert.Throws<IOException>(() => SedmlInfo.forArchive(Temp("not.omex")));
     Assert.Throws<IOException>(() => SedmlInfo.forFile(Temp("not.omex")));
     Assert.False(dm.exportCombineArchive(Temp("not.omex")));
+    Assert.Throws<ArgumentNullException>(() => dm.addWeltavexFileToArchive(null, "m.wvx"));
     Assert.True(dm.exportSEDML(Temp("b.sedml"), true));
     Assert.Throws<ArgumentException>(() => SedmlInfo.forFile(Temp("b.sedml")).getReportFileName("none"));
     using var options = new SedmlImportOptions("noSuchTask");
