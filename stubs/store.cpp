@@ -9,6 +9,7 @@
 #include <cctype>
 #include <unordered_map>
 #include <unordered_set>
+#include <mutex>
 
 namespace wx {
 
@@ -338,6 +339,8 @@ long long retInt(const Val& v) { return integer(v); }
 double retDouble(const Val& v) { return num(v); }
 
 Val dispatch(Call& c) {
+  static std::recursive_mutex lock;
+  std::lock_guard<std::recursive_mutex> guard(lock);
   Call* outer = current;
   current = &c;
   Val r;
