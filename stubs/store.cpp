@@ -339,8 +339,8 @@ long long retInt(const Val& v) { return integer(v); }
 double retDouble(const Val& v) { return num(v); }
 
 Val dispatch(Call& c) {
-  static std::recursive_mutex lock;
-  std::lock_guard<std::recursive_mutex> guard(lock);
+  static auto* lock = new std::recursive_mutex;  // never destroyed: finalizers may call late
+  std::lock_guard<std::recursive_mutex> guard(*lock);
   Call* outer = current;
   current = &c;
   Val r;
