@@ -16,10 +16,12 @@ static bool starts(const std::string& s, const std::string& p) { return s.rfind(
 Obj* reportList(Obj* dm) { return sub(dm, "reportDefinitionList", "CReportDefinitionVector"); }
 Obj* plotList(Obj* dm) { return sub(dm, "plotDefinitionList", "COutputDefinitionVector"); }
 std::vector<Obj*>& items(Obj* def, const std::string& part) { return def->lists[part + "Item"]; }
+std::string itemText(Obj* item) { return getStr(item, "value"); }
 
+// an item is nameless, so that looking up objects by name never finds it
 Obj* addItem(Obj* owner, const std::string& list, const std::string& text) {
-  Obj* e = make("CRegisteredCommonName", text);
-  e->vals["item"] = text;
+  Obj* e = make("CRegisteredCommonName");
+  e->vals["value"] = text;
   e->parent = owner;
   owner->lists[list].push_back(e);
   return e;
@@ -80,9 +82,14 @@ static std::vector<Reg> partRegs = [] {
       auto& l = items(c.self(), p);
       long long i = c.rest()[0]->i;
       if (i < 0 || i >= (long long)l.size()) return Val();
-      Obj* n = make("CRegisteredCommonName", l[i]->name);
-      n->vals["value"] = l[i]->name;
+      Obj* n = make("CRegisteredCommonName", itemText(l[i]));
+      n->vals["value"] = itemText(l[i]);
       return n;
+    });
+    r.emplace_back(("CReportDefinition_add" + p + "Item").c_str(), [p](Call& c) -> Val {
+      if (c.rest()[0]->null) raise(ArgumentNull, "item is null", "item");
+      else addItem(c.self(), p + "Item", c.rest()[0]->s);
+      return Val();
     });
     r.emplace_back(("CReportDefinition_removeNth" + p + "Item").c_str(), [p](Call& c) -> Val {
       auto& l = items(c.self(), p);
@@ -147,7 +154,7 @@ static Obj* modelFor(Obj* o, Obj* containers = nullptr) {
 
 static bool resolves(Obj* def, Obj* model, const std::string& part) {
   for (Obj* i : items(def, part))
-    if (!starts(i->name, "String=") && !itemObject(model, i->name)) return false;
+    if (!starts(itemText(i), "String=") && !itemObject(model, itemText(i))) return false;
   return true;
 }
 static Reg preCompile("CReportDefinition_preCompileTable", [](Call& c) -> Val {
@@ -210,7 +217,7 @@ static void writePart(Obj* rep, int part) {
   if (l.empty()) return;
   std::string line;
   for (size_t i = 0; i < l.size(); ++i)
-    line += (i ? separator(def)->name : "") + text(it->second->model, def, l[i]->name, part == 1);
+    line += (i ? separator(def)->name : "") + text(it->second->model, def, itemText(l[i]), part == 1);
   it->second->out << line << "\n";
 }
 
@@ -285,11 +292,13 @@ static const OutputKind* outputKind(int id) {
   return nullptr;
 }
 
+// items by SBML id or display name, which stay valid when the model is saved and loaded again
+static std::string stableText(Obj* o) { return getStr(o, "sBMLId").empty() ? displayName(o) : getStr(o, "sBMLId"); }
 static void addDefaultItems(Obj* owner, const std::string& list, Obj* model, int taskType, bool species, bool fluxes) {
   if (!model) return;
-  if (taskType == 1 || taskType == 5) addItem(owner, list, cn(timeRef(model)));
-  if (species) for (Obj* x : model->lists["Metabolite"]) if (live(x)) addItem(owner, list, cn(x));
-  if (fluxes) for (Obj* r : model->lists["Reaction"]) if (live(r)) addItem(owner, list, cn(r));
+  if (taskType == 1 || taskType == 5) addItem(owner, list, "Time");
+  if (species) for (Obj* x : model->lists["Metabolite"]) if (live(x)) addItem(owner, list, stableText(x));
+  if (fluxes) for (Obj* r : model->lists["Reaction"]) if (live(r)) addItem(owner, list, stableText(r));
 }
 
 static Obj* createOutput(const OutputKind& k, Obj* task, Obj* dm, bool activate) {

@@ -92,8 +92,8 @@ std::string writeSedml(Obj* dm, const std::string& location, int level, int vers
     outputs << "    <report id=\"report_" << n++ << "\" name=\"" << esc(d->name) << "\">\n      <listOfDataSets>\n";
     int k = 0;
     for (Obj* i : items(d, d->vals.count("isTable") && !truth(d->vals["isTable"]) ? "Body" : "Table")) {
-      std::string dg = dgOf(i->name);
-      Obj* o = itemObject(model, i->name);
+      std::string dg = dgOf(itemText(i));
+      Obj* o = itemObject(model, itemText(i));
       if (!dg.empty())
         outputs << "        <dataSet id=\"ds_" << n - 1 << "_" << k++ << "\" label=\""
                 << esc(o == timeRef(model) ? "Time" : displayName(variableObject(o))) << "\" dataReference=\"" << dg << "\"/>\n";
@@ -104,10 +104,10 @@ std::string writeSedml(Obj* dm, const std::string& location, int level, int vers
   for (Obj* pl : plotList(dm)->children) {
     auto& ch = pl->lists["Channel"];
     if (integer(pl->vals["taskType"]) != 1 || ch.empty()) continue;
-    std::string x = dgOf(ch[0]->name);
+    std::string x = dgOf(itemText(ch[0]));
     outputs << "    <plot2D id=\"plot_" << n++ << "\" name=\"" << esc(pl->name) << "\">\n      <listOfCurves>\n";
     for (size_t k = 1; k < ch.size(); ++k) {
-      std::string y = dgOf(ch[k]->name);
+      std::string y = dgOf(itemText(ch[k]));
       if (!x.empty() && !y.empty())
         outputs << "        <curve id=\"curve_" << n - 1 << "_" << k << "\" logX=\"false\" logY=\"false\" xDataReference=\""
                 << x << "\" yDataReference=\"" << y << "\"/>\n";

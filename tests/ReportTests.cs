@@ -84,6 +84,12 @@ public class ReportTests {
     Assert.Equal(COutputAssistant.getItemName(reportId), def.getObjectDisplayName());
     Assert.Equal(3, def.getNumTableItems());
     Assert.Equal(def.getKey(), task.getReport().getReportDefinition().getKey());
+    using (var copy = new CDataModel()) {
+      Assert.True(copy.loadModelFromString(dm.saveModelToString(null), ""));
+      using var rep = new CReport();
+      rep.setReportDefinition(copy.getReportDefinition(0));
+      Assert.True(rep.compile(null));
+    }
     Assert.True(dm.addDefaultReports());
     Assert.Equal(6u, dm.getNumReportDefinitions());
     Assert.Equal(def.getKey(), dm.getReportDefinition(0).getKey());
