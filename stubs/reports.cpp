@@ -178,6 +178,7 @@ static Reg removeDef("CReportDefinitionVector_removeReportDefinition", [](Call& 
 struct Target {
   std::ofstream out;
   Obj* model;
+  long long lines = 0;  // body lines written
 };
 static std::map<Obj*, std::unique_ptr<Target>> targets;
 
@@ -219,6 +220,7 @@ static void writePart(Obj* rep, int part) {
   for (size_t i = 0; i < l.size(); ++i)
     line += (i ? separator(def)->name : "") + text(it->second->model, def, itemText(l[i]), part == 1);
   it->second->out << line << "\n";
+  if (part == 2) it->second->lines++;
 }
 
 static void closeReport(Obj* rep) { targets.erase(rep); }
@@ -257,8 +259,15 @@ void outputStart(Obj* task) {
 void outputStep(Obj* task) {
   if (Obj* rep = ptr(task->vals["report"])) writePart(rep, 2);
 }
+// a task without output steps (not a time course) reports its result as one body line
 void outputFinish(Obj* task) {
-  if (Obj* rep = ptr(task->vals["report"])) { writePart(rep, 4); closeReport(rep); }
+  Obj* rep = ptr(task->vals["report"]);
+  auto it = targets.find(rep);
+  if (it == targets.end()) return;
+  long long type = integer(task->vals["type"]);
+  if (!it->second->lines && type != 1 && type != 5) writePart(rep, 2);
+  writePart(rep, 4);
+  closeReport(rep);
 }
 
 // a task's output by hand: 1 starts its report (header), 2 writes a body line, 4 finishes it

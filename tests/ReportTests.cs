@@ -27,6 +27,14 @@ public class ReportTests {
     def.setTitle(false);
     Assert.True(task.process(true));
     Assert.Equal(lines.Concat(new[] { "0;1;0", "1;0.6065;0.3935", "2;0.3679;0.6321" }), File.ReadAllLines(Temp("tc.txt")));
+    var steady = dm.getTask("Steady-State");
+    steady.getReport().setReportDefinition(dm.addReport(0));
+    steady.getReport().setTarget(Temp("ss.txt"));
+    Assert.True(steady.process(true));
+    string[] ss = File.ReadAllLines(Temp("ss.txt"));
+    Assert.Equal(2, ss.Length);
+    Assert.Equal("A\tB\t(R1)", ss[0]);
+    Assert.Equal(1.0, double.Parse(ss[1].Split('\t')[1], System.Globalization.CultureInfo.InvariantCulture), 4);
   }
 
   [Fact]
