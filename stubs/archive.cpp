@@ -173,7 +173,6 @@ static Reg openCombine("CDataModel_openCombineArchive", [](Call& c) -> Val {
   } else if (own.empty() && (sbml.empty() || !readSBML(dm, e[sbml], err))) {
     return false;
   }
-  dm->vals["archiveFileName"] = c.arg("fileName")->s;
   return true;
 });
 

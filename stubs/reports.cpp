@@ -251,8 +251,9 @@ void outputStart(Obj* task) {
   Obj* rep = ptr(task->vals["report"]);
   if (!rep || !ptr(rep->vals["reportDefinition"]) || getStr(rep, "target").empty()) return;
   if (!openReport(rep, modelOf(task))) {
-    taskFail(task, "The report target " + getStr(rep, "target") + " cannot be written.");
-    raise(IO, "the report target " + getStr(rep, "target") + " cannot be written");
+    std::string m = "the report to " + getStr(rep, "target") + " names an unknown object or cannot be written";
+    taskFail(task, m);
+    raise(IO, m);
   }
   writePart(rep, 1);
 }
