@@ -329,8 +329,9 @@ static std::unordered_map<std::string, Handler>& handlers() {
 }
 Reg::Reg(const char* name, Handler h) { handlers()[name] = h; }
 
-// One call at a time: the wrappers' finalizers delete objects from another thread.
-static std::recursive_mutex storeLock;
+// One call at a time: the wrappers' finalizers delete objects from another thread, and may do so
+// after static destruction, so the lock is never destroyed.
+static std::recursive_mutex& storeLock = *new std::recursive_mutex;
 
 void* retPtr(const Val& v) {
   std::lock_guard<std::recursive_mutex> lock(storeLock);
