@@ -161,14 +161,6 @@ bool loadDataModel(Obj* dm, const std::string& text) {
 }
 
 // ---------------------------------------------------------------- CDataModel calls
-static bool readFile(const std::string& name, std::string& text) {
-  std::ifstream f(name, std::ios::binary);
-  if (!f) return false;
-  std::stringstream ss;
-  ss << f.rdbuf();
-  text = ss.str();
-  return true;
-}
 
 static std::string dirOf(const std::string& file) {
   auto s = file.rfind('/');

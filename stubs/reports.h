@@ -29,7 +29,6 @@ using Fetch = std::function<bool(const std::string& location, std::string& text)
 std::string writeSedml(Obj* dataModel, const std::string& modelLocation, int level = 1, int version = 4);
 Obj* parseSedml(const std::string& text);  // nullptr when the text is no SED-ML document
 bool importSedml(Obj* dataModel, Obj* doc, const Fetch& fetch, Obj* options, bool deleteOldData, bool haveModel = false);
-bool readFile(const std::string& path, std::string& text);
 bool writeFile(const std::string& path, const std::string& text, bool overwrite);
 // Archives (archive.cpp): the entries of a zip file by location, false when the file is no zip.
 bool readZip(const std::string& path, std::map<std::string, std::string>& entries);

@@ -352,14 +352,6 @@ std::string writeSBML(Obj* dm, int level, int version) {
 }
 
 // ---------------------------------------------------------------- CDataModel calls
-static bool readFile(const std::string& name, std::string& text) {
-  std::ifstream f(name, std::ios::binary);
-  if (!f) return false;
-  std::stringstream ss;
-  ss << f.rdbuf();
-  text = ss.str();
-  return true;
-}
 
 static Val importFile(Call& c) {
   std::string text, err, name = c.rest()[0]->s;

@@ -17,14 +17,6 @@ namespace wx {
 
 static const char* TIME = "urn:sedml:symbol:time";
 
-bool readFile(const std::string& path, std::string& text) {
-  std::ifstream f(path, std::ios::binary);
-  if (!f) return false;
-  std::stringstream s;
-  s << f.rdbuf();
-  text = s.str();
-  return true;
-}
 
 bool writeFile(const std::string& path, const std::string& text, bool overwrite) {
   if (!overwrite && std::ifstream(path)) return false;

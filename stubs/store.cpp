@@ -7,6 +7,8 @@
 #include <cstring>
 #include <algorithm>
 #include <cctype>
+#include <fstream>
+#include <sstream>
 #include <mutex>
 #include <unordered_map>
 #include <unordered_set>
@@ -34,6 +36,15 @@ void raise(Error kind, const std::string& message, const std::string& param) {
   } else if (exceptionCbs[kind]) {
     exceptionCbs[kind](message.c_str());
   }
+}
+
+bool readFile(const std::string& path, std::string& text) {
+  std::ifstream f(path, std::ios::binary);
+  if (!f) return false;
+  std::stringstream s;
+  s << f.rdbuf();
+  text = s.str();
+  return true;
 }
 
 char* managedString(const std::string& s) {

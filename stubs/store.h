@@ -57,6 +57,7 @@ enum Error { Application, Arithmetic, DivideByZero, IndexOutOfRange, InvalidCast
 // Parks a pending exception for the wrapper to throw after the call; the first one of a call wins.
 void raise(Error kind, const std::string& message, const std::string& param = "");
 char* managedString(const std::string& s);
+bool readFile(const std::string& path, std::string& text);
 
 struct Arg {
   char k;            // p pointer, s string, b bool, i int, u uint, d double
