@@ -471,13 +471,6 @@ void splitState(Obj* m, std::vector<Obj*>& ind, std::vector<Obj*>& dep, std::vec
 }  // namespace wx
 
 namespace wx {
-// Until the reports' part of the stand-in gives these, a task writes no report lines.
-__attribute__((weak)) void outputStart(Obj*) {}
-__attribute__((weak)) void outputStep(Obj*) {}
-__attribute__((weak)) void outputFinish(Obj*) {}
-}  // namespace wx
-
-namespace wx {
 // a task's description and result: named parts of the task they are made for
 static Val taskPart(Call& c, const char* name) {
   Obj* src = nullptr;
