@@ -236,7 +236,8 @@ static void annotate(SBase* s, Obj* o) {
 
 std::string writeSBML(Obj* dm, int level, int version) {
   Obj* m = modelOf(dm);
-  if (!m) return "";
+  static const int versions[] = {0, 2, 5, 2};  // the versions of each SBML level
+  if (!m || level < 1 || level > 3 || version < 1 || version > versions[level]) return "";
   SBMLDocument doc(level, version);
   Model* sm = doc.createModel();
   std::set<std::string> used;
@@ -382,8 +383,9 @@ static Reg exportFile("CDataModel_exportSBML", [](Call& c) -> Val {
   int level = r.size() > 2 ? (int)r[2]->i : 2, version = r.size() > 3 ? (int)r[3]->i : 4;
   if (!overwrite && std::ifstream(name)) return false;
   std::string s = writeSBML(c.self(), level, version);
+  if (s.empty()) return false;
   std::ofstream f(name, std::ios::binary);
-  if (s.empty() || !(f << s)) return false;
+  if (!(f << s)) return false;
   c.self()->vals["sBMLFileName"] = name;
   return true;
 });
