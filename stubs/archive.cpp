@@ -1,6 +1,7 @@
 // Stand-in of the native WELTAVEX engine (not the engine itself): COMBINE archives (a zip, through
 // libzip, with a manifest, the stand-in's model file, the SBML model, the SED-ML and data files)
 // and the plain zip of exportShinyArchive.
+#include "opt.h"
 #include "reports.h"
 
 #include <libxml/parser.h>
@@ -97,8 +98,8 @@ static std::string clean(std::string loc) {
 static void addData(Obj* dm, std::map<std::string, std::string>& e) {
   std::string text;
   for (Obj* o : allObjects(dm)) {
-    std::string f = getStr(o, "fileName");
-    if (isA(o, "CExperiment") && !f.empty() && readFile(f, text)) e["data/" + f.substr(f.rfind('/') + 1)] = text;
+    std::string f = isA(o, "CExperiment") ? experimentFile(o) : "";
+    if (!f.empty() && readFile(f, text)) e["data/" + f.substr(f.rfind('/') + 1)] = text;
   }
 }
 

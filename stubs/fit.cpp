@@ -31,10 +31,14 @@ static std::vector<std::string> split(const std::string& s, char sep) {
   return r;
 }
 
+std::string experimentFile(Obj* e) {
+  std::string f = getStr(e, "fileName"), dir = root(e) ? getStr(root(e), "referenceDirectory") : "";
+  return f.empty() || f[0] == '/' || dir.empty() ? f : dir + "/" + f;
+}
+
 static bool load(Obj* e, Experiment& x) {
   x.e = e;
-  std::string f = getStr(e, "fileName"), dir = root(e) ? getStr(root(e), "referenceDirectory") : "";
-  std::ifstream in(f.empty() || f[0] == '/' || dir.empty() ? f : dir + "/" + f);
+  std::ifstream in(experimentFile(e));
   Obj* m = modelOf(e);
   std::string line;
   if (!in || !m || !std::getline(in, line)) return false;
@@ -266,5 +270,27 @@ static Reg resetViolation("CFitConstraint_resetConstraintViolation", [](Call& c)
 });
 static Reg getViolation("CFitConstraint_getConstraintViolation", [](Call& c) -> Val { return getNum(c.self(), "constraintViolation"); });
 static Reg checkConstraint("CFitConstraint_checkConstraint", [](Call& c) -> Val { return getNum(c.self(), "constraintViolation") > 0 ? 1LL : 0LL; });
+
+// the data files of the data model's experiments copied into a folder, which they then name
+static Reg copyData("CDataModel_copyExperimentalDataTo", [](Call& c) -> Val {
+  std::string dir = c.rest()[0]->s, text;
+  std::vector<Obj*> todo{c.self()};
+  while (!todo.empty()) {
+    Obj* o = todo.back();
+    todo.pop_back();
+    for (Obj* k : o->children) todo.push_back(k);
+    for (auto& l : o->lists) for (Obj* k : l.second) if (k->parent == o) todo.push_back(k);
+    for (auto& v : o->vals) if (Obj* k = ptr(v.second)) if (k->parent == o) todo.push_back(k);
+    if (!isA(o, "CExperiment") || getStr(o, "fileName").empty()) continue;
+    std::string from = experimentFile(o), to = dir + "/" + from.substr(from.rfind('/') + 1);
+    std::ofstream out(to, std::ios::binary);
+    if (!readFile(from, text) || !(out << text)) {
+      raise(IO, "cannot copy " + from + " to " + dir);
+      return Val();
+    }
+    o->vals["fileName"] = to;
+  }
+  return Val();
+});
 
 }  // namespace wx

@@ -20,5 +20,7 @@ double upperOf(Obj* item);
 double violationOf(Obj* item, double value);
 // An item's value: the initial value of the object it names, for a constraint the current value.
 double itemValue(Obj* item);
+// The data file of an experiment, relative to the data model's reference directory.
+std::string experimentFile(Obj* experiment);
 
 }  // namespace wx

@@ -32,6 +32,13 @@ public class FittingTests {
     copy.removeExperiment(0);
     Assert.Equal(0u, copy.getExperimentCount());
     Assert.Equal(1u, set.getExperimentCount());
+    string dir = Directory.CreateTempSubdirectory().FullName;
+    dm.copyExperimentalDataTo(dir);
+    Assert.True(File.Exists(Path.Combine(dir, "fit_ab.txt")));
+    Assert.True(set.compile(null) && set.calculateStatistics());
+    Assert.Equal(0.01, set.getDependentRMS().get(1), 6);
+    Assert.Throws<IOException>(() => dm.copyExperimentalDataTo(Path.Combine(dir, "missing")));
+    Directory.Delete(dir, true);
   }
 
   [Fact]
