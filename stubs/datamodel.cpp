@@ -4,34 +4,29 @@
 
 namespace wx {
 
-static std::vector<Obj*> everything(Obj* o) {
-  std::vector<Obj*> r{o}, todo{o};
-  while (!todo.empty()) {
-    Obj* p = todo.back();
-    todo.pop_back();
-    std::vector<Obj*> next(p->children.begin(), p->children.end());
-    for (auto& l : p->lists) for (Obj* c : l.second) if (c->parent == p) next.push_back(c);
-    for (auto& v : p->vals) if (Obj* c = ptr(v.second)) if (c->parent == p) next.push_back(c);
-    for (Obj* c : next) { r.push_back(c); todo.push_back(c); }
-  }
-  return r;
-}
-
-static Reg newModel("CDataModel_newModel", [](Call& c) -> Val {
-  Obj* dm = c.self();
+static void deleteOldData(Obj* dm) {
   if (Obj* old = ptr(dm->vals["model"])) destroy(old);
   Obj* model = make("CModel", "New Model");
   model->parent = dm;
   dm->vals["model"] = model;
-  dm->vals["contentType"] = 0LL;
-  dm->vals["fileName"] = std::string();
-  addDefaultTasks(dm);
+  for (const char* k : {"fileName", "sBMLFileName"}) dm->vals[k] = std::string();
+}
+
+static Reg newModel("CDataModel_newModel", [](Call& c) -> Val {
+  deleteOldData(c.self());
+  c.self()->vals["contentType"] = 0LL;
+  addDefaultTasks(c.self());
   return true;
+});
+
+static Reg deleteOld("CDataModel_deleteOldData", [](Call& c) -> Val {
+  deleteOldData(c.self());
+  return Val();
 });
 
 static Reg findByDisplayName("CDataModel_findObjectByDisplayName", [](Call& c) -> Val {
   const std::string& n = c.rest()[0]->s;
-  for (Obj* o : everything(c.self()))
+  for (Obj* o : allObjects(c.self()))
     if (o != c.self() && (o->name == n || cn(o) == n)) return o;
   return findEntity(modelOf(c.self()), n);
 });

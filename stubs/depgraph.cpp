@@ -23,17 +23,6 @@ static const std::set<Obj*>& pre(Graph& g, Obj* o) {
   return it == g.end() ? none : it->second;
 }
 
-static std::vector<Obj*> tree(Obj* o) {
-  std::vector<Obj*> r{o};
-  for (size_t i = 0; i < r.size(); ++i) {
-    Obj* p = r[i];
-    for (Obj* k : p->children) r.push_back(k);
-    for (auto& l : p->lists) for (Obj* k : l.second) if (k->parent == p) r.push_back(k);
-    for (auto& v : p->vals) if (Obj* k = ptr(v.second)) if (k->parent == p) r.push_back(k);
-  }
-  return r;
-}
-
 static std::set<Obj*> prerequisites(Obj* o) {
   std::set<Obj*> r;
   std::vector<Obj*> all;
@@ -41,7 +30,7 @@ static std::set<Obj*> prerequisites(Obj* o) {
     auto it = o->vals.find(k);
     if (it == o->vals.end()) continue;
     std::string s = ptr(it->second) ? getStr(ptr(it->second), "infix") : str(it->second);
-    if (all.empty()) all = tree(root(o));
+    if (all.empty()) all = allObjects(root(o));
     for (size_t i = 0; i < s.size();) {
       if (s.compare(i, 4, "<CN=") == 0) {
         size_t e = s.find('>', i);

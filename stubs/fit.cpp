@@ -274,13 +274,7 @@ static Reg checkConstraint("CFitConstraint_checkConstraint", [](Call& c) -> Val 
 // the data files of the data model's experiments copied into a folder, which they then name
 static Reg copyData("CDataModel_copyExperimentalDataTo", [](Call& c) -> Val {
   std::string dir = c.rest()[0]->s, text;
-  std::vector<Obj*> todo{c.self()};
-  while (!todo.empty()) {
-    Obj* o = todo.back();
-    todo.pop_back();
-    for (Obj* k : o->children) todo.push_back(k);
-    for (auto& l : o->lists) for (Obj* k : l.second) if (k->parent == o) todo.push_back(k);
-    for (auto& v : o->vals) if (Obj* k = ptr(v.second)) if (k->parent == o) todo.push_back(k);
+  for (Obj* o : allObjects(c.self())) {
     if (!isA(o, "CExperiment") || getStr(o, "fileName").empty()) continue;
     std::string from = experimentFile(o), to = dir + "/" + from.substr(from.rfind('/') + 1);
     std::ofstream out(to, std::ios::binary);

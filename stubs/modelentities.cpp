@@ -446,16 +446,6 @@ static Reg convReactions("CDataModel_convertODEsToReactions", [](Call& c) -> Val
   return true;
 });
 
-static Reg deleteOld("CDataModel_deleteOldData", [](Call& c) -> Val {
-  Obj* dm = c.self();
-  if (Obj* m = ptr(dm->vals["model"])) destroy(m);
-  Obj* m = make("CModel", "New Model");
-  m->parent = dm;
-  dm->vals["model"] = m;
-  for (const char* k : {"fileName", "sBMLFileName"}) dm->vals[k] = std::string();
-  return Val();
-});
-
 // ---------------------------------------------------------------- math export
 // The model's ODEs in C (form 3), Berkeley Madonna (4) or XPP (5).
 static std::string number(double v) {

@@ -31,20 +31,8 @@ static std::string unesc(const std::string& s) {
   return r;
 }
 
-static std::vector<Obj*> owned(Obj* o) {
-  std::vector<Obj*> r{o};
-  for (size_t i = 0; i < r.size(); ++i) {
-    Obj* p = r[i];
-    std::vector<Obj*> next(p->children.begin(), p->children.end());
-    for (auto& l : p->lists) for (Obj* c : l.second) if (live(c) && c->parent == p) next.push_back(c);
-    for (auto& v : p->vals) if (Obj* c = ptr(v.second)) if (c->parent == p) next.push_back(c);
-    for (Obj* c : next) if (std::find(r.begin(), r.end(), c) == r.end()) r.push_back(c);
-  }
-  return r;
-}
-
 std::string saveDataModel(Obj* dm) {
-  auto all = owned(dm);
+  auto all = allObjects(dm);
   std::map<Obj*, size_t> ix;
   for (size_t i = 0; i < all.size(); ++i) ix[all[i]] = i;
   auto idx = [&](Obj* o) { return ix.count(o) ? std::to_string(ix[o]) : std::string("-1"); };
@@ -93,7 +81,7 @@ static std::string remapIds(const std::string& s, const std::map<long long, long
 }
 
 static void clearContent(Obj* dm) {
-  for (Obj* c : owned(dm)) if (c != dm && c->parent == dm) destroy(c);
+  for (Obj* c : owned(dm)) destroy(c);
   dm->vals.clear();
   dm->lists.clear();
   dm->children.clear();

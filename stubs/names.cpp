@@ -95,10 +95,7 @@ static void sanitize(Obj* o, std::set<Obj*>& seen) {
     o->name = n;
     notifyRename(before, cn(o));
   }
-  std::vector<Obj*> next(o->children);
-  for (auto& l : o->lists) for (Obj* c : l.second) if (c->parent == o) next.push_back(c);
-  for (auto& v : o->vals) if (Obj* c = ptr(v.second)) if (c->parent == o) next.push_back(c);
-  for (Obj* c : next) sanitize(c, seen);
+  for (Obj* c : owned(o)) sanitize(c, seen);
 }
 
 static Reg sanitizeNames("CRegisteredCommonName_sanitizeObjectNames", [](Call&) -> Val {

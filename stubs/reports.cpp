@@ -62,17 +62,6 @@ Obj* taskByType(Obj* dm, int type) {
 
 Obj* reportOf(Obj* task) { return sub(task, "report", "CReport"); }
 
-std::vector<Obj*> allObjects(Obj* o) {
-  std::vector<Obj*> r{o};
-  for (size_t i = 0; i < r.size(); ++i) {
-    Obj* p = r[i];
-    for (Obj* c : p->children) r.push_back(c);
-    for (auto& l : p->lists) for (Obj* c : l.second) if (c->parent == p) r.push_back(c);
-    for (auto& v : p->vals) if (Obj* c = ptr(v.second)) if (c->parent == p) r.push_back(c);
-  }
-  return r;
-}
-
 // ---------------------------------------------------------------- report definitions
 static const char* parts[] = {"Header", "Body", "Footer", "Table"};
 static std::vector<Reg> partRegs = [] {

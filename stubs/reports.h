@@ -21,7 +21,6 @@ Obj* timeRef(Obj* model);
 Obj* itemObject(Obj* model, const std::string& text);  // the object an item names, or nullptr
 Obj* taskByType(Obj* dataModel, int type);
 Obj* reportOf(Obj* task);  // the task's CReport
-std::vector<Obj*> allObjects(Obj* root);
 
 // SED-ML (sedml.cpp): a parsed document is a SedDocument with lists Model, Simulation, Task,
 // DataGenerator, Output; fetch reads a file the document names (a model source), false if it can't.

@@ -214,6 +214,22 @@ std::string cn(const Obj* o) {
   return r;
 }
 
+std::vector<Obj*> owned(const Obj* o) {
+  std::vector<Obj*> r;
+  for (Obj* c : o->children) if (live(c)) r.push_back(c);
+  for (auto& l : o->lists) for (Obj* c : l.second) if (live(c) && c->parent == o) r.push_back(c);
+  for (auto& v : o->vals) if (Obj* c = ptr(v.second)) if (c->parent == o) r.push_back(c);
+  return r;
+}
+
+std::vector<Obj*> allObjects(Obj* root) {
+  std::vector<Obj*> r{root};
+  std::unordered_set<Obj*> seen{root};
+  for (size_t i = 0; i < r.size(); ++i)
+    for (Obj* c : owned(r[i])) if (seen.insert(c).second) r.push_back(c);
+  return r;
+}
+
 static std::vector<Obj*> related(Obj* o) {
   std::vector<Obj*> r(o->children.begin(), o->children.end());
   for (auto& l : o->lists) for (Obj* c : l.second) r.push_back(c);

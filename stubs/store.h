@@ -41,6 +41,8 @@ std::string key(const Obj* o);
 std::string cn(const Obj* o);
 Obj* resolveCN(Obj* from, const std::string& cn);
 Obj* root(Obj* o);
+std::vector<Obj*> owned(const Obj* o);      // what o owns: its elements, its own list entries and sub-objects
+std::vector<Obj*> allObjects(Obj* root);      // root and all it owns, breadth-first, each once
 Obj* findChild(const Obj* o, const std::string& name, const std::string& type = "");
 Obj* sub(Obj* o, const std::string& value, const std::string& type);  // named sub-object, made on first use
 

@@ -63,7 +63,6 @@ static Obj* makeMethod(Obj* task, int type) {
   Obj* o = make(m->cls, m->name);
   o->parent = task;
   o->vals["type"] = (long long)type;
-  o->vals["subType"] = (long long)type;
   task->vals["method"] = o;
   task->vals["methodType"] = (long long)type;
   return o;

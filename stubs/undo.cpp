@@ -208,7 +208,6 @@ static Reg getMeta("CUndoData_getMetaDataProperty", [](Call& c) -> Val {
   return v;
 });
 
-static Reg objectCN("CUndoData_getObjectCN", [](Call& c) -> Val { return getStr(c.self(), "objectCN"); });
 static Reg objectName("CUndoData_getObjectDisplayName", [](Call& c) -> Val { return getStr(c.self(), "objectDisplayName"); });
 static Reg objectType("CUndoData_getObjectType", [](Call& c) -> Val { return getStr(c.self(), "objectType"); });
 static Reg empty("CUndoData_empty", [](Call& c) -> Val {

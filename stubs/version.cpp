@@ -25,37 +25,32 @@ static void setParts(Call& c) {
   }
 }
 
-static Obj* own() {
-  static Obj* v = nullptr;
-  if (!live(v)) {
-    v = make("CVersion", "WELTAVEX");
-    Call c("CVersion_setVersion__SWIG_3", 'p', "CVersion", true);
-    c.add('p', v, "self");
-    c.add('s', WELTAVEX_VERSION, "version");
-    dispatch(c);
-  }
-  return v;
-}
-
-static Reg set0("CVersion_setVersion__SWIG_0", [](Call& c) -> Val { setParts(c); return Val(); });
-static Reg set1("CVersion_setVersion__SWIG_1", [](Call& c) -> Val { setParts(c); return Val(); });
-static Reg set2("CVersion_setVersion__SWIG_2", [](Call& c) -> Val { setParts(c); return Val(); });
-
 // text form: major.minor.devel, then -comment if any, then + if the sources were modified
-static Reg fromText("CVersion_setVersion__SWIG_3", [](Call& c) -> Val {
-  Obj* v = c.self();
+static bool parse(Obj* v, const std::string& s) {
   std::smatch m;
-  const std::string& s = c.rest()[0]->s;
-  if (!std::regex_match(s, m, std::regex(R"((\d+)\.(\d+)(?:\.(\d+))?(?:-([^+]*))?(\+)?)"))) {
-    raise(Argument, "not a version: " + s, "version");
-    return v;
-  }
+  if (!std::regex_match(s, m, std::regex(R"((\d+)\.(\d+)(?:\.(\d+))?(?:-([^+]*))?(\+)?)"))) return false;
   v->vals["versionMajor"] = std::stoll(m[1]);
   v->vals["versionMinor"] = std::stoll(m[2]);
   v->vals["versionDevel"] = m[3].matched ? std::stoll(m[3]) : 0LL;
   v->vals["comment"] = m[4].str();
   v->vals["sourceModified"] = m[5].matched;
+  return true;
+}
+
+static Obj* own() {
+  static Obj* v = nullptr;
+  if (!live(v)) {
+    v = make("CVersion", "WELTAVEX");
+    parse(v, WELTAVEX_VERSION);
+  }
   return v;
+}
+
+// the overloads that take the parts; the text overload below parses
+static Reg setVersion("CVersion_setVersion", [](Call& c) -> Val { setParts(c); return Val(); });
+static Reg fromText("CVersion_setVersion__SWIG_3", [](Call& c) -> Val {
+  if (!parse(c.self(), c.rest()[0]->s)) raise(Argument, "not a version: " + c.rest()[0]->s, "version");
+  return c.self();
 });
 
 static Reg text("CVersion_getVersion", [](Call& c) -> Val {
