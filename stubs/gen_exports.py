@@ -57,7 +57,7 @@ for f in sorted(glob.glob(os.path.join(src, '*.cs'))):
             for l in lines[i + 1:i + 8]:
                 if 'SWIGPendingException.Pending' in l:
                     checks.add(name)
-                if 'return' in l or l.strip().startswith('}'):
+                if re.match(r'\s*return\b', l) or l.strip().startswith('}'):
                     break
             near = line + ' ' + (lines[i + 1] if i + 1 < len(lines) else '')
             h = re.search(r'new (\w+)\(\s*(?:cPtr|COPASIPINVOKE\.' + name + r')', near) or \
