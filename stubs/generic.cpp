@@ -261,6 +261,7 @@ static Val getter(Call& c, Obj* s, const std::string& x) {
     } else if (!std::holds_alternative<Obj*>(it->second)) {
       return it->second;
     }
+    if (c.ret == 'p' && !std::holds_alternative<Obj*>(it->second)) return none(c);
   }
   if (c.ret == 'p' && !c.hint.empty()) return sub(s, k, c.hint);
   return none(c);
@@ -291,7 +292,7 @@ Val generic(Call& c) {
   if (m.size() > 4 && (m.compare(m.size() - 4, 4, "_set") == 0 || m.compare(m.size() - 4, 4, "_get") == 0)) {
     std::string f = m.substr(0, m.size() - 4);
     if (m.back() == 't' && m[m.size() - 3] == 's') {
-      if (!r.empty()) s->vals[f] = r[0]->val();
+      if (!r.empty()) s->vals[lcfirst(f)] = r[0]->val();
       return Val();
     }
     return getter(c, s, f);

@@ -23,6 +23,8 @@ static Reg getIC("CMetab_getInitialConcentration", [](Call& c) -> Val { return g
 static Reg getCR("CMetab_getConcentrationRate", [](Call& c) -> Val { refresh(c.self()); return getNum(c.self(), "rate"); });
 static Reg setC("CMetab_setConcentration", [](Call& c) -> Val { setValueOf(ref(c.self(), "concentration"), num0(c)); refresh(c.self()); return Val(); });
 static Reg setIC("CMetab_setInitialConcentration", [](Call& c) -> Val { setValueOf(ref(c.self(), "initialConcentration"), num0(c)); refresh(c.self()); return Val(); });
+static Reg valueObj("CModelEntity_getValueObject", [](Call& c) -> Val { return ref(c.self(), "value"); });
+static Reg metabValueObj("CMetab_getValueObject", [](Call& c) -> Val { return ref(c.self(), "value"); });
 static Reg isFixed("CModelEntity_isFixed", [](Call& c) -> Val { return getNum(c.self(), "status") == 0; });
 static Reg entModel("CModelEntity_getModel", [](Call& c) -> Val { return modelOf(c.self()); });
 
@@ -35,6 +37,29 @@ static Reg setComp("CMetab_setCompartment", [](Call& c) -> Val {
     if (k->name == c.rest()[0]->s) { c.self()->vals["compartment"] = k; return true; }
   return false;
 });
+
+// An entity made by its constructor under a model (a species also under a compartment) is part of it.
+static Val joinModel(Call& c, const char* list) {
+  Val v = generic(c);
+  Obj* o = ptr(v);
+  Obj* p = o ? o->parent : nullptr;
+  Obj* m = p && isA(p, "CModel") ? p : p && isA(o, "CMetab") && isA(p, "CCompartment") ? modelOf(p) : nullptr;
+  if (!m) return v;
+  detach(o);
+  o->parent = m;
+  m->lists[list].push_back(o);
+  if (isA(o, "CMetab")) {
+    o->vals["compartment"] = p != m ? p : m->lists["Compartment"].empty() ? nullptr : m->lists["Compartment"][0];
+    o->vals["status"] = 2LL;
+    syncParticles(o);
+  } else if (!isA(o, "CReaction")) {
+    o->vals["status"] = 0LL;
+  }
+  return v;
+}
+static Reg newMetab("new_CMetab__SWIG_1", [](Call& c) { return joinModel(c, "Metabolite"); });
+static Reg newValue("new_CModelValue__SWIG_0", [](Call& c) { return joinModel(c, "ModelValue"); });
+static Reg newReaction("new_CReaction__SWIG_0", [](Call& c) { return joinModel(c, "Reaction"); });
 
 static Val issue(bool ok) {
   Obj* i = make("CIssue", ok ? "Success" : "Error");
@@ -225,6 +250,14 @@ static Reg setFn("CReaction_setFunction", [](Call& c) -> Val {
   if (!evaluateIn(modelOf(c.self()), c.self(), n, v)) return false;
   c.self()->vals["function"] = n;
   return true;
+});
+static Reg getFn("CReaction_getFunction", [](Call& c) -> Val {
+  Obj* r = c.self();
+  Obj* f = sub(r, "rateLaw", "CFunction");
+  f->name = !getStr(r, "function").empty() ? "Function for " + r->name
+          : truth(r->vals["reversible"]) ? "Mass action (reversible)" : "Mass action (irreversible)";
+  f->vals["infix"] = kineticLaw(r);
+  return f;
 });
 static Reg lawUnit("CReaction_getKineticLawUnit", [](Call& c) -> Val {
   Obj* m = modelOf(c.self());

@@ -69,6 +69,8 @@ static bool isConstraint(Obj* item) { return truth(item->vals["constraint"]) || 
 double itemValue(Obj* item) { return valueOf(targetOf(item, isConstraint(item))); }
 
 static Obj* counters(Obj* p) { return sub(p, "counters", "COptProblem_sCounter"); }
+static const char* counterNames[] = {"counter", "failedCounterException", "failedCounterNaN", "constraintCounter", "failedConstraintCounter"};
+static void zeroCounters(Obj* p) { for (const char* k : counterNames) counters(p)->vals[k] = 0LL; }
 static void bump(Obj* p, const char* k) { counters(p)->vals[k] = (long long)getNum(counters(p), k) + 1; }
 
 // ---------------------------------------------------------------- the problem's evaluation
@@ -83,16 +85,16 @@ struct Run {
   // the objective (minimized: negated when maximizing) and the constraints' violation at x
   void eval(const std::vector<double>& x, double& f, double& viol) {
     for (size_t i = 0; i < x.size(); ++i) setValueOf(targets[i], x[i]);
-    bump(prob, "Counter");
+    bump(prob, "counter");
     double v = NAN;
-    if (!runSubtask(model, subtask)) bump(prob, "FailedCounterException");
-    else if (!evaluate(model, objective, v) || !std::isfinite(v)) { bump(prob, "FailedCounterNaN"); v = NAN; }
+    if (!runSubtask(model, subtask)) bump(prob, "failedCounterException");
+    else if (!evaluate(model, objective, v) || !std::isfinite(v)) { bump(prob, "failedCounterNaN"); v = NAN; }
     f = std::isfinite(v) ? (max ? -v : v) : INFINITY;
     viol = 0;
     if (cons.empty()) return;
-    bump(prob, "ConstraintCounter");
+    bump(prob, "constraintCounter");
     for (Obj* c : cons) viol += violationOf(c, valueOf(targetOf(c, true)));
-    if (viol > 0) bump(prob, "FailedConstraintCounter");
+    if (viol > 0) bump(prob, "failedConstraintCounter");
   }
 };
 
@@ -157,6 +159,7 @@ static bool statistics(Obj* p, double factor, double resolution);
 static bool optimise(Obj* method, Obj* prob, std::string& err) {
   Run r;
   if (!prepare(prob, r, err)) return false;
+  zeroCounters(prob);
   defaults(method);
   auto t0 = std::chrono::steady_clock::now();
   size_t n = r.items.size();
@@ -417,12 +420,11 @@ static Reg funViolation("COptProblem_getFunctionalConstraintsViolation", [](Call
 // ---------------------------------------------------------------- counters
 static Reg getCounters("COptProblem_getCounters", [](Call& c) -> Val { return counters(c.self()); });
 static Val counter(Call& c, const char* k) { return (long long)getNum(counters(c.self()), k); }
-static Reg fEvals("COptProblem_getFunctionEvaluations", [](Call& c) { return counter(c, "Counter"); });
-static Reg cEvals("COptProblem_getConstraintEvaluations", [](Call& c) { return counter(c, "ConstraintCounter"); });
-static Reg excEvals("COptProblem_getFailedEvaluationsExc", [](Call& c) { return counter(c, "FailedCounterException"); });
-static Reg nanEvals("COptProblem_getFailedEvaluationsNaN", [](Call& c) { return counter(c, "FailedCounterNaN"); });
-static Reg failedCons("COptProblem_geFailedConstraintCounter", [](Call& c) { return counter(c, "FailedConstraintCounter"); });
-static const char* counterNames[] = {"Counter", "FailedCounterException", "FailedCounterNaN", "ConstraintCounter", "FailedConstraintCounter"};
+static Reg fEvals("COptProblem_getFunctionEvaluations", [](Call& c) { return counter(c, "counter"); });
+static Reg cEvals("COptProblem_getConstraintEvaluations", [](Call& c) { return counter(c, "constraintCounter"); });
+static Reg excEvals("COptProblem_getFailedEvaluationsExc", [](Call& c) { return counter(c, "failedCounterException"); });
+static Reg nanEvals("COptProblem_getFailedEvaluationsNaN", [](Call& c) { return counter(c, "failedCounterNaN"); });
+static Reg failedCons("COptProblem_geFailedConstraintCounter", [](Call& c) { return counter(c, "failedConstraintCounter"); });
 static Reg increment("COptProblem_incrementCounters", [](Call& c) -> Val {
   Obj* by = c.objArg(0);
   if (!by) { raise(ArgumentNull, "null reference", "increment"); return Val(); }
@@ -430,11 +432,11 @@ static Reg increment("COptProblem_incrementCounters", [](Call& c) -> Val {
   return Val();
 });
 static Reg resetCounters("COptProblem_resetCounters", [](Call& c) -> Val {
-  for (const char* k : counterNames) counters(c.self())->vals[k] = 0LL;
+  zeroCounters(c.self());
   return Val();
 });
 static Reg reset("COptProblem_reset", [](Call& c) -> Val {
-  for (const char* k : counterNames) counters(c.self())->vals[k] = 0LL;
+  zeroCounters(c.self());
   c.self()->vals.erase("solutionValue");
   setVec(c.self(), "solutionVariables", std::vector<double>(c.self()->lists["OptItem"].size(), NAN));
   return Val();

@@ -106,6 +106,38 @@ public class ModelTests {
     Assert.Equal(3.0, a.getConcentration());
     Assert.Equal(3.0, r.getFlux(), 12);
     Assert.Equal(r.getFlux() * 6.02214076e23, r.getParticleFlux(), 1e9);
+    Assert.Equal(3.0, r.getFlux(), 12);  // reading the rate law leaves it in force
+    Assert.True(r.setFunction(r.getFunction()));
+    Assert.Equal(3.0, r.getFlux(), 12);
+    Assert.Equal(a.getValueReference().getKey(), a.getValueObject().getKey());
+  }
+
+  [Fact]
+  public void J6_ModelBuiltWithConstructorsRuns() {
+    using var dm = new CDataModel();
+    dm.newModel();
+    CModel m = dm.getModel();
+    var a = new CMetab("A", m);
+    var x = new CMetab("X", m);
+    var k = new CModelValue("k", m);
+    var r = new CReaction("R", m);
+    a.setInitialConcentration(2);
+    k.setInitialValue(0.5);
+    Assert.True(r.setReactionScheme("A -> X"));
+    Assert.True(r.setFunction("k*A"));
+    using var e = new CExpression("e", dm);
+    e.setInfix("A * k * 2");
+    Assert.Equal(2.0, e.calcValue(), 12);
+    Assert.Equal(1.0, r.getFlux(), 12);
+    Assert.Equal(-1.0, a.getConcentrationRate(), 12);
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
+    ((CTrajectoryProblem)task.getProblem()).setDuration(2);
+    Assert.True(task.process(true));
+    CTimeSeries ts = task.getTimeSeries();
+    Assert.Equal(new[] { "A", "X" }, new[] { ts.getTitle(1), ts.getTitle(2) });
+    Assert.Equal(2 * Math.Exp(-1), ts.getConcentrationData(ts.getRecordedSteps() - 1, 1), 6);
+    Assert.Contains("id=\"X\"", dm.exportSBMLToString(null, 3, 1));
+    GC.KeepAlive(new object[] { a, x, k, r });
   }
 
   [Fact]

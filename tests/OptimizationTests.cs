@@ -30,7 +30,11 @@ public class OptimizationTests {
       Assert.Equal(p.getSolutionValue(), ((COptMethod)task.getMethod()).getBestValue());
       Assert.Equal(1.0, Value(dm, "a"));  // the model is restored
     }
-    Assert.True(p.getFunctionEvaluations() > 0);
+    uint evaluations = p.getFunctionEvaluations();
+    Assert.True(evaluations > 0);
+    Assert.Equal(evaluations, p.getCounters().Counter);
+    Assert.True(task.process(true));
+    Assert.Equal(evaluations, p.getFunctionEvaluations());  // each run counts from zero
     task.setUpdateModel(true);
     Assert.True(task.process(true));
     Assert.Equal(3.0, Value(dm, "a"), 4);

@@ -29,6 +29,10 @@ public class WrapperTests {
     using var validity = new CValidity();
     Assert.Throws<ArgumentNullException>(() => validity.add(null));
     Assert.Null(dm.findObjectByDisplayName("nothing"));
+    // wrappers whose documentation says what the call "returns" check for the error too
+    Assert.Throws<ArgumentNullException>(() => new StringPair(null, "x"));
+    using var set = new CExperimentSet(dm);
+    Assert.Throws<ArgumentNullException>(() => set.addExperiment(null));
   }
 
   [Fact]
