@@ -39,7 +39,6 @@ public class CChemEq : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

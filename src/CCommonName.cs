@@ -49,7 +49,6 @@ public class CCommonName : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

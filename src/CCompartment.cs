@@ -39,7 +39,6 @@ public class CCompartment : CModelEntity {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

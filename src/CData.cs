@@ -49,7 +49,6 @@ public class CData : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

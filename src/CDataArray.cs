@@ -39,7 +39,6 @@ public class CDataArray : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -69,7 +69,6 @@ public class CDataContainer : CDataObject {
     string ret = COPASIPINVOKE.CDataContainer_getUnits(swigCPtr);
     return ret;
   }
-//MEMBERS
 }
 
 }

@@ -54,7 +54,6 @@ public class CDataObject : CObjectInterface {
       CDataObject ret = (CDataObject)COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
       return ret;
   }
-//MEMBERS
 }
 
 }

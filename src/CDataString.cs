@@ -39,7 +39,6 @@ public class CDataString : CDataObject {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

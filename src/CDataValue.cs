@@ -49,7 +49,6 @@ public class CDataValue : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

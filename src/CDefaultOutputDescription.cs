@@ -49,7 +49,6 @@ public class CDefaultOutputDescription : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -59,7 +59,6 @@ public class CEvaluationTree : CDataContainer {
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CEvent : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CEventAssignment : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CExperiment : CWeltavexParameterGroup {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

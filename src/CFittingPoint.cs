@@ -39,7 +39,6 @@ public class CFittingPoint : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CFunction : CEvaluationTree {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

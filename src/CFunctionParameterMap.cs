@@ -49,7 +49,6 @@ public class CFunctionParameterMap : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CFunctionParameters : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

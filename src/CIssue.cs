@@ -49,7 +49,6 @@ public class CIssue : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -54,7 +54,6 @@ public class CLBase : IDisposable {
     COPASIPINVOKE.CLBase_moveBy(swigCPtr, CLPoint.getCPtr(p));
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
   }
-//MEMBERS
 }
 
 }

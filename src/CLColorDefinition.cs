@@ -39,7 +39,6 @@ public class CLColorDefinition : CLBase {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CLGlyphWithCurve : CLGraphicalObject {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CLGradientBase : CLBase {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CLGradientStop : CLBase {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -44,7 +44,6 @@ public class CLGraphicalObject : CLBase {
     CLGraphicalObject ret = (cPtr == IntPtr.Zero) ? null : new CLGraphicalObject(cPtr, false);
     return ret;
   }
-//MEMBERS
 }
 
 }

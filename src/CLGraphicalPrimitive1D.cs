@@ -39,7 +39,6 @@ public class CLGraphicalPrimitive1D : CLBase {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

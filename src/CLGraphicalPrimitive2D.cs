@@ -39,7 +39,6 @@ public class CLGraphicalPrimitive2D : CLGraphicalPrimitive1D {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CLGroup : CLGraphicalPrimitive2D {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

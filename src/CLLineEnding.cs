@@ -39,7 +39,6 @@ public class CLLineEnding : CLGraphicalPrimitive2D {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class CLRelAbsVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CLayout : CLBase {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CListOfLayouts : LayoutVector {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CMIRIAMInfo : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CMIRIAMResource : CWeltavexParameterGroup {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

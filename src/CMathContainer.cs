@@ -39,7 +39,6 @@ public class CMathContainer : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CMathObject : CDataObject {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

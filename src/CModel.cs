@@ -39,7 +39,6 @@ public class CModel : CModelEntity {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -109,7 +109,6 @@ public class CModelParameter : IDisposable {
     COPASIPINVOKE.CModelParameter_setCN(swigCPtr, CRegisteredCommonName.getCPtr(cn));
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CMoiety : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

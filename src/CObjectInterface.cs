@@ -49,7 +49,6 @@ public class CObjectInterface : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -75,7 +75,6 @@ public class COptItem : CWeltavexParameterGroup {
     double ret = COPASIPINVOKE.COptItem_getItemValue(swigCPtr);
     return ret;
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class COptLog : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -48,7 +48,6 @@ public class COptPopulationMethod : COptMethod {
     uint ret = COPASIPINVOKE.COptPopulationMethod_getMaxLogVerbosity(swigCPtr);
     return ret;
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class COutputDefinitionVector : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class COutputHandler : COutputInterface {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -70,7 +70,6 @@ public class COutputInterface : IDisposable {
   public virtual void close() {
     COPASIPINVOKE.COutputInterface_close(swigCPtr);
   }
-//MEMBERS
 }
 
 }

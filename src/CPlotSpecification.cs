@@ -39,7 +39,6 @@ public class CPlotSpecification : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

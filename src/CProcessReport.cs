@@ -49,7 +49,6 @@ public class CProcessReport : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class CReactionResultStdVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

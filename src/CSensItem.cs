@@ -49,7 +49,6 @@ public class CSensItem : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

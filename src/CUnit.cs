@@ -49,7 +49,6 @@ public class CUnit : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class CValidatedUnit : CUnit {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -54,7 +54,6 @@ public class CWeltavexMethod : CWeltavexParameterGroup {
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
-//MEMBERS
 }
 
 }

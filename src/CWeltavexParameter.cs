@@ -39,7 +39,6 @@ public class CWeltavexParameter : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

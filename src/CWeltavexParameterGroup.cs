@@ -51,7 +51,6 @@ public class CWeltavexParameterGroup : CWeltavexParameter {
   public virtual void calculateValue() {
     COPASIPINVOKE.CWeltavexParameterGroup_calculateValue(swigCPtr);
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class ConstObjectInterfaceVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

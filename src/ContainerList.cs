@@ -49,7 +49,6 @@ public class ContainerList : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

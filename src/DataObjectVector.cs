@@ -49,7 +49,6 @@ public class DataObjectVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

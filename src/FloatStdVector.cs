@@ -49,7 +49,6 @@ public class FloatStdVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class GradientBaseVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

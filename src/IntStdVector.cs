@@ -49,7 +49,6 @@ public class IntStdVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

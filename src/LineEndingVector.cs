@@ -49,7 +49,6 @@ public class LineEndingVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class LocalStyleVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

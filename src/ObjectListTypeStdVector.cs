@@ -49,7 +49,6 @@ public class ObjectListTypeStdVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

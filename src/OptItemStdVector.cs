@@ -49,7 +49,6 @@ public class OptItemStdVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

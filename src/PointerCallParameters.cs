@@ -49,7 +49,6 @@ public class PointerCallParameters : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class RenderPointStdVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -42,7 +42,6 @@ public class ReportDefinitionVectorN : CDataContainer {
   public virtual void cleanup() {
     COPASIPINVOKE.ReportDefinitionVectorN_cleanup(swigCPtr);
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class ReportItemVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

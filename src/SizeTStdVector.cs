@@ -49,7 +49,6 @@ public class SizeTStdVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class SizeTVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class SizeTVectorCore : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

@@ -39,7 +39,6 @@ public class SliderVector : CDataContainer {
       base.Dispose(disposing);
     }
   }
-//MEMBERS
 }
 
 }

@@ -49,7 +49,6 @@ public class StringDoubleMap : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

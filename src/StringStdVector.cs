@@ -49,7 +49,6 @@ public class StringStdVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

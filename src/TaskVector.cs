@@ -44,7 +44,6 @@ public class TaskVector : CDataContainer {
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
-//MEMBERS
 }
 
 }

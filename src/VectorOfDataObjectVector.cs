@@ -49,7 +49,6 @@ public class VectorOfDataObjectVector : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }

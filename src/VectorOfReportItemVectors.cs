@@ -49,7 +49,6 @@ public class VectorOfReportItemVectors : IDisposable {
       }
     }
   }
-//MEMBERS
 }
 
 }
