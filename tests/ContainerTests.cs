@@ -72,14 +72,22 @@ public class ContainerTests {
     s.clear();
     Assert.True(s.empty());
 
+    using var dm = TimeCourseTests.Load();
+    var set = new CModelParameterSet("s", dm.getModel());
+    set.createFromModel();
+    CUnit unit = set.toGroup().getObjectUnit(set.getModelParameter("A", 2));
     using var map = new StringUnitMap();
+    map.Add("m", unit);
+    Assert.Throws<ArgumentException>(() => map.Add("m", unit));
     using var copy = new StringUnitMap(map);
+    Assert.Equal(new[] { "m" }, copy.Keys);
+    Assert.True(copy.TryGetValue("m", out CUnit held));
+    Assert.NotNull(held);
+    Assert.True(copy.Remove("m"));
     Assert.True(copy.IsEmpty);
-    Assert.Empty(copy.Keys);
-    Assert.False(copy.ContainsKey("m"));
+    Assert.True(map.ContainsKey("m"));  // the copy has its own entries
     Assert.False(copy.TryGetValue("m", out _));
     Assert.False(copy.Remove("m"));
-    Assert.Empty(copy);
     Assert.Throws<ArgumentOutOfRangeException>(() => copy["m"]);
     Assert.Throws<ArgumentNullException>(() => copy.Add("m", null));
     Assert.Throws<ArgumentNullException>(() => copy["m"] = null);

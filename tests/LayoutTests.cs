@@ -89,8 +89,6 @@ public class LayoutTests {
     curve.removeCurveElement(0);
     Assert.Equal(1u, curve.getNumElements());
     Assert.Null(curve.getCurveElement(1));
-
-    Assert.False(new CDataModel().removeLayout("Layout_0"));
   }
 
   [Fact]
@@ -104,6 +102,8 @@ public class LayoutTests {
     Assert.Equal(1u, layouts.size());
     CDataObject layout = layouts.get(0);
     Assert.Equal("main", layout.getObjectDisplayName());
+    Assert.False(copy.removeLayout("Layout_none"));
+    Assert.Equal(1u, layouts.size());
     Assert.True(copy.removeLayout(layout.getKey()));
     Assert.Equal(0u, layouts.size());
   }

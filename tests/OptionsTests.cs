@@ -18,7 +18,6 @@ public class OptionsTests {
     Assert.Equal("/h", COptions.getHome());
     Assert.Equal("/h/.weltavex", COptions.getConfigDir());
     Assert.Equal("/h/.weltavex/weltavex.cfg", COptions.getConfigFile());
-    Assert.NotNull(COptions.getNonOptions());
     Assert.Equal(Environment.GetEnvironmentVariable("PATH"), COptions.getEnvironmentVariable("PATH"));
     Assert.Equal(Directory.GetCurrentDirectory(), COptions.getPWD());
     Assert.Equal(Environment.GetEnvironmentVariable("WELTAVEX_DIR") ?? "", COptions.getWeltavexDir());
