@@ -77,7 +77,10 @@ static std::vector<Experiment> loadAll(Obj* set, bool& ok) {
   return r;
 }
 
-static Obj* initialRef(Obj* o) { return sub(o, "initialValueReference", "CDataObject"); }
+// species data are concentrations
+static Obj* initialRef(Obj* o) {
+  return sub(o, isA(o, "CMetab") ? "initialConcentrationReference" : "initialValueReference", "CDataObject");
+}
 
 // The model's values of the dependent objects at each row of the experiment.
 static bool simulate(Experiment& x, std::vector<std::vector<double>>& sim) {

@@ -129,9 +129,10 @@ static bool lna(Obj* t, Obj* m) {
 
 static RegRun lnaRun(4, [](Obj* t, Obj* m) {
   Obj* method = methodOf(t);
-  bool found = !truth(problemOf(t)->vals["steadyStateRequested"]) || steadyState(m);
+  bool found = !truth(problemOf(t)->vals["steadyStateRequested"]) ||
+               taskSteadyState(t, m, getNum(method, "steadyStateResolution", 1e-12));
   method->vals["steadyStateStatus"] = found ? 1LL : 0LL;
-  if (!found) return taskFail(t, "No steady state was reached by integration.");
+  if (!found) return false;
   return lna(t, m);
 });
 

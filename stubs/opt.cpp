@@ -178,12 +178,15 @@ static bool optimise(Obj* method, Obj* prob, std::string& err) {
   };
   Point best;
   if (Obj* l = ptr(method->vals["methodLog"])) destroy(l);
-  for (long long s = 0; s < starts; ++s) {
+  Obj* l = callBackOf(prob);
+  long long h = l ? progressAdd(l, "Iterations", 0, (double)limit) : -1;
+  bool go = true;
+  for (long long s = 0; s < starts && go; ++s) {
     std::vector<double> x = x0, step(n);
     if (s > 0) for (size_t i = 0; i < n; ++i) x[i] = randomIn(r.lb[i], r.ub[i], x0[i], rng);
     Point p = at(x);
     for (size_t i = 0; i < n; ++i) step[i] = std::min(std::max(0.5 * std::fabs(x[i]), 0.1), std::isfinite(r.ub[i] - r.lb[i]) ? r.ub[i] - r.lb[i] : INFINITY);
-    for (long long it = 0; it < limit; ++it) {
+    for (long long it = 0; it < limit && (go = !l || progressSet(l, h, (double)it)); ++it) {
       bool moved = false;
       for (size_t i = 0; i < n && !moved; ++i)
         for (int sign : {1, -1}) {
@@ -217,7 +220,8 @@ static bool optimise(Obj* method, Obj* prob, std::string& err) {
   runSubtask(r.model, r.subtask);
   if (truth(prob->vals["calculateStatistics"])) statistics(prob, 1e-3, 1e-9);
   prob->vals["executionTime"] = std::chrono::duration<double>(std::chrono::steady_clock::now() - t0).count();
-  return true;
+  if (l) progressFinish(l, h);
+  return go || (err = "The task was stopped.", false);
 }
 
 static Obj* problemOfMethod(Obj* m) {

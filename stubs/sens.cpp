@@ -29,15 +29,15 @@ static std::vector<Obj*> expand(Obj* m, Obj* item) {
 }
 
 static double read(Obj* o, long long type) {
+  if (isA(o, "COptProblem")) return getNum(o, "solutionValue");
   if (type == ConcentrationRates) return getNum(o, "rate");
   return isA(o, "CReaction") ? getNum(o, "flux") : getNum(o, "value");
 }
 
-static double paramOf(Obj* o) { return o->vals.count("initialValue") ? getNum(o, "initialValue") : getNum(o, "value"); }
+static double paramOf(Obj* o) { return o->vals.count("initialValue") ? getNum(o, "initialValue") : valueOf(o); }
 static void setParam(Obj* o, double v) {
   if (o->vals.count("initialValue")) o->vals["initialValue"] = v;
-  o->vals["value"] = v;
-  if (isA(o, "CMetab")) syncParticles(o);
+  setValueOf(o, v);
 }
 
 static std::string cnText(Obj* o) {
@@ -80,13 +80,15 @@ static Reg setSubTask("CSensProblem_setSubTaskType", [](Call& c) -> Val {
   targetItem(p);
   return Val();
 });
-static Reg getSubTask("CSensProblem_getSubTask", [](Call& c) -> Val {
-  long long s = integer(c.self()->vals["subTaskType"]);
-  Obj* dm = dataModelOf(c.self());
-  if (!dm || s < 1 || s > 2) return Val();
-  for (Obj* t : taskList(dm)->children) if (integer(t->vals["type"]) == (s == 1 ? 0 : 1)) return t;
-  return Val();
-});
+// the data model's task that the sub-task type runs: steady state, time course or optimization
+static Obj* subTaskOf(Obj* p) {
+  long long s = integer(p->vals["subTaskType"]);
+  Obj* dm = dataModelOf(p);
+  if (!dm || s < 1 || s == 3 || s > 4) return nullptr;
+  for (Obj* t : taskList(dm)->children) if (integer(t->vals["type"]) == (s == 4 ? 2 : s - 1)) return t;
+  return nullptr;
+}
+static Reg getSubTask("CSensProblem_getSubTask", [](Call& c) -> Val { return subTaskOf(c.self()); });
 static Reg getTargets("CSensProblem_getTargetFunctions", [](Call& c) -> Val { return copyItem(targetItem(c.self()), nullptr); });
 static Reg setTargets("CSensProblem_setTargetFunctions", [](Call& c) -> Val {
   Obj* i = c.objArg(0);
@@ -117,14 +119,13 @@ static Reg changeVar("CSensProblem_changeVariables", [](Call& c) -> Val {
 static Reg removeVar("CSensProblem_removeVariables", [](Call& c) -> Val {
   auto& v = variables(c);
   if (c.rest().empty()) {
-    for (Obj* o : v) destroy(o);
+    for (Obj* o : std::vector<Obj*>(v)) destroy(o);
     v.clear();
     return true;
   }
   long long i = c.rest()[0]->i;
   if (i >= (long long)v.size()) return false;
   destroy(v[i]);
-  v.erase(v.begin() + i);
   return true;
 });
 static Val possible(const std::vector<int>& types) {
@@ -167,9 +168,9 @@ static bool subTask(Obj* p, Obj* m, const std::vector<double>& x0, double t0, co
   if (integer(taskOf(p)->vals["useInitialValues"])) applyInitialState(m);
   bool ok = true;
   if (s == 1) ok = steadyState(m);
+  if (s == 4) ok = runTask(subTaskOf(p), false);
   if (s == 2) {
-    Obj* tc = nullptr;
-    if (Obj* dm = dataModelOf(p)) for (Obj* t : taskList(dm)->children) if (integer(t->vals["type"]) == 1) tc = t;
+    Obj* tc = subTaskOf(p);
     Obj* tp = tc ? problemOf(tc) : nullptr;
     ok = timeCourse(m, tp ? getNum(tp, "duration") : 1, tp ? (long long)getNum(tp, "stepNumber", 100) : 100, INFINITY,
                     [](double) {});
@@ -183,8 +184,11 @@ static bool sensitivities(Obj* t, Obj* m) {
   Obj* p = problemOf(t);
   Obj* method = methodOf(t);
   Obj* ti = targetItem(p);
-  long long type = integer(ti->vals["listType"]);
+  long long type = integer(ti->vals["listType"]), s = integer(p->vals["subTaskType"]);
+  if (s == 3 || s == 5)
+    return taskFail(t, std::string(s == 3 ? "Parameter Estimation" : "Cross Section") + " is a sub-task the stand-in cannot run.");
   std::vector<Obj*> targets = expand(m, ti), vars;
+  if (s == 4) targets = subTaskOf(p) ? std::vector<Obj*>{problemOf(subTaskOf(p))} : std::vector<Obj*>();
   for (Obj* v : p->lists["Variable"]) for (Obj* o : expand(m, v)) vars.push_back(o);
   if (targets.empty() || vars.empty()) return taskFail(t, "The sensitivities have no targets or no variables.");
   std::vector<double> x0, f0, fp, fm, plain, scaled, collapsed(targets.size());
@@ -270,13 +274,12 @@ static Val removeCN(Call& c, const char* list) {
   for (size_t i = 0; i < l.size(); ++i)
     if (a->k == 's' ? l[i]->name == a->s : (long long)i == a->i) {
       destroy(l[i]);
-      l.erase(l.begin() + i);
       break;
     }
   return Val();
 }
 static Val clearCNs(Call& c, const char* list) {
-  for (Obj* o : c.self()->lists[list]) destroy(o);
+  for (Obj* o : std::vector<Obj*>(c.self()->lists[list])) destroy(o);
   c.self()->lists[list].clear();
   return Val();
 }
@@ -348,8 +351,8 @@ static bool stepSens(Obj* t, double next) {
   for (size_t k = 0; k < ft.size(); ++k) {
     Obj* o = s.params[k / 2];
     if (first) s.xs.push_back(x);
-    setState(m, s.xs[k], now);
     setParam(o, s.p0[k / 2] + (k % 2 ? -1 : 1) * s.d[k / 2]);
+    setState(m, s.xs[k], now);
     if (first && init) applyInitialState(m);
     bool ok = first || advance(m, next, n);
     getState(m, s.xs[k]);

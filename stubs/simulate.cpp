@@ -30,13 +30,15 @@ static bool rk4(Obj* m, std::vector<double>& x, double t, double h) {
   return finite(x);
 }
 
+long long eventsFired = 0;
+
 bool integrate(Obj* m, double h, int n) {
   std::vector<double> x;
   getState(m, x);
   double t = modelTime(m);
   for (int i = 0; i < n; ++i, t += h) {
     if (!rk4(m, x, t, h)) return false;
-    if (eventsStep(m, t + h)) getState(m, x);
+    if (eventsStep(m, t + h)) getState(m, x), ++eventsFired;
   }
   return true;
 }
@@ -78,11 +80,11 @@ static double rateNorm(Obj* m) {
   return std::isfinite(r) ? r : INFINITY;
 }
 
-bool steadyState(Obj* m) {
+bool steadyState(Obj* m, double resolution, const std::function<bool()>& proceed) {
   if (!m) return false;
   std::vector<double> x;
   double h = 1e-3, norm = rateNorm(m);
-  for (int chunk = 0; chunk < 400 && norm > 1e-12; ++chunk) {
+  for (int chunk = 0; chunk < 400 && norm > resolution && proceed(); ++chunk) {
     getState(m, x);
     double t = modelTime(m);
     if (integrate(m, h, 100) && rateNorm(m) <= norm) {
@@ -93,7 +95,7 @@ bool steadyState(Obj* m) {
       h /= 8;
     }
   }
-  return norm <= 1e-9;
+  return norm <= std::max(resolution, 1e-9);
 }
 
 }  // namespace wx

@@ -13,7 +13,9 @@ namespace wx {
 // False when the model can't be integrated (no model, a value that is not finite).
 bool timeCourse(Obj* model, double duration, long long steps, double outputStart,
                 const std::function<void(double)>& onStep);
-// Integrates until the rates vanish (a steady state); false when none is reached.
-bool steadyState(Obj* model);
+extern long long eventsFired;  // how often events changed the state of an integration
+// Integrates until the rates are below resolution (a steady state); false when none is reached or
+// proceed, asked before each stretch, says stop.
+bool steadyState(Obj* model, double resolution = 1e-12, const std::function<bool()>& proceed = [] { return true; });
 
 }  // namespace wx

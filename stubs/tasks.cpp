@@ -330,9 +330,14 @@ static Reg problemCopy("CWeltavexProblem_copy", [](Call& c) -> Val { return copy
 static Reg problemSubTask("CWeltavexProblem_getSubTask", [](Call&) -> Val { return Val(); });  // only some kinds have one
 
 // the steady state, reached by integration
-static RegRun steadyRun(0, [](Obj* t, Obj* m) {
-  return steadyState(m) || taskFail(t, "No steady state was reached by integration.");
-});
+bool taskSteadyState(Obj* t, Obj* m, double resolution) {
+  Obj* l = callBackOf(t);
+  long long h = l ? progressAdd(l, "Steady state", 0, 400) : -1, n = 0;
+  bool go = true, ok = steadyState(m, resolution, [&] { return go = !l || progressSet(l, h, (double)n++); });
+  if (l) progressFinish(l, h);
+  return ok || taskFail(t, go ? "No steady state was reached by integration." : "The task was stopped.");
+}
+static RegRun steadyRun(0, [](Obj* t, Obj* m) { return taskSteadyState(t, m); });
 
 // ---------------------------------------------------------------- call backs
 static Reg setCallBack("*_setCallBack", [](Call& c) -> Val {

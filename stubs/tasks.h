@@ -50,6 +50,8 @@ Obj* callBackOf(Obj* taskProblemOrMethod);
 long long progressAdd(Obj* level, const std::string& name, double value, double end);
 bool progressSet(Obj* level, long long handle, double value);  // false when the handle is not handed out
 bool progressFinish(Obj* level, long long handle);
+// The steady state for a task's run, searched while its call back lets it proceed; false with the task's error.
+bool taskSteadyState(Obj* task, Obj* model, double resolution = 1e-12);
 
 // Results: a FloatMatrix with numRows/numCols, or a CArray with its extents in its "size" sub-object, and the children's "value",
 // row-major; an annotated one (CDataArray) holds the array in vals "array" and its rows' and columns'

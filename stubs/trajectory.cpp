@@ -111,6 +111,11 @@ static Obj* column(Call& c) {
   return d ? d->cols[c.rest()[0]->i] : nullptr;
 }
 
+static Reg tsNew("CTimeSeries_new", [](Call& c) -> Val {
+  Val v = generic(c);
+  if (Obj* src = c.objArg(0)) series[ptr(v)] = series[src];
+  return v;
+});
 static Reg tsSteps("CTimeSeries_getRecordedSteps", [](Call& c) -> Val { return (long long)series[c.self()].values.size(); });
 static Reg tsVars("CTimeSeries_getNumVariables", [](Call& c) -> Val { return (long long)series[c.self()].cols.size(); });
 static Reg tsData("CTimeSeries_getData", [](Call& c) -> Val {
@@ -186,10 +191,13 @@ static Obj* start(Obj* t, bool useInitialValues, bool ignoreSteadyState, bool pr
   Obj* m = prepared ? modelOfTask(t) : startTask(t, useInitialValues);
   if (!m) return nullptr;
   Obj* p = problemOf(t);
+  double t0 = modelTime(m);
+  std::vector<double> x;
   if (truth(p->vals["startInSteadyState"]) && !ignoreSteadyState && !steadyState(m))
     return taskFail(t, "No steady state to start from was reached."), nullptr;
+  getState(m, x);
+  setState(m, x, t0);  // the steady state, at the start time
   clearSeries(timeSeriesOf(t), m);
-  double t0 = modelTime(m);
   t->vals["startTime"] = t0;
   if (Obj* l = callBackOf(t)) t->vals["progressHandle"] = progressAdd(l, "Time", t0, t0 + getNum(p, "duration"));
   if (getNum(p, "outputStartTime") <= t0) record(t);
@@ -201,11 +209,13 @@ static bool step(Obj* t, double next) {
   Obj* p = problemOf(t);
   double from = modelTime(m);
   int n = substepsOf(p, next - from);
-  bool each = truth(p->vals["automaticStepSize"]);
-  for (int i = 1; i <= (each ? n : 1); ++i) {
-    double to = each ? from + (next - from) * i / n : next;
-    if (!advance(m, to, each ? 1 : n))
+  bool each = truth(p->vals["automaticStepSize"]), events = truth(p->vals["outputEvent"]);
+  for (int i = 1; i <= (each || events ? n : 1); ++i) {
+    double to = each || events ? from + (next - from) * i / n : next;
+    long long fired = eventsFired;
+    if (!advance(m, to, each || events ? 1 : n))
       return taskFail(t, "The integration failed at time " + str(Val(modelTime(m))) + ".");
+    if (!each && events && i < n && fired == eventsFired) continue;  // a row at each event
     if (to >= getNum(p, "outputStartTime") && !record(t)) return taskFail(t, "The task was stopped.");
   }
   return true;

@@ -42,6 +42,21 @@ public class FittingTests {
   }
 
   [Fact]
+  public void J13_SteadyStateExperimentSetsSpeciesConcentrations() {
+    string dir = Directory.CreateTempSubdirectory().FullName;
+    File.WriteAllText(Path.Combine(dir, "ss.txt"), "A\tB\n2\t2\n");
+    string text = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "fit_ab.wvx"));
+    File.WriteAllText(Path.Combine(dir, "ss.wvx"), text.Replace("fit_ab.txt", "ss.txt")
+        .Replace("experimentType l 1", "experimentType l 0\nV 10 independent s A"));
+    using var dm = new CDataModel();
+    Assert.True(dm.loadModel(Path.Combine(dir, "ss.wvx")));
+    var set = (CExperimentSet)dm.findObjectByDisplayName("Experiment Set");
+    Assert.True(set.calculateStatistics());
+    Assert.Equal(0.0, set.getDependentRMS().get(0), 6);  // B at the steady state from A = 2 is 2
+    Directory.Delete(dir, true);
+  }
+
+  [Fact]
   public void J13_FitItemListsAndConstraintViolation() {
     using var dm = Load();
     var item = (CFitItem)dm.findObjectByDisplayName("fit k1");

@@ -32,6 +32,40 @@ public class SensitivityTests {
   }
 
   [Fact]
+  public void RemovingOneOfTwoItemsLeavesTheOther() {
+    using var dm = TimeCourseTests.Load();
+    var problem = (CSensProblem)dm.getTask("Sensitivities").getProblem();
+    problem.addVariables(problem.getVariables(0));
+    Assert.True(problem.removeVariables(1));
+    Assert.Equal(1u, problem.getNumberOfVariables());
+    problem.addVariables(problem.getVariables(0));
+    Assert.True(problem.removeVariables(0));
+    Assert.Equal(1u, problem.getNumberOfVariables());
+    var ts = (CTimeSensProblem)dm.getTask("Time-Course Sensitivities").getProblem();
+    ts.addParameterCN(new CRegisteredCommonName("k1"));
+    ts.addParameterCN(new CRegisteredCommonName("A"));
+    ts.removeParameterCN(0);
+    Assert.Equal(1u, ts.getNumParameters());
+  }
+
+  [Fact]
+  public void OptimizationSubTaskGivesTheObjectivesSensitivities() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "opt_abc.xml")));
+    var opt = (COptProblem)dm.getTask("Optimization").getProblem();
+    Assert.NotNull(opt.addOptItem(new CRegisteredCommonName("a")));
+    opt.setObjectiveFunction("(a - 3)^2 + 2 * b");
+    var task = (CSensTask)dm.getTask("Sensitivities");
+    var problem = (CSensProblem)task.getProblem();
+    problem.setSubTaskType(CSensProblem.Optimization);
+    Assert.True(task.process(true));
+    Assert.Equal(2.0, problem.getResult().get(0, 1), 4);  // the minimum over a is 2 b
+    problem.setSubTaskType(CSensProblem.CrossSection);
+    Assert.False(task.process(true));
+    Assert.Contains("Cross Section", task.getProcessError());
+  }
+
+  [Fact]
   public void TimeCourseSensitivitiesFollowTheExactDerivative() {
     using var dm = TimeCourseTests.Load();
     var task = (CTimeSensTask)dm.getTask("Time-Course Sensitivities");
@@ -49,6 +83,20 @@ public class SensitivityTests {
   }
 
   [Fact]
+  public void TimeCourseSensitivitiesToAnInitialConcentration() {
+    using var dm = TimeCourseTests.Load();
+    var task = (CTimeSensTask)dm.getTask("Time-Course Sensitivities");
+    var problem = (CTimeSensProblem)task.getProblem();
+    problem.setDuration(2);
+    problem.setStepNumber(4);
+    problem.addParameterCN(new CRegisteredCommonName("A"));
+    problem.addParameterCN(new CRegisteredCommonName("A.InitialConcentration"));
+    Assert.True(task.process(true));
+    Assert.Equal(Math.Exp(-1), problem.getStateResult().get(4, 0, 0), 5);  // dA/dA0 = e^(-k1 t)
+    Assert.Equal(Math.Exp(-1), problem.getStateResult().get(4, 0, 1), 5);
+  }
+
+  [Fact]
   public void LinearNoiseOfBirthAndDeathIsPoisson() {
     using var dm = new CDataModel();
     Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "tasks_birthdeath.xml")));
@@ -61,5 +109,16 @@ public class SensitivityTests {
     Assert.Equal(40.0, method.getBMatrixReduced().get(0, 0), 5);
     Assert.Equal(CLNAMethod.allNeg, method.getEigenValueStatus());
     Assert.Equal(1, method.getSteadyStateStatus());
+  }
+
+  [Fact]
+  public void LinearNoiseSearchesTheSteadyStateToItsResolution() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "tasks_birthdeath.xml")));
+    var task = (CLNATask)dm.getTask("Linear Noise Approximation");
+    var method = (CLNAMethod)task.getMethod();
+    method.setSteadyStateResolution(0.5);  // stops once the rate is below half of 1 + A, short of A = 20
+    Assert.True(task.process(true));
+    Assert.InRange(method.getCovarianceMatrix().get(0, 0), 10.0, 19.0);  // (k0 + k1 A) / 2
   }
 }

@@ -70,6 +70,22 @@ public class TaskTests {
   }
 
   [Fact]
+  public void AFinishedCallBackStopsEveryTask() {
+    using var dm = TimeCourseTests.Load();
+    var opt = (COptProblem)dm.getTask("Optimization").getProblem();
+    Assert.NotNull(opt.addOptItem(new CRegisteredCommonName("k1")));
+    opt.setObjectiveFunction("(k1 - 2)^2");
+    using var callBack = new CProcessReportLevel();
+    Assert.True(callBack.finish());
+    foreach (string name in new[] { "Steady-State", "Optimization", "Linear Noise Approximation" }) {
+      CWeltavexTask task = dm.getTask(name);
+      Assert.True(task.setCallBack(callBack));
+      Assert.False(task.process(true));
+      Assert.Contains("stopped", task.getProcessError());
+    }
+  }
+
+  [Fact]
   public void SliderDrivesItsObjectAndStateTemplateOrdersTheEntities() {
     using var dm = TimeCourseTests.Load();
     var k1 = (CModelValue)dm.findObjectByDisplayName("k1");

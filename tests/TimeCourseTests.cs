@@ -27,6 +27,9 @@ public class TimeCourseTests {
     Assert.Equal(Math.Exp(-1), ts.getConcentrationData(20, 1), 7);
     Assert.Equal(1 - Math.Exp(-1), ts.getConcentrationData(20, 2), 7);
     Assert.Equal(ts.getConcentrationData(20, 1) * 2 * 6.02214076e23, ts.getData(20, 1), 1e12);
+    var copy = new CTimeSeries(ts);
+    Assert.Equal(21u, copy.getRecordedSteps());
+    Assert.Equal(Math.Exp(-1), copy.getConcentrationData(20, 1), 7);
     string file = Path.GetTempFileName();
     Assert.Equal(0, ts.save(file, false, ";"));
     string[] lines = File.ReadAllLines(file);
@@ -53,6 +56,30 @@ public class TimeCourseTests {
     Assert.True(task.process(true));
     Assert.Equal(6u, task.getTimeSeries().getRecordedSteps());
     Assert.Equal(5.0, task.getTimeSeries().getConcentrationData(0, 0), 12);
+  }
+
+  [Fact]
+  public void OutputEventWritesARowWhenAnEventFires() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")));
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
+    var problem = (CTrajectoryProblem)task.getProblem();
+    problem.setDuration(2);
+    problem.setStepNumber(3);
+    problem.setOutputEvent(true);
+    Assert.True(task.process(true));
+    Assert.Equal(5u, task.getTimeSeries().getRecordedSteps());
+    Assert.Equal(1.0, task.getTimeSeries().getConcentrationData(2, 0), 2);  // k1 := 0 at t = 1
+  }
+
+  [Fact]
+  public void StartInSteadyStateKeepsTheStartTime() {
+    using var dm = Load();
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
+    ((CTrajectoryProblem)task.getProblem()).setStartInSteadyState(true);
+    Assert.True(task.process(true));
+    Assert.Equal(0.0, task.getTimeSeries().getConcentrationData(0, 0));
+    Assert.Equal(1.0, task.getTimeSeries().getConcentrationData(100, 2), 8);  // B at the steady state
   }
 
   [Fact]
