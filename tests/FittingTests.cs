@@ -61,11 +61,13 @@ public class FittingTests {
     using var dm = Load();
     var item = (CFitItem)dm.findObjectByDisplayName("fit k1");
     Assert.Equal(0.5, item.getItemValue());
-    Assert.True(item.addExperiment("Experiment_1") && item.addExperiment("Experiment_2"));
-    Assert.False(item.addExperiment("Experiment_1"));
-    Assert.Equal("Experiment_1, Experiment_2", item.getExperiments());
+    string key = ((CExperimentSet)dm.findObjectByDisplayName("Experiment Set")).getExperiment(0).getKey();
+    Assert.True(item.addExperiment(key));
+    Assert.False(item.addExperiment(key));
+    Assert.Equal(key, item.getExperiments());
+    Assert.Equal(key, item.getExperiment(0));
     Assert.True(item.removeExperiment(0));
-    Assert.Equal("Experiment_2", item.getExperiment(0));
+    Assert.Equal("", item.getExperiments());
     var con = (CFitConstraint)dm.findObjectByDisplayName("fit B");  // B = 0 against [0.2, 1]
     con.calculateConstraintViolation();
     con.calculateConstraintViolation();

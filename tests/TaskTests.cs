@@ -3,8 +3,6 @@ using org.WELTAVEX;
 using Xunit;
 
 public class TaskTests {
-  static IntPtr Ptr(CProcessReportLevel l) => CProcessReportLevel.getCPtr(l).Handle;
-
   [Fact]
   public void TaskListHoldsTheDefaultTasksAndRunsThem() {
     using var dm = TimeCourseTests.Load();
@@ -57,16 +55,20 @@ public class TaskTests {
 
     using var dm = TimeCourseTests.Load();
     using var callBack = new CProcessReportLevel();
-    CWeltavexTask task = dm.getTask("Time-Course");
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
     Assert.True(task.setCallBack(callBack));
-    Assert.Equal(Ptr(callBack), Ptr(task.getCallBack()));
     Assert.True(task.process(true));
-    Assert.Equal(1u, callBack.addItem("next", 0));  // the run had its own item
-    task.clearCallBack();
-    Assert.Equal(IntPtr.Zero, Ptr(task.getCallBack()));
-    var problem = task.getProblem();
-    Assert.True(problem.setCallBack(callBack));
-    Assert.Equal(Ptr(callBack), Ptr(problem.getCallBack()));
+    uint all = task.getTimeSeries().getRecordedSteps();
+    Assert.True(callBack.finish());
+    task.process(true);
+    Assert.True(task.getTimeSeries().getRecordedSteps() < all);  // a finished level stops the run
+    callBack.setIgnoreStop(true);
+    Assert.True(task.process(true));
+    Assert.Equal(all, task.getTimeSeries().getRecordedSteps());
+    callBack.setIgnoreStop(false);
+    task.clearCallBack();  // the finished level is no longer asked
+    Assert.True(task.process(true));
+    Assert.Equal(all, task.getTimeSeries().getRecordedSteps());
   }
 
   [Fact]
