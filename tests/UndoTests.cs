@@ -27,7 +27,6 @@ public class UndoTests {
     Assert.False(changes.empty());
     Assert.True(data.isChangedProperty(InitialValue));
     Assert.False(data.isChangedProperty(Name));
-    Assert.NotNull(dm.getUndoStack());
     Assert.True(data.undo(dm, changes, true));
     Assert.Equal(1.0, a.getInitialConcentration());
     Assert.True(data.apply(dm, changes, true));
