@@ -337,7 +337,7 @@ static Reg importFile("CDataModel_importSEDML", [](Call& c) -> Val {
 
 static Reg exportText("CDataModel_exportSEDMLToString", [](Call& c) -> Val {
   const Arg* l = c.arg("modelLocation");
-  std::string sbml = getStr(c.self(), "sbmlFileName");
+  std::string sbml = getStr(c.self(), "sBMLFileName");
   std::string loc = l && !l->s.empty() ? l->s : sbml.empty() ? "model.xml" : sbml.substr(sbml.rfind('/') + 1);
   return writeSedml(c.self(), loc, (int)c.arg("sedmlLevel")->i, (int)c.arg("sedmlVersion")->i);
 });

@@ -32,6 +32,7 @@ public class SedmlTests {
   public void SedmlRoundTrip() {
     using var dm = Prepared();
     string text = dm.exportSEDMLToString(null, 1, 4);
+    Assert.Contains("source=\"ab.xml\"", text);  // the imported SBML file's name
     using var other = TimeCourseTests.Load();
     using var options = new SedmlImportOptions();
     options.setSkipModelImport(true);
