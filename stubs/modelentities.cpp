@@ -2,6 +2,8 @@
 // (values, concentrations, particle numbers, expressions, reactions, species names), the model
 // conversions and the math export of the model's ODEs.
 #include "model.h"
+#include "reports.h"
+#include "tasks.h"
 
 #include <algorithm>
 #include <cmath>
@@ -500,7 +502,12 @@ static std::string mathModel(Obj* m, int form) {
            "\nvoid initial_values(double* x0) {\n" + inits + "}\n" +
            "void derivatives(double t, const double* x, double* dx) {\n" + consts + states + eqs + odes + "}\n";
   }
-  if (form == 4) return "{" + m->name + ", written by WELTAVEX}\nMETHOD RK4\nSTARTTIME = 0\nSTOPTIME = 10\nDT = 0.01\n" + consts + inits + eqs + odes;
+  if (form == 4) {  // the span and step of the time course
+    Obj* t = taskByType(m->parent, 1);
+    double t0 = getNum(m, "initialTime"), stop = t ? t0 + getNum(problemOf(t), "duration") : 10, dt = t ? getNum(problemOf(t), "stepSize") : 0.01;
+    return "{" + m->name + ", written by WELTAVEX}\nMETHOD RK4\nSTARTTIME = " + number(t0) + "\nSTOPTIME = " + number(stop) +
+           "\nDT = " + number(dt) + "\n" + consts + inits + eqs + odes;
+  }
   return "# " + m->name + ", written by WELTAVEX\n" + consts + inits + eqs + odes + "done\n";
 }
 

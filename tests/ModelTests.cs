@@ -171,6 +171,10 @@ public class ModelTests {
     string file = Temp();
     Assert.True(dm.exportMathModel(file, null, "Berkeley Madonna Files (*.mmd)", true));
     Assert.Contains("d/dt(B) = 0 + R1 / c", File.ReadAllText(file));
+    var problem = (CTrajectoryProblem)dm.getTask("Time-Course").getProblem();
+    problem.setDuration(7);
+    problem.setStepNumber(70);
+    Assert.Contains("STARTTIME = 0\nSTOPTIME = 7\nDT = 0.1\n", dm.exportMathModelToString("Berkeley Madonna Files (*.mmd)"));
     File.Delete(file);
     using var e = new CExpression("e", dm);
     e.setInfix("k1 ^ 2 + abs(A)");
