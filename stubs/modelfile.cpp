@@ -223,16 +223,37 @@ static Reg contentType("CDataModel_contentType", [](Call& c) -> Val {
   return 5LL;
 });
 
-// The model of the file joins the open one: its entities, reactions and events move over.
+// The model of the file joins the open one: its entities, reactions and events move over, their
+// SBML ids renamed where they clash with the open model's, and their expressions read them by those ids.
 static Reg addModel("CDataModel_addModel", [](Call& c) -> Val {
   Obj* m = modelOf(c.self());
   std::string text, name = c.rest()[0]->s;
   if (!m || !readFile(name, text)) return false;
   Obj* other = make("CDataModel");
   bool ok = loadText(other, text, name, dirOf(name));
-  if (Obj* om = ok ? modelOf(other) : nullptr)
+  if (Obj* om = ok ? modelOf(other) : nullptr) {
+    std::set<std::string> mine, all;
+    for (Obj* o : allObjects(m)) mine.insert(getStr(o, "sBMLId"));
+    for (Obj* o : allObjects(om)) all.insert(getStr(o, "sBMLId"));
+    all.insert(mine.begin(), mine.end());
+    auto rewriteAll = [&](int form) {
+      std::string s;
+      for (Obj* o : allObjects(om))
+        for (const char* k : {"function", "expression", "initialExpression", "trigger", "delay"})
+          if (!getStr(o, k).empty() && rewriteIn(om, isA(o, "CReaction") ? o : nullptr, getStr(o, k), form, s)) o->vals[k] = s;
+    };
+    rewriteAll(1);
+    for (Obj* o : allObjects(om)) {
+      std::string id = getStr(o, "sBMLId"), n = id;
+      if (o == om || !mine.count(id) || id.empty()) continue;
+      for (int i = 1; all.count(n); ++i) n = id + "_" + std::to_string(i);
+      all.insert(n);
+      o->vals["sBMLId"] = n;
+    }
+    rewriteAll(2);
     for (const char* l : {"Compartment", "Metabolite", "ModelValue", "Reaction", "Event"})
       for (Obj* o : om->lists[l]) { o->parent = m; m->lists[l].push_back(o); }
+  }
   if (Obj* om = modelOf(other)) om->lists.clear();
   destroy(other);
   if (ok) updateValues(m);

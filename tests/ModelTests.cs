@@ -33,6 +33,8 @@ public class ModelTests {
     Assert.True(back.loadFromFile(file));
     Assert.Equal(Path.GetDirectoryName(file), back.getReferenceDirectory());
     Assert.True(back.addModel(Data("ab.xml")));
+    Assert.Equal(1.0, Find<CReaction>(back, "R1_1").getFlux(), 12);  // the added k1, A (1, not 3) and c
+    Assert.Equal(2, back.exportSBMLToString(null, 3, 1).Split("id=\"A\"").Length);
     Assert.False(CMetabNameInterface.isUnique(back.getModel(), "A"));
     File.Delete(file);
   }
