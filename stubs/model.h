@@ -77,7 +77,7 @@ std::string kineticLaw(Obj* reaction);             // the infix the rate comes f
 
 // SBML and the stand-in's own file format (the whole data model).
 bool readSBML(Obj* dataModel, const std::string& text, std::string& error);  // replaces the model on success
-std::string writeSBML(Obj* dataModel, int level, int version);
+std::string writeSBML(Obj* dataModel, int level, int version, bool incomplete = true);  // incomplete: with rules lacking math
 std::string saveDataModel(Obj* dataModel);
 bool loadDataModel(Obj* dataModel, const std::string& text);  // replaces the content on success
 

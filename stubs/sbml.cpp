@@ -230,11 +230,14 @@ static std::string unique(std::set<std::string>& used, Obj* o) {
 
 static void annotate(SBase* s, Obj* o) {
   if (!getStr(o, "notes").empty()) s->setNotes(getStr(o, "notes"));
-  if (!getStr(o, "miriamAnnotation").empty()) s->setAnnotation(getStr(o, "miriamAnnotation"));
+  std::string a = getStr(o, "miriamAnnotation");
+  size_t at = a.find("rdf:about=\"#");  // libSBML keeps the RDF only on the element with that metaid
+  if (at != std::string::npos) s->setMetaId(a.substr(at + 12, a.find('"', at + 12) - at - 12));
+  if (!a.empty()) s->setAnnotation(a);
   if (!o->name.empty()) s->setName(o->name);
 }
 
-std::string writeSBML(Obj* dm, int level, int version) {
+std::string writeSBML(Obj* dm, int level, int version, bool incomplete) {
   Obj* m = modelOf(dm);
   static const int versions[] = {0, 2, 5, 2};  // the versions of each SBML level
   if (!m || level < 1 || level > 3 || version < 1 || version > versions[level]) return "";
@@ -254,7 +257,18 @@ std::string writeSBML(Obj* dm, int level, int version) {
     u->setMultiplier(quantityFactor(m) / 6.02214076e23);
   }
   if (level > 2) sm->setSubstanceUnits(qu);
-  if (level > 2) sm->setTimeUnits("second");
+  std::string tu = getStr(m, "timeUnit", "second");
+  const UnitRec* t = findUnit(m, tu);
+  if (level > 2) sm->setTimeUnits(t ? tu : "second");
+  if (level > 2 && t && !baseUnits.count(tu)) {
+    UnitDefinition* d = sm->createUnitDefinition();
+    d->setId(tu);
+    Unit* u = d->createUnit();
+    u->setKind(UNIT_KIND_SECOND);
+    u->setExponent(1);
+    u->setScale(0);
+    u->setMultiplier(t->factor);
+  }
   for (Obj* o : entities(m)) unique(used, o);
   for (Obj* r : m->lists["Reaction"]) unique(used, r);
   for (Obj* e : m->lists["Event"]) unique(used, e);
@@ -293,6 +307,7 @@ std::string writeSBML(Obj* dm, int level, int version) {
       r->setVariable(getStr(o, "sBMLId"));
       ASTNode* n = toMath(m, nullptr, getStr(o, "expression"));
       if (n) r->setMath(n);
+      else if (!incomplete) return "";
       delete n;
     }
     if (!getStr(o, "initialExpression").empty() && st != 1) {
@@ -354,25 +369,30 @@ std::string writeSBML(Obj* dm, int level, int version) {
 
 // ---------------------------------------------------------------- CDataModel calls
 
-static Val importFile(Call& c) {
-  std::string text, err, name = c.rest()[0]->s;
-  if (!readFile(name, text)) return false;
+// as a load does: the file's name and directory, none for a text
+static bool imported(Call& c, const std::string& text, const std::string& name) {
+  std::string err;
   if (!readSBML(c.self(), text, err)) return false;
   c.self()->vals["sBMLFileName"] = name;
   c.self()->vals["fileName"] = std::string();
+  auto slash = name.rfind('/');
+  c.self()->vals["referenceDirectory"] = name.empty() ? "" : slash == std::string::npos ? "." : name.substr(0, slash);
+  if (const Arg* a = c.arg("importMiriam"))
+    if (!a->i) for (Obj* o : allObjects(modelOf(c.self()))) o->vals.erase("miriamAnnotation");
   return true;
+}
+static Val importFile(Call& c) {
+  std::string text, name = c.rest()[0]->s;
+  return readFile(name, text) && imported(c, text, name);
 }
 static Reg importSBML("CDataModel_importSBML", importFile);
 
-static Reg importString("CDataModel_importSBMLFromString", [](Call& c) -> Val {
-  std::string err;
-  if (!readSBML(c.self(), c.rest()[0]->s, err)) return false;
-  return true;
-});
+static Reg importString("CDataModel_importSBMLFromString", [](Call& c) -> Val { return imported(c, c.rest()[0]->s, ""); });
 
 static Reg exportString("CDataModel_exportSBMLToString", [](Call& c) -> Val {
   auto r = c.rest();
-  int level = r.size() > 1 ? (int)r[1]->i : 3, version = r.size() > 2 ? (int)r[2]->i : 1;
+  size_t k = !r.empty() && r[0]->k == 'p';  // the report comes first when it is given
+  int level = r.size() > k ? (int)r[k]->i : 3, version = r.size() > k + 1 ? (int)r[k + 1]->i : 1;
   return writeSBML(c.self(), level, version);
 });
 
@@ -382,7 +402,7 @@ static Reg exportFile("CDataModel_exportSBML", [](Call& c) -> Val {
   bool overwrite = r.size() > 1 && r[1]->i;
   int level = r.size() > 2 ? (int)r[2]->i : 2, version = r.size() > 3 ? (int)r[3]->i : 4;
   if (!overwrite && std::ifstream(name)) return false;
-  std::string s = writeSBML(c.self(), level, version);
+  std::string s = writeSBML(c.self(), level, version, r.size() < 5 || r[4]->i);
   if (s.empty()) return false;
   std::ofstream f(name, std::ios::binary);
   if (!(f << s)) return false;

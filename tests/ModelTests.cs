@@ -44,17 +44,22 @@ public class ModelTests {
     using var dm = Load();
     Assert.Equal(CDataModel.ContentType_SBML, dm.getContentType());
     Assert.Equal(Data("ab.xml"), dm.getSBMLFileName());
+    Assert.Equal(Path.GetDirectoryName(Data("ab.xml")), dm.getReferenceDirectory());
     var a = Find<CMetab>(dm, "A");
     Assert.Equal(1.0, a.getInitialConcentration());
     Assert.Equal("A", a.getSBMLId());
     Assert.Equal(1.0, Find<CReaction>(dm, "R1").getFlux(), 12);  // k1*A*c = 0.5*1*2
     string text = dm.exportSBMLToString(null, 2, 4);
     Assert.Contains("level=\"2\" version=\"4\"", text);
+    Assert.Equal(text, dm.exportSBMLToString(2, 4));
+    Assert.Contains("level=\"3\" version=\"1\"", dm.exportSBMLToString(3, 1));
     using var back = new CDataModel();
     Assert.True(back.importSBMLFromString(text));
     Assert.Equal(2.0, Find<CCompartment>(back, "c").getInitialValue());
     Assert.Equal(0.5, Find<CModelValue>(back, "k1").getInitialValue());
     Assert.Equal(1.0, Find<CReaction>(back, "R1").getFlux(), 12);
+    Assert.True(dm.importSBMLFromString(text));
+    Assert.Equal("", dm.getSBMLFileName());
   }
 
   [Fact]
@@ -75,6 +80,31 @@ public class ModelTests {
       Assert.Contains("decay rate", Find<CModelValue>(m, "kd").getNotes());
       Assert.NotNull(Find<CEvent>(m, "stop"));
     }
+  }
+
+  [Fact]
+  public void SbmlExportKeepsTheMiriamAnnotationAndTheTimeUnit() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Data("annotated.xml")));
+    using var back = new CDataModel();
+    Assert.True(back.importSBMLFromString(dm.exportSBMLToString(null, 3, 1)));
+    Assert.Contains("CHEBI%3A17234", Find<CMetab>(back, "A").getMiriamAnnotation());
+    string again = back.exportSBMLToString(null, 3, 1);
+    Assert.Contains("timeUnits=\"min\"", again);
+    Assert.Contains("multiplier=\"60\"", again);
+  }
+
+  [Fact]
+  public void SbmlImportAndExportFlagsAreHonoured() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Data("annotated.xml"), null, true, false));
+    Assert.Equal("", Find<CMetab>(dm, "A").getMiriamAnnotation());
+    using var ab = Load();
+    Find<CModelValue>(ab, "k1").setStatus(CModelEntity.Status_ASSIGNMENT);
+    string file = Temp();
+    Assert.False(ab.exportSBML(file, true, 3, 1, false));
+    Assert.True(ab.exportSBML(file, true, 3, 1, true));
+    File.Delete(file);
   }
 
   [Fact]
