@@ -413,6 +413,21 @@ static Reg setNewForModel("new_CModelParameterSet__SWIG_4", [](Call& c) -> Val {
   if (m) m->vals["activeSet"] = s;
   return s;
 });
+// A copy's species and compartments know each other, not the source's.
+static Val copySet(Call& c) {
+  Val v = generic(c);
+  if (Obj* s = ptr(v)) compileSet(s);
+  return v;
+}
+static Reg setCopy("new_CModelParameterSet__SWIG_2", copySet);
+static Reg setCopy2("new_CModelParameterSet__SWIG_3", copySet);
+static Val addCopy(Call& c) {
+  Val v = generic(c);
+  if (truth(v)) compileSet(c.self()->children.back());
+  return v;
+}
+static Reg vectorCopy("ModelParameterSetVector_addCopy", addCopy);
+static Reg vectorCopyN("ModelParameterSetVectorN_addCopy", addCopy);
 static Reg setModel("CModelParameterSet_getModel", [](Call& c) -> Val { Obj* m = modelOfSet(c.self()); return m ? Val(m) : Val(); });
 static Reg setActive("CModelParameterSet_isActive", [](Call& c) -> Val { return isActive(c.self()); });
 static Reg setToGroup("CModelParameterSet_toGroup", [](Call& c) -> Val { return c.self(); });
@@ -453,7 +468,9 @@ static void saveParam(std::ostream& out, Obj* p, int depth) {
 
 static std::vector<Obj*> setsOf(Obj* m) {
   std::vector<Obj*> r;
-  for (Obj* c : m->children) if (isA(c, "CModelParameterSet")) r.push_back(c);
+  for (Obj* c : m->children)
+    for (Obj* s : isA(c, "ModelParameterSetVector") ? c->children : std::vector<Obj*>{c})
+      if (isA(s, "CModelParameterSet")) r.push_back(s);
   return r;
 }
 
@@ -470,6 +487,7 @@ static Reg loadSets("CDataModel_loadModelParameterSets", [](Call& c) -> Val {
   std::ifstream in(c.rest()[0]->s);
   if (!m || !in) return false;
   std::vector<Obj*> stack;
+  std::map<std::string, Obj*> read;  // the file's common names carry the ids of the session that wrote it
   std::string line;
   while (std::getline(in, line)) {
     std::vector<std::string> f;
@@ -490,11 +508,16 @@ static Reg loadSets("CDataModel_loadModelParameterSets", [](Call& c) -> Val {
       p->vals["type"] = type;
       p->vals["value"] = strtod(f[4].c_str(), nullptr);
     }
-    if (!f[3].empty()) p->vals["cn"] = f[3];
+    if (!f[3].empty()) { p->vals["cn"] = f[3]; read[f[3]] = p; }
     if (f.size() > 5 && !f[5].empty()) p->vals["globalQuantityCN"] = f[5];
     stack.push_back(p);
   }
   for (Obj* s : setsOf(m)) compileSet(s);
+  // a binding to a global quantity follows the quantity's common name in this model
+  for (auto& e : read) {
+    auto q = read.find(getStr(e.second, "globalQuantityCN"));
+    if (q != read.end()) e.second->vals["globalQuantityCN"] = getStr(q->second, "cn");
+  }
   return true;
 });
 

@@ -100,6 +100,39 @@ public class ParameterSetTests {
   }
 
   [Fact]
+  public void CopiesOfASetAreIndependentOfTheirSource() {
+    using var dm = Load();
+    CModel model = dm.getModel();
+    var source = new CModelParameterSet("source", model);
+    source.createFromModel();
+    var sets = new ModelParameterSetVectorN("sets", model);
+    Assert.True(sets.addCopy(source));
+    foreach (var copy in new[] { new CModelParameterSet(source, model), (CModelParameterSet)sets.get(0) }) {
+      ((CModelParameterCompartment)copy.getModelParameter("c", Compartment)).setValue(4, ParticleNumbers);
+      Assert.Equal(0.5, ((CModelParameterSpecies)copy.getModelParameter("A", Species)).getValue(Concentration), 12);
+    }
+    Assert.Equal(1.0, ((CModelParameterSpecies)source.getModelParameter("A", Species)).getValue(Concentration));
+  }
+
+  [Fact]
+  public void SetsInTheModelsVectorKeepTheirGlobalQuantityBindingThroughAFile() {
+    using var dm = Load("abk.xml");
+    var set = new CModelParameterSet("bound", new ModelParameterSetVectorN("sets", dm.getModel()));
+    set.createFromModel();
+    var k = (CModelParameterReactionParameter)set.getModelParameter("(R1).k", ReactionParameter);
+    using var slider = new CSlider("slider", dm);  // for the common name of k1
+    Assert.True(slider.setSliderObject(dm.findObjectByDisplayName("k1")));
+    k.setGlobalQuantityCN(slider.getSliderObjectCN());
+    string file = Temp(".txt");
+    Assert.True(dm.saveModelParameterSets(file));
+    using var dm2 = Load("abk.xml");
+    Assert.True(dm2.loadModelParameterSets(file));
+    var back = (CModelParameterSet)dm2.getModel().getObject(new CRegisteredCommonName("bound"));
+    Assert.True(back.updateModel());
+    Assert.Equal(0.5, ((CReaction)dm2.findObjectByDisplayName("R1")).getParameterValue("k"));
+  }
+
+  [Fact]
   public void UnknownNamesAndFilesAreReported() {
     using var dm = Load();
     var set = new CModelParameterSet("s", dm.getModel());
