@@ -209,6 +209,7 @@ static Reg getMeta("CUndoData_getMetaDataProperty", [](Call& c) -> Val {
 });
 
 static Reg objectName("CUndoData_getObjectDisplayName", [](Call& c) -> Val { return getStr(c.self(), "objectDisplayName"); });
+static Reg objectCN("CUndoData_getObjectCN", [](Call& c) -> Val { return getStr(c.self(), "objectCN"); });
 static Reg objectType("CUndoData_getObjectType", [](Call& c) -> Val { return getStr(c.self(), "objectType"); });
 static Reg empty("CUndoData_empty", [](Call& c) -> Val {
   return data(c.self(), "oldData")->vals.empty() && data(c.self(), "newData")->vals.empty() &&

@@ -35,6 +35,15 @@ public class UndoTests {
   }
 
   [Fact]
+  public void TheObjectsCommonNameFindsItAgain() {
+    using var dm = Load();
+    var a = (CMetab)dm.findObjectByDisplayName("A");
+    using var data = new CUndoData(CUndoData.Type_CHANGE, Undoable(a));
+    var found = (CDataObject)dm.getObject(new CRegisteredCommonName(data.getObjectCN(true)));
+    Assert.Equal(a.getKey(), found.getKey());
+  }
+
+  [Fact]
   public void RemovalsInsertionsAndObjectsThatAreGone() {
     using var dm = Load();
     var k1 = (CModelValue)dm.findObjectByDisplayName("k1");
