@@ -103,6 +103,32 @@ static double delayOf(Obj* ev) {
   return d;
 }
 
+// A math event compiled from an event of the model takes its trigger, delay and assignments, and its
+// disabled flag is the one of the event that the time course reads.
+static bool compileFrom(Obj* s, Obj* e, Obj* k) {
+  if (!s || !e) return false;
+  s->vals["trigger"] = e->vals["trigger"];
+  s->vals["delay"] = e->vals["delay"];
+  s->lists["Assignment"] = e->lists["Assignment"];
+  s->vals["container"] = k;
+  s->vals["event"] = e;
+  return true;
+}
+static Reg compileEvent("CMathEvent_compile__SWIG_0", [](Call& c) -> Val { return compileFrom(c.self(), c.objArg(0), c.objArg(1)); });
+static Reg allocateEvent("CMathEvent_allocate", [](Call& c) -> Val { compileFrom(c.objArg(0), c.objArg(1), c.objArg(2)); return Val(); });
+static Reg compileTrigger("CMathEvent_CTrigger_compile", [](Call& c) -> Val {
+  Obj* e = c.objArg(0);
+  if (!e) return false;
+  Obj* ev = c.self()->parent ? c.self()->parent : c.self();
+  ev->vals["trigger"] = e->vals["trigger"];
+  ev->vals["container"] = c.objArg(1);
+  return true;
+});
+static Reg setDisabled("CMathEvent_setDisabled", [](Call& c) -> Val {
+  for (Obj* o : {c.self(), ptr(c.self()->vals["event"])}) if (o) o->vals["disabled"] = c.rest()[0]->i != 0;
+  return Val();
+});
+
 static Reg calculationTime("CMathEvent_getCalculationTime", [](Call& c) -> Val {
   Obj* ev = c.self();
   return ev->vals.count("calculationTime") ? num(ev->vals["calculationTime"]) : modelTime(eventModel(c));

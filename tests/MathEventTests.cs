@@ -19,6 +19,25 @@ public class MathEventTests {
   }
 
   [Fact]
+  public void AMathEventCompiledFromTheModelsEventFiresAndDisablesIt() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")));
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
+    var stop = (CEvent)dm.findObjectByDisplayName("stop");
+    using var ev = new CMathEvent();
+    Assert.True(ev.compile(stop, task.getMathContainer()));
+    ev.setDisabled(true);
+    Assert.True(task.processStart(true));
+    Assert.True(task.processStep(2));
+    Assert.Equal(Math.Exp(-1), ((CMetab)dm.findObjectByDisplayName("A")).getConcentration(), 3);  // k1 stays 0.5
+    using var other = new CMathEvent();
+    Assert.True(other.getTrigger().compile(stop, task.getMathContainer()));
+    Assert.True(other.getTrigger().isTrue());  // t >= 1 at t = 2
+    ev.fire(false);
+    Assert.Equal(0.0, ((CModelValue)dm.findObjectByDisplayName("k1")).getValue());
+  }
+
+  [Fact]
   public void TriggerDelayAndTimesFollowTheExpressions() {
     using var dm = new CDataModel();
     Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")));
