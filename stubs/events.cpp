@@ -167,7 +167,7 @@ static Reg rootToggle("CMathEvent_CTrigger_CRootProcessor_toggle", [](Call& c) -
   bool equality = r.size() > 1 ? r[1]->i != 0 : truth(s->vals["mEquality"]);
   // an equality root is true at the root itself, an inequality one only past it
   if (equality == truth(s->vals["mEquality"])) s->vals["true"] = !truth(s->vals["true"]);
-  s->vals["toggleTime"] = r[0]->d;
+  s->vals["mLastToggleTime"] = r[0]->d;
   return Val();
 });
 

@@ -54,4 +54,11 @@ public class MathEventTests {
     ev.setTriggerExpression("A >", container);
     Assert.False(ev.getTrigger().isTrue());
   }
+
+  [Fact]
+  public void ARootRemembersWhenItLastToggled() {
+    using var root = new CMathEvent.CTrigger.CRootProcessor();
+    root.toggle(2.5);
+    Assert.Equal(2.5, root.mLastToggleTime);
+  }
 }
