@@ -26,7 +26,8 @@ void eventsStart(Obj* m) {
   for (Obj* ev : m->lists["Event"]) {
     bool t = false;
     condition(m, getStr(ev, "trigger"), t);
-    ev->vals["triggered"] = t;
+    // a trigger whose initial value is false (SBML) fires in the first step when it is true at the start
+    ev->vals["triggered"] = t && truth(ev->vals.count("triggerInitialValue") ? ev->vals["triggerInitialValue"] : Val(true));
     ev->vals.erase("executionTime");
   }
 }

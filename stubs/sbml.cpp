@@ -180,6 +180,7 @@ static Obj* importModel(Model* sm, Obj* dm) {
     Obj* o = entity(m, "Event", "CEvent", ev, ev->getName());
     o->vals.erase("status");
     if (ev->isSetTrigger()) o->vals["trigger"] = formula(ev->getTrigger()->getMath());
+    if (ev->isSetTrigger() && ev->getTrigger()->isSetInitialValue()) o->vals["triggerInitialValue"] = ev->getTrigger()->getInitialValue();
     if (ev->isSetDelay()) o->vals["delay"] = formula(ev->getDelay()->getMath());
     for (unsigned j = 0; j < ev->getNumEventAssignments(); ++j) {
       EventAssignment* a = ev->getEventAssignment(j);

@@ -5,6 +5,7 @@
 #include <fstream>
 #include <sstream>
 
+#include "events.h"
 #include "model.h"
 #include "output.h"
 #include "simulate.h"
@@ -188,6 +189,7 @@ static Obj* start(Obj* t, bool useInitialValues, bool ignoreSteadyState, bool pr
   Obj* p = problemOf(t);
   if (truth(p->vals["startInSteadyState"]) && !ignoreSteadyState && !steadyState(m))
     return taskFail(t, "No steady state to start from was reached."), nullptr;
+  eventsStart(m);
   clearSeries(timeSeriesOf(t), m);
   double t0 = modelTime(m);
   t->vals["startTime"] = t0;

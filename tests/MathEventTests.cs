@@ -19,6 +19,21 @@ public class MathEventTests {
   }
 
   [Fact]
+  public void AnEventTrueAtTheStartFiresOnlyWhenItsTriggersInitialValueIsFalse() {
+    string xml = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")).Replace("<geq/>", "<leq/>");
+    foreach (var (initial, a) in new[] { ("true", Math.Exp(-1)), ("false", 1.0) }) {  // t <= 1 sets k1 = 0
+      using var dm = new CDataModel();
+      Assert.True(dm.importSBMLFromString(xml.Replace("initialValue=\"false\"", $"initialValue=\"{initial}\"")));
+      var task = (CTrajectoryTask)dm.getTask("Time-Course");
+      var problem = (CTrajectoryProblem)task.getProblem();
+      problem.setDuration(2);
+      problem.setStepNumber(20);
+      Assert.True(task.process(true));
+      Assert.Equal(a, task.getTimeSeries().getConcentrationData(20, 1), 2);
+    }
+  }
+
+  [Fact]
   public void AMathEventCompiledFromTheModelsEventFiresAndDisablesIt() {
     using var dm = new CDataModel();
     Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")));
