@@ -180,6 +180,7 @@ static Obj* importModel(Model* sm, Obj* dm) {
     Obj* o = entity(m, "Event", "CEvent", ev, ev->getName());
     o->vals.erase("status");
     if (ev->isSetTrigger()) o->vals["trigger"] = formula(ev->getTrigger()->getMath());
+    if (ev->isSetTrigger() && ev->getTrigger()->isSetInitialValue()) o->vals["triggerInitialValue"] = ev->getTrigger()->getInitialValue();
     if (ev->isSetDelay()) o->vals["delay"] = formula(ev->getDelay()->getMath());
     for (unsigned j = 0; j < ev->getNumEventAssignments(); ++j) {
       EventAssignment* a = ev->getEventAssignment(j);
@@ -349,7 +350,7 @@ std::string writeSBML(Obj* dm, int level, int version, bool incomplete) {
     annotate(ev, o);
     if (level > 2) ev->setUseValuesFromTriggerTime(true);
     Trigger* t = ev->createTrigger();
-    if (level > 2) { t->setInitialValue(true); t->setPersistent(true); }
+    if (level > 2) { t->setInitialValue(getNum(o, "triggerInitialValue", 1) != 0); t->setPersistent(true); }
     if (ASTNode* n = toMath(m, nullptr, getStr(o, "trigger"))) { t->setMath(n); delete n; }
     if (!getStr(o, "delay").empty())
       if (ASTNode* n = toMath(m, nullptr, getStr(o, "delay"))) { ev->createDelay()->setMath(n); delete n; }

@@ -5,6 +5,7 @@
 #include <fstream>
 #include <sstream>
 
+#include "events.h"
 #include "model.h"
 #include "output.h"
 #include "simulate.h"
@@ -197,6 +198,7 @@ static Obj* start(Obj* t, bool useInitialValues, bool ignoreSteadyState, bool pr
     return taskFail(t, "No steady state to start from was reached."), nullptr;
   getState(m, x);
   setState(m, x, t0);  // the steady state, at the start time
+  eventsStart(m);
   clearSeries(timeSeriesOf(t), m);
   t->vals["startTime"] = t0;
   if (Obj* l = callBackOf(t)) t->vals["progressHandle"] = progressAdd(l, "Time", t0, t0 + getNum(p, "duration"));

@@ -19,6 +19,41 @@ public class MathEventTests {
   }
 
   [Fact]
+  public void AnEventTrueAtTheStartFiresOnlyWhenItsTriggersInitialValueIsFalse() {
+    string xml = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")).Replace("<geq/>", "<leq/>");
+    foreach (var (initial, a) in new[] { ("true", Math.Exp(-1)), ("false", 1.0) }) {  // t <= 1 sets k1 = 0
+      using var dm = new CDataModel();
+      Assert.True(dm.importSBMLFromString(xml.Replace("initialValue=\"false\"", $"initialValue=\"{initial}\"")));
+      Assert.Contains($"initialValue=\"{initial}\"", dm.exportSBMLToString(3, 1));  // export writes what import read
+      var task = (CTrajectoryTask)dm.getTask("Time-Course");
+      var problem = (CTrajectoryProblem)task.getProblem();
+      problem.setDuration(2);
+      problem.setStepNumber(20);
+      Assert.True(task.process(true));
+      Assert.Equal(a, task.getTimeSeries().getConcentrationData(20, 1), 2);
+    }
+  }
+
+  [Fact]
+  public void AMathEventCompiledFromTheModelsEventFiresAndDisablesIt() {
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")));
+    var task = (CTrajectoryTask)dm.getTask("Time-Course");
+    var stop = (CEvent)dm.findObjectByDisplayName("stop");
+    using var ev = new CMathEvent();
+    Assert.True(ev.compile(stop, task.getMathContainer()));
+    ev.setDisabled(true);
+    Assert.True(task.processStart(true));
+    Assert.True(task.processStep(2));
+    Assert.Equal(Math.Exp(-1), ((CMetab)dm.findObjectByDisplayName("A")).getConcentration(), 3);  // k1 stays 0.5
+    using var other = new CMathEvent();
+    Assert.True(other.getTrigger().compile(stop, task.getMathContainer()));
+    Assert.True(other.getTrigger().isTrue());  // t >= 1 at t = 2
+    ev.fire(false);
+    Assert.Equal(0.0, ((CModelValue)dm.findObjectByDisplayName("k1")).getValue());
+  }
+
+  [Fact]
   public void TriggerDelayAndTimesFollowTheExpressions() {
     using var dm = new CDataModel();
     Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "event.xml")));
@@ -34,5 +69,12 @@ public class MathEventTests {
     Assert.Equal(ev.getCalculationTime() + 2, ev.getExecutionTime(), 12);
     ev.setTriggerExpression("A >", container);
     Assert.False(ev.getTrigger().isTrue());
+  }
+
+  [Fact]
+  public void ARootRemembersWhenItLastToggled() {
+    using var root = new CMathEvent.CTrigger.CRootProcessor();
+    root.toggle(2.5);
+    Assert.Equal(2.5, root.mLastToggleTime);
   }
 }
