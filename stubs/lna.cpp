@@ -133,6 +133,12 @@ static RegRun lnaRun(4, [](Obj* t, Obj* m) {
                taskSteadyState(t, m, getNum(method, "steadyStateResolution", 1e-12));
   method->vals["steadyStateStatus"] = found ? 1LL : 0LL;
   if (!found) return false;
+  if (Obj* l = callBackOf(t)) {
+    long long h = progressAdd(l, "Linear noise approximation", 0, 1);
+    bool go = progressSet(l, h, 0);
+    progressFinish(l, h);
+    if (!go) return taskFail(t, "The task was stopped.");
+  }
   return lna(t, m);
 });
 

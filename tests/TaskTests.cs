@@ -85,6 +85,9 @@ public class TaskTests {
       Assert.False(task.process(true));
       Assert.Contains("stopped", task.getProcessError());
     }
+    var lna = dm.getTask("Linear Noise Approximation");
+    ((CLNAProblem)lna.getProblem()).setSteadyStateRequested(false);
+    Assert.False(lna.process(true));  // without a steady-state search too
   }
 
   [Fact]
