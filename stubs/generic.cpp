@@ -258,10 +258,10 @@ static Val getter(Call& c, Obj* s, const std::string& x) {
   if (it != s->vals.end() && !std::holds_alternative<std::monostate>(it->second)) {
     if (c.ret == 'p') {
       if (Obj* o = ptr(it->second)) return o;
+      if (!std::holds_alternative<Obj*>(it->second)) return none(c);  // a stored value is not replaced
     } else if (!std::holds_alternative<Obj*>(it->second)) {
       return it->second;
     }
-    if (c.ret == 'p' && !std::holds_alternative<Obj*>(it->second)) return none(c);
   }
   if (c.ret == 'p' && !c.hint.empty()) return sub(s, k, c.hint);
   return none(c);

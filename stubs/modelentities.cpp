@@ -26,7 +26,6 @@ static Reg getCR("CMetab_getConcentrationRate", [](Call& c) -> Val { refresh(c.s
 static Reg setC("CMetab_setConcentration", [](Call& c) -> Val { setValueOf(ref(c.self(), "concentration"), num0(c)); refresh(c.self()); return Val(); });
 static Reg setIC("CMetab_setInitialConcentration", [](Call& c) -> Val { setValueOf(ref(c.self(), "initialConcentration"), num0(c)); refresh(c.self()); return Val(); });
 static Reg valueObj("CModelEntity_getValueObject", [](Call& c) -> Val { return ref(c.self(), "value"); });
-static Reg metabValueObj("CMetab_getValueObject", [](Call& c) -> Val { return ref(c.self(), "value"); });
 static Reg isFixed("CModelEntity_isFixed", [](Call& c) -> Val { return getNum(c.self(), "status") == 0; });
 static Reg entModel("CModelEntity_getModel", [](Call& c) -> Val { return modelOf(c.self()); });
 

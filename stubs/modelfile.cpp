@@ -150,11 +150,6 @@ bool loadDataModel(Obj* dm, const std::string& text) {
 
 // ---------------------------------------------------------------- CDataModel calls
 
-static std::string dirOf(const std::string& file) {
-  auto s = file.rfind('/');
-  return s == std::string::npos ? std::string(".") : file.substr(0, s);
-}
-
 // Own format or SBML, by what the text holds.
 static bool loadText(Obj* dm, const std::string& text, const std::string& file, const std::string& dir) {
   std::string err;

@@ -247,29 +247,23 @@ std::string writeSBML(Obj* dm, int level, int version, bool incomplete) {
   std::set<std::string> used;
   sm->setId(unique(used, m));
   annotate(sm, m);
-  std::string qu = getStr(m, "quantityUnit", "mole");
-  if (qu != "mole" && qu != "item" && SyntaxChecker::isValidSBMLSId(qu)) {
+  auto define = [&](const std::string& id, UnitKind_t kind, double multiplier) {  // a unit of one base unit
     UnitDefinition* d = sm->createUnitDefinition();
-    d->setId(level > 2 ? qu : "substance");
+    d->setId(id);
     Unit* u = d->createUnit();
-    u->setKind(UNIT_KIND_MOLE);
+    u->setKind(kind);
     u->setExponent(1);
     u->setScale(0);
-    u->setMultiplier(quantityFactor(m) / 6.02214076e23);
-  }
+    u->setMultiplier(multiplier);
+  };
+  std::string qu = getStr(m, "quantityUnit", "mole");
+  if (qu != "mole" && qu != "item" && SyntaxChecker::isValidSBMLSId(qu))
+    define(level > 2 ? qu : "substance", UNIT_KIND_MOLE, quantityFactor(m) / 6.02214076e23);
   if (level > 2) sm->setSubstanceUnits(qu);
   std::string tu = getStr(m, "timeUnit", "second");
   const UnitRec* t = findUnit(m, tu);
   if (level > 2) sm->setTimeUnits(t ? tu : "second");
-  if (level > 2 && t && !baseUnits.count(tu)) {
-    UnitDefinition* d = sm->createUnitDefinition();
-    d->setId(tu);
-    Unit* u = d->createUnit();
-    u->setKind(UNIT_KIND_SECOND);
-    u->setExponent(1);
-    u->setScale(0);
-    u->setMultiplier(t->factor);
-  }
+  if (level > 2 && t && !baseUnits.count(tu)) define(tu, UNIT_KIND_SECOND, t->factor);
   for (Obj* o : entities(m)) unique(used, o);
   for (Obj* r : m->lists["Reaction"]) unique(used, r);
   for (Obj* e : m->lists["Event"]) unique(used, e);
@@ -376,8 +370,7 @@ static bool imported(Call& c, const std::string& text, const std::string& name) 
   if (!readSBML(c.self(), text, err)) return false;
   c.self()->vals["sBMLFileName"] = name;
   c.self()->vals["fileName"] = std::string();
-  auto slash = name.rfind('/');
-  c.self()->vals["referenceDirectory"] = name.empty() ? "" : slash == std::string::npos ? "." : name.substr(0, slash);
+  c.self()->vals["referenceDirectory"] = name.empty() ? "" : dirOf(name);
   if (const Arg* a = c.arg("importMiriam"))
     if (!a->i) for (Obj* o : allObjects(modelOf(c.self()))) o->vals.erase("miriamAnnotation");
   return true;

@@ -312,11 +312,6 @@ static Fetch near(const std::string& dir) {
   };
 }
 
-static std::string dirOf(const std::string& f) {
-  auto s = f.rfind('/');
-  return s == std::string::npos ? "" : f.substr(0, s);
-}
-
 static Reg importText("CDataModel_importSEDMLFromString", [](Call& c) -> Val {
   const Arg* t = c.arg("sedmlDocumentText");
   const Arg* d = c.arg("referenceDir");

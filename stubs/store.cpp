@@ -47,6 +47,11 @@ bool readFile(const std::string& path, std::string& text) {
   return true;
 }
 
+std::string dirOf(const std::string& file) {
+  auto s = file.rfind('/');
+  return s == std::string::npos ? std::string(".") : file.substr(0, s);
+}
+
 char* managedString(const std::string& s) {
   return stringCb ? stringCb(s.c_str()) : strdup(s.c_str());
 }

@@ -60,6 +60,7 @@ enum Error { Application, Arithmetic, DivideByZero, IndexOutOfRange, InvalidCast
 void raise(Error kind, const std::string& message, const std::string& param = "");
 char* managedString(const std::string& s);
 bool readFile(const std::string& path, std::string& text);
+std::string dirOf(const std::string& file);  // the directory of a file, "." when it names none
 
 struct Arg {
   char k;            // p pointer, s string, b bool, i int, u uint, d double
