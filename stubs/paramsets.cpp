@@ -488,6 +488,7 @@ static Reg loadSets("CDataModel_loadModelParameterSets", [](Call& c) -> Val {
   if (!m || !in) return false;
   std::vector<Obj*> stack;
   std::map<std::string, Obj*> read;  // the file's common names carry the ids of the session that wrote it
+  std::vector<Obj*> loaded;
   std::string line;
   while (std::getline(in, line)) {
     std::vector<std::string> f;
@@ -508,15 +509,15 @@ static Reg loadSets("CDataModel_loadModelParameterSets", [](Call& c) -> Val {
       p->vals["type"] = type;
       p->vals["value"] = strtod(f[4].c_str(), nullptr);
     }
-    if (!f[3].empty()) { p->vals["cn"] = f[3]; read[f[3]] = p; }
+    if (!f[3].empty()) { p->vals["cn"] = f[3]; read[f[3]] = p; loaded.push_back(p); }
     if (f.size() > 5 && !f[5].empty()) p->vals["globalQuantityCN"] = f[5];
     stack.push_back(p);
   }
   for (Obj* s : setsOf(m)) compileSet(s);
   // a binding to a global quantity follows the quantity's common name in this model
-  for (auto& e : read) {
-    auto q = read.find(getStr(e.second, "globalQuantityCN"));
-    if (q != read.end()) e.second->vals["globalQuantityCN"] = getStr(q->second, "cn");
+  for (Obj* p : loaded) {
+    auto q = read.find(getStr(p, "globalQuantityCN"));
+    if (q != read.end()) p->vals["globalQuantityCN"] = getStr(q->second, "cn");
   }
   return true;
 });

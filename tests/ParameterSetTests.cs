@@ -117,8 +117,10 @@ public class ParameterSetTests {
   [Fact]
   public void SetsInTheModelsVectorKeepTheirGlobalQuantityBindingThroughAFile() {
     using var dm = Load("abk.xml");
-    var set = new CModelParameterSet("bound", new ModelParameterSetVectorN("sets", dm.getModel()));
+    var sets = new ModelParameterSetVectorN("sets", dm.getModel());
+    var set = new CModelParameterSet("bound", sets);
     set.createFromModel();
+    new CModelParameterSet("later", sets).createFromModel();  // the bound set is not the file's last
     var k = (CModelParameterReactionParameter)set.getModelParameter("(R1).k", ReactionParameter);
     using var slider = new CSlider("slider", dm);  // for the common name of k1
     Assert.True(slider.setSliderObject(dm.findObjectByDisplayName("k1")));
