@@ -111,7 +111,7 @@ public class BiologicalDescriptionVector : CDataContainer {
   }
 
   public virtual bool addAndOwn(CBiologicalDescription DISOWN) {
-    bool ret = COPASIPINVOKE.BiologicalDescriptionVector_addAndOwn(swigCPtr, CBiologicalDescription.getCPtr(DISOWN));
+    bool ret = COPASIPINVOKE.BiologicalDescriptionVector_addAndOwn(swigCPtr, CBiologicalDescription.swigRelease(DISOWN));
     return ret;
   }
 

@@ -41,7 +41,7 @@ public class CLGraphicalObject : CLBase {
   }
   public virtual CLGraphicalObject clone() {
     IntPtr cPtr = COPASIPINVOKE.CLGraphicalObject_clone(swigCPtr);
-    CLGraphicalObject ret = (cPtr == IntPtr.Zero) ? null : new CLGraphicalObject(cPtr, false);
+    CLGraphicalObject ret = (cPtr == IntPtr.Zero) ? null : new CLGraphicalObject(cPtr, true);
     return ret;
   }
 }

@@ -73,12 +73,12 @@ public class CLMetabGlyph : CLGraphicalObject {
   }
 
   /// <summary>
-  /// The copy is wrapped as CLGraphicalObject, not CLMetabGlyph, so a cast back fails. It is also
-  /// built with ownership false, so disposing it never deletes the copy.
+  /// The copy is wrapped as CLGraphicalObject, not CLMetabGlyph, so a cast back fails. The wrapper
+  /// owns the copy, so disposing it deletes the copy.
   /// </summary>
   public override CLGraphicalObject clone() {
     IntPtr cPtr = COPASIPINVOKE.CLMetabGlyph_clone(swigCPtr);
-    CLGraphicalObject ret = (cPtr == IntPtr.Zero) ? null : new CLGraphicalObject(cPtr, false);
+    CLGraphicalObject ret = (cPtr == IntPtr.Zero) ? null : new CLGraphicalObject(cPtr, true);
     return ret;
   }
 

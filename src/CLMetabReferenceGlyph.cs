@@ -120,12 +120,12 @@ public class CLMetabReferenceGlyph : CLGlyphWithCurve {
   }
 
   /// <summary>
-  /// Wrapped as CLGraphicalObject with ownership false: a cast to CLMetabReferenceGlyph fails, and
-  /// disposing it never deletes the copy.
+  /// Wrapped as CLGraphicalObject with ownership: a cast to CLMetabReferenceGlyph fails, and
+  /// disposing it deletes the copy.
   /// </summary>
   public override CLGraphicalObject clone() {
     IntPtr cPtr = COPASIPINVOKE.CLMetabReferenceGlyph_clone(swigCPtr);
-    CLGraphicalObject ret = (cPtr == IntPtr.Zero) ? null : new CLGraphicalObject(cPtr, false);
+    CLGraphicalObject ret = (cPtr == IntPtr.Zero) ? null : new CLGraphicalObject(cPtr, true);
     return ret;
   }
 

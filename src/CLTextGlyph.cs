@@ -109,12 +109,12 @@ public class CLTextGlyph : CLGraphicalObject {
   }
 
   /// <summary>
-  /// The copy is wrapped with ownership false, so disposing the returned wrapper does not delete
-  /// it. It is also typed as the base CLGraphicalObject.
+  /// The copy belongs to the returned wrapper, so disposing it deletes the copy. It is typed as the
+  /// base CLGraphicalObject.
   /// </summary>
   public override CLGraphicalObject clone() {
     IntPtr cPtr = COPASIPINVOKE.CLTextGlyph_clone(swigCPtr);
-    CLGraphicalObject ret = (cPtr == IntPtr.Zero) ? null : new CLGraphicalObject(cPtr, false);
+    CLGraphicalObject ret = (cPtr == IntPtr.Zero) ? null : new CLGraphicalObject(cPtr, true);
     return ret;
   }
 }

@@ -111,7 +111,7 @@ public class GradientStopVector : CDataContainer {
   }
 
   public virtual bool addAndOwn(CLGradientStop DISOWN) {
-    bool ret = COPASIPINVOKE.GradientStopVector_addAndOwn(swigCPtr, CLGradientStop.getCPtr(DISOWN));
+    bool ret = COPASIPINVOKE.GradientStopVector_addAndOwn(swigCPtr, CLGradientStop.swigRelease(DISOWN));
     return ret;
   }
 

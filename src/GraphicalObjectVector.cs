@@ -111,7 +111,7 @@ public class GraphicalObjectVector : CDataContainer {
   }
 
   public virtual bool addAndOwn(CLGraphicalObject DISOWN) {
-    bool ret = COPASIPINVOKE.GraphicalObjectVector_addAndOwn(swigCPtr, CLGraphicalObject.getCPtr(DISOWN));
+    bool ret = COPASIPINVOKE.GraphicalObjectVector_addAndOwn(swigCPtr, CLGraphicalObject.swigRelease(DISOWN));
     return ret;
   }
 

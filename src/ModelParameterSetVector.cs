@@ -110,7 +110,7 @@ public class ModelParameterSetVector : CDataContainer {
   }
 
   public virtual bool addAndOwn(CModelParameterSet DISOWN) {
-    bool ret = COPASIPINVOKE.ModelParameterSetVector_addAndOwn(swigCPtr, CModelParameterSet.getCPtr(DISOWN));
+    bool ret = COPASIPINVOKE.ModelParameterSetVector_addAndOwn(swigCPtr, CModelParameterSet.swigRelease(DISOWN));
     return ret;
   }
 

@@ -111,7 +111,7 @@ public class TextGlyphVector : CDataContainer {
   }
 
   public virtual bool addAndOwn(CLTextGlyph DISOWN) {
-    bool ret = COPASIPINVOKE.TextGlyphVector_addAndOwn(swigCPtr, CLTextGlyph.getCPtr(DISOWN));
+    bool ret = COPASIPINVOKE.TextGlyphVector_addAndOwn(swigCPtr, CLTextGlyph.swigRelease(DISOWN));
     return ret;
   }
 

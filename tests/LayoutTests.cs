@@ -36,6 +36,12 @@ public class LayoutTests {
     Assert.Equal("Glucose", label.getText());
     label.clearText();
     Assert.False(label.isTextSet());
+
+    // a clone belongs to its caller: disposing it frees the copy
+    CLGraphicalObject copy = label.clone();
+    var copied = new CLGraphicalObject(CLGraphicalObject.getCPtr(copy).Handle, false);
+    copy.Dispose();
+    Assert.Throws<NullReferenceException>(() => copied.moveBy(new CLPoint(1, 1)));
   }
 
   [Fact]

@@ -16,6 +16,12 @@ public class WrapperTests {
     using var dm = new CDataModel();
     dm.newModel();
     Assert.Throws<ApplicationException>(() => CModel.swigRelease(dm.getModel()));
+    // a vector that takes an element over keeps it when the element's wrapper goes
+    using var list = new ModelParameterSetVectorN("sets");
+    var taken = new CModelParameterSet("taken");
+    Assert.True(list.addAndOwn(taken));
+    taken.Dispose();
+    Assert.Equal(1u, list.size());
   }
 
   [Fact]
