@@ -16,7 +16,7 @@ decls = decl.findall(open(os.path.join(src, 'COPASIP.cs')).read())
 parents, names, hints, checks = {}, {}, {}, set()
 call = re.compile(r'COPASIPINVOKE\.(\w+)\(')
 for f in sorted(glob.glob(os.path.join(src, '*.cs'))):
-    if f.endswith('P.3.cs') or f.endswith('COPASIP.cs'):
+    if f.endswith('OlderBinding.cs') or f.endswith('COPASIP.cs'):
         continue
     text = open(f, encoding='utf-8').read()
     for m in re.finditer(r'\bclass\s+(\w+)\s*:\s*([\w.]+)', text):

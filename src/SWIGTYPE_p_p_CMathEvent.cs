@@ -1,0 +1,27 @@
+namespace org.WELTAVEX {
+  using System;
+  using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque handle for SWIGTYPE_p_p_CMathEvent. A null wrapper is passed as a zero pointer.
+/// </summary>
+public class SWIGTYPE_p_p_CMathEvent {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_p_CMathEvent(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_CMathEvent() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_p_CMathEvent obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  internal static HandleRef swigRelease(SWIGTYPE_p_p_CMathEvent obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+}

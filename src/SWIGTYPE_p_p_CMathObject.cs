@@ -1,0 +1,22 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace org.WELTAVEX {
+
+  public class SWIGTYPE_p_p_CMathObject {
+    private HandleRef swigCPtr;
+
+    internal SWIGTYPE_p_p_CMathObject(IntPtr cPtr, bool futureUse) {
+      swigCPtr = new HandleRef(this, cPtr);
+    }
+
+    protected SWIGTYPE_p_p_CMathObject() {
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+    }
+
+    internal static HandleRef getCPtr(SWIGTYPE_p_p_CMathObject obj) {
+      return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+    }
+  }
+
+}

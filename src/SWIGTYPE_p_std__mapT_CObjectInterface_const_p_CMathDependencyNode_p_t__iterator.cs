@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace org.WELTAVEX {
+
+  /// <summary>
+  /// An iterator handle points into a native map. It stays usable only while that map and the
+  /// element it refers to exist.
+  /// </summary>
+  public class SWIGTYPE_p_std__mapT_CObjectInterface_const_p_CMathDependencyNode_p_t__iterator {
+    private HandleRef swigCPtr;
+
+    internal SWIGTYPE_p_std__mapT_CObjectInterface_const_p_CMathDependencyNode_p_t__iterator(IntPtr cPtr, bool futureUse) {
+      swigCPtr = new HandleRef(this, cPtr);
+    }
+
+    protected SWIGTYPE_p_std__mapT_CObjectInterface_const_p_CMathDependencyNode_p_t__iterator() {
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+    }
+
+    internal static HandleRef getCPtr(SWIGTYPE_p_std__mapT_CObjectInterface_const_p_CMathDependencyNode_p_t__iterator obj) {
+      return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+    }
+  }
+
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace org.WELTAVEX {
+
+  public class SWIGTYPE_p_std__setT_CWeltavexObject_const_p_t {
+    private HandleRef swigCPtr;
+
+    internal SWIGTYPE_p_std__setT_CWeltavexObject_const_p_t(IntPtr cPtr, bool futureUse) {
+      swigCPtr = new HandleRef(this, cPtr);
+    }
+
+    protected SWIGTYPE_p_std__setT_CWeltavexObject_const_p_t() {
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+    }
+
+    internal static HandleRef getCPtr(SWIGTYPE_p_std__setT_CWeltavexObject_const_p_t obj) {
+      return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+    }
+  }
+
+}
