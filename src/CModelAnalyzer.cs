@@ -25,8 +25,8 @@ namespace org.WELTAVEX {
         /// zero handle.
         /// </summary>
         internal static HandleRef swigRelease(CModelAnalyzer obj) {
-            if ((obj != null)) {
-                if ((obj.swigCMemOwn == false)) {
+            if (obj != null) {
+                if (!obj.swigCMemOwn) {
                     throw new System.ApplicationException("Cannot release ownership as memory is not owned");
                 }
                 HandleRef ptr = obj.swigCPtr;
@@ -52,8 +52,8 @@ namespace org.WELTAVEX {
             // The lock keeps the finalizer and an explicit Dispose from deleting twice. The zeroed
             // handle makes later calls do nothing.
             lock(this) {
-                if ((swigCPtr.Handle != IntPtr.Zero)) {
-                    if ((swigCMemOwn == true)) {
+                if (swigCPtr.Handle != IntPtr.Zero) {
+                    if (swigCMemOwn) {
                         swigCMemOwn = false;
                         COPASIPINVOKE.delete_CModelAnalyzer(swigCPtr);
                     }

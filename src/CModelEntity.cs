@@ -44,8 +44,8 @@ namespace org.WELTAVEX {
         }
         
         internal static HandleRef swigRelease(CModelEntity obj) {
-            if ((obj != null)) {
-                if ((obj.swigCMemOwn == false)) {
+            if (obj != null) {
+                if (!obj.swigCMemOwn) {
                     throw new System.ApplicationException("Cannot release ownership as memory is not owned");
                 }
                 HandleRef ptr = obj.swigCPtr;
@@ -65,8 +65,8 @@ namespace org.WELTAVEX {
         /// </summary>
         protected override void Dispose(bool disposing) {
             lock(this) {
-                if ((swigCPtr.Handle != IntPtr.Zero)) {
-                    if ((swigCMemOwn == true)) {
+                if (swigCPtr.Handle != IntPtr.Zero) {
+                    if (swigCMemOwn) {
                         swigCMemOwn = false;
                         COPASIPINVOKE.delete_CModelEntity(swigCPtr);
                     }

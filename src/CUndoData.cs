@@ -525,10 +525,10 @@ public class CUndoData : IDisposable {
   /// <summary>
   /// Type___SIZE (3) is one past the last of the three values 0, 1 and 2.
   /// </summary>
-  public const int Type_INSERT = (int)0;
-  public const int Type_CHANGE = (int)1;
-  public const int Type_REMOVE = (int)2;
-  public const int Type___SIZE = (int)3;
+  public const int Type_INSERT = 0;
+  public const int Type_CHANGE = 1;
+  public const int Type_REMOVE = 2;
+  public const int Type___SIZE = 3;
 }
 
 }

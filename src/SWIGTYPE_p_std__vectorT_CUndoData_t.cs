@@ -23,7 +23,7 @@ public class SWIGTYPE_p_std__vectorT_CUndoData_t {
   /// object unchanged.
   /// </summary>
   internal static HandleRef swigRelease(SWIGTYPE_p_std__vectorT_CUndoData_t obj) {
-    return ((obj != null)) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
   }
 }
 

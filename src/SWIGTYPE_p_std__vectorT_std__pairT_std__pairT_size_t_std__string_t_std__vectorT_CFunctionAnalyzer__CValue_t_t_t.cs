@@ -26,7 +26,7 @@ public class SWIGTYPE_p_std__vectorT_std__pairT_std__pairT_size_t_std__string_t_
   }
 
   internal static HandleRef swigRelease(SWIGTYPE_p_std__vectorT_std__pairT_std__pairT_size_t_std__string_t_std__vectorT_CFunctionAnalyzer__CValue_t_t_t obj) {
-    return ((obj != null)) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
   }
 }
 

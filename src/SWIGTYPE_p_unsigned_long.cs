@@ -23,7 +23,7 @@ public class SWIGTYPE_p_unsigned_long {
   }
 
   internal static HandleRef swigRelease(SWIGTYPE_p_unsigned_long obj) {
-    return ((obj != null)) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
   }
 }
 

@@ -22,7 +22,7 @@ public class SWIGTYPE_p_void {
   }
 
   internal static HandleRef swigRelease(SWIGTYPE_p_void obj) {
-    return ((obj != null)) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
+    return (obj != null) ? obj.swigCPtr : new HandleRef(null, IntPtr.Zero);
   }
 }
 
