@@ -10,7 +10,7 @@ public class CommonNameTests {
   delegate void RenameFn(IntPtr oldCN, IntPtr newCN);
 
   [Fact]
-  public void J20_RenamesReachTheRegisteredHandlersWhileEnabled() {
+  public void RenamesReachTheRegisteredHandlersWhileEnabled() {
     var seen = new List<(string Old, string New)>();
     RenameFn fn = (o, n) => seen.Add((Marshal.PtrToStringUTF8(o), Marshal.PtrToStringUTF8(n)));
     var method = new SWIGTYPE_p_f_r_q_const__std__string_r_q_const__std__string__void(Marshal.GetFunctionPointerForDelegate(fn), false);

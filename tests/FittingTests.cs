@@ -11,7 +11,7 @@ public class FittingTests {
   }
 
   [Fact]
-  public void J13_StatisticsOfShippedData() {
+  public void StatisticsOfShippedData() {
     using var dm = Load();
     var set = (CExperimentSet)dm.findObjectByDisplayName("Experiment Set");
     Assert.Equal(1u, set.getExperimentCount());
@@ -42,7 +42,7 @@ public class FittingTests {
   }
 
   [Fact]
-  public void J13_SteadyStateExperimentSetsSpeciesConcentrations() {
+  public void SteadyStateExperimentSetsSpeciesConcentrations() {
     string dir = Directory.CreateTempSubdirectory().FullName;
     File.WriteAllText(Path.Combine(dir, "ss.txt"), "A\tB\n2\t2\n");
     string text = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "fit_ab.wvx"));
@@ -57,7 +57,7 @@ public class FittingTests {
   }
 
   [Fact]
-  public void J13_FitItemListsAndConstraintViolation() {
+  public void FitItemListsAndConstraintViolation() {
     using var dm = Load();
     var item = (CFitItem)dm.findObjectByDisplayName("fit k1");
     Assert.Equal(0.5, item.getItemValue());

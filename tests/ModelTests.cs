@@ -17,7 +17,7 @@ public class ModelTests {
   static string Temp() => Path.Combine(Path.GetTempPath(), "wx-model-" + Guid.NewGuid() + ".xml");
 
   [Fact]
-  public void J2_ModelFileSaveAndLoadRoundTrip() {
+  public void ModelFileSaveAndLoadRoundTrip() {
     using var dm = Load();
     Find<CMetab>(dm, "A").setInitialConcentration(3);
     using var back = new CDataModel();
@@ -40,7 +40,7 @@ public class ModelTests {
   }
 
   [Fact]
-  public void J3_SbmlImportAndExportRoundTrip() {
+  public void SbmlImportAndExportRoundTrip() {
     using var dm = Load();
     Assert.Equal(CDataModel.ContentType_SBML, dm.getContentType());
     Assert.Equal(Data("ab.xml"), dm.getSBMLFileName());
@@ -124,7 +124,7 @@ public class ModelTests {
   }
 
   [Fact]
-  public void J6_EntitiesValuesAndFluxes() {
+  public void EntitiesValuesAndFluxes() {
     using var dm = Load();
     var a = Find<CMetab>(dm, "A");
     var r = Find<CReaction>(dm, "R1");
@@ -138,14 +138,14 @@ public class ModelTests {
     Assert.Equal(3.0, a.getConcentration());
     Assert.Equal(3.0, r.getFlux(), 12);
     Assert.Equal(r.getFlux() * 6.02214076e23, r.getParticleFlux(), 1e9);
-    Assert.Equal(3.0, r.getFlux(), 12);  // reading the rate law leaves it in force
-    Assert.True(r.setFunction(r.getFunction()));
     Assert.Equal(3.0, r.getFlux(), 12);
+    Assert.True(r.setFunction(r.getFunction()));
+    Assert.Equal(3.0, r.getFlux(), 12);  // reading the rate law leaves it in force
     Assert.Equal(a.getValueReference().getKey(), a.getValueObject().getKey());
   }
 
   [Fact]
-  public void J6_ModelBuiltWithConstructorsRuns() {
+  public void ModelBuiltWithConstructorsRuns() {
     using var dm = new CDataModel();
     dm.newModel();
     CModel m = dm.getModel();
@@ -202,8 +202,7 @@ public class ModelTests {
     Assert.Equal(("my A", "c"), (pair.first, pair.second));
     CMetab a = CMetabNameInterface.getMetabolite(model, "A", "c");
     Assert.Equal("A", CMetabNameInterface.getDisplayName(model, a, true));
-    CDataObject init = a.getInitialConcentrationReference();
-    Assert.Equal("A.InitialConcentration", init.getObjectDisplayName());
+    Assert.Equal("A.InitialConcentration", a.getInitialConcentrationReference().getObjectDisplayName());
     using var e = new CExpression("e", dm);
     e.setInfix("\"A.InitialConcentration\" * 2");
     Assert.Equal(2.0, e.calcValue());
@@ -211,7 +210,7 @@ public class ModelTests {
   }
 
   [Fact]
-  public void J7_ExpressionsEvaluateAndShowDisplayNames() {
+  public void ExpressionsEvaluateAndShowDisplayNames() {
     using var dm = Load();
     using var e = new CExpression("e", dm);
     e.setInfix("2 * k1 + max(A, 0.25) ^ 2 - exp(0)");
@@ -228,7 +227,7 @@ public class ModelTests {
   }
 
   [Fact]
-  public void J5_MathExportWritesTheOdes() {
+  public void MathExportWritesTheOdes() {
     using var dm = Load();
     Assert.Contains("dx[0] = 0 - R1 / c;", dm.exportMathModelToString("C Files (*.c)"));
     Assert.Contains("A' = 0 - R1 / c", dm.exportMathModelToString("XPPAUT (*.ode)"));
@@ -248,7 +247,7 @@ public class ModelTests {
   }
 
   [Fact]
-  public void J29_ConversionsKeepTheRates() {
+  public void ConversionsKeepTheRates() {
     using var dm = Load();
     var r = Find<CReaction>(dm, "R1");
     Assert.True(r.setFunction("Mass action (irreversible)"));

@@ -18,7 +18,7 @@ public class OptimizationTests {
   static double Value(CDataModel dm, string name) => ((CModelValue)dm.findObjectByDisplayName(name)).getInitialValue();
 
   [Fact]
-  public void J12_MinimumOfTwoGlobalQuantitiesByEveryMethod() {
+  public void MinimumOfTwoGlobalQuantitiesByEveryMethod() {
     var (dm, task, p) = Setup("opt_abc.xml", "a", "b");
     Assert.True(p.setObjectiveFunction("(a - 3)^2 + (b - 2)^2 + 1"));
     for (int type = 10; type <= 17; ++type) {
@@ -41,7 +41,7 @@ public class OptimizationTests {
   }
 
   [Fact]
-  public void J12_BoundsMaximizeConstraintsAndErrors() {
+  public void BoundsMaximizeConstraintsAndErrors() {
     var (dm, task, p) = Setup("opt_abc.xml", "a", "b");
     p.setObjectiveFunction("(a + 2)^2 + (b - 2)^2");  // a's minimum lies below its lower bound 1e-6
     Assert.True(task.process(true));
@@ -72,7 +72,7 @@ public class OptimizationTests {
   }
 
   [Fact]
-  public void J12_TimeCourseSubtaskAndGradients() {
+  public void TimeCourseSubtaskAndGradients() {
     var (dm, task, p) = Setup("ab.xml", "k1");
     var tc = (CTrajectoryProblem)dm.getTask("Time-Course").getProblem();
     tc.setDuration(2);

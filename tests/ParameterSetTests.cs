@@ -16,7 +16,7 @@ public class ParameterSetTests {
   static string Temp(string ext) => Path.Combine(Path.GetTempPath(), "wx-params-" + Guid.NewGuid() + ext);
 
   [Fact]
-  public void J15_SetsTakeTheModelWriteItBackAndRoundTripAFile() {
+  public void SetsTakeTheModelWriteItBackAndRoundTripAFile() {
     using var dm = Load();
     CModel model = dm.getModel();
     var set = new CModelParameterSet("saved", model);

@@ -14,8 +14,7 @@ public class SedmlTests {
     problem.setDuration(5);
     problem.setStepNumber(50);
     dm.addReport(1);
-    var task = dm.getTask("Time-Course");
-    COutputAssistant.createDefaultOutput(COutputAssistant.findItemByName("Concentrations Plot"), task, dm);
+    COutputAssistant.createDefaultOutput(COutputAssistant.findItemByName("Concentrations Plot"), dm.getTask("Time-Course"), dm);
     return dm;
   }
 
@@ -51,7 +50,7 @@ public class SedmlTests {
     Assert.Equal("report_0", info.getFirstReport("task"));
     Assert.Equal("report_0.txt", info.getReportFileName("report_0"));
     Assert.Equal(1u, info.getTasks("dg_1").size());
-    using var variable = new VariableInfo((CDataObject)dm.findObjectByDisplayName("A"));
+    using var variable = new VariableInfo(dm.findObjectByDisplayName("A"));
     Assert.Equal("A", variable.getSbmlId());
     Assert.Equal("/sbml:sbml/sbml:model/sbml:listOfSpecies/sbml:species[@id='A']", variable.getXpath());
   }

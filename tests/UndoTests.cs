@@ -15,7 +15,7 @@ public class UndoTests {
   static CUndoObjectInterface Undoable(CDataObject o) => new CUndoObjectInterface(CDataObject.getCPtr(o).Handle, false);
 
   [Fact]
-  public void J18_RecordedChangesUndoAndApply() {
+  public void RecordedChangesUndoAndApply() {
     using var dm = Load();
     var a = (CMetab)dm.findObjectByDisplayName("A");
     using var data = new CUndoData(CUndoData.Type_CHANGE, Undoable(a), 7);

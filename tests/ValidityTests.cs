@@ -7,7 +7,7 @@ public class ValidityTests {
   const int Error = 3;
 
   [Fact]
-  public void J21_ObjectsReportTheirIssuesBySeverityAndKind() {
+  public void ObjectsReportTheirIssuesBySeverityAndKind() {
     using var dm = new CDataModel();
     Assert.True(dm.importSBML(Path.Combine(AppContext.BaseDirectory, "data", "odd.xml")));
     var b = (CMetab)dm.findObjectByDisplayName("B");
