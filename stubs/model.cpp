@@ -6,8 +6,6 @@
 
 namespace wx {
 
-static const double AVOGADRO = 6.02214076e23;
-
 Obj* modelOf(Obj* o) {
   for (Obj* p = o; p; p = p->parent) {
     if (isA(p, "CModel")) return p;

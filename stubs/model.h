@@ -38,6 +38,8 @@
 
 namespace wx {
 
+constexpr double AVOGADRO = 6.02214076e23;
+
 Obj* modelOf(Obj* anyObjectOrDataModel);                        // the CModel
 Obj* findEntity(Obj* model, const std::string& sbmlIdOrNameOrCN);  // entity, reaction or local parameter
 std::string displayName(Obj* o);

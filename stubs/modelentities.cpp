@@ -481,12 +481,12 @@ static Reg convReactions("CDataModel_convertODEsToReactions", [](Call& c) -> Val
 });
 
 // ---------------------------------------------------------------- math export
-// The model's ODEs in C (form 3), Berkeley Madonna (4) or XPP (5).
 static std::string number(double v) {
   char b[32];
   snprintf(b, sizeof b, "%.15g", v);
   return b;
 }
+// The model's ODEs in C (form 3), Berkeley Madonna (4) or XPP (5).
 static std::string mathModel(Obj* m, int form) {
   auto name = [&](Obj* o) {
     std::string s;

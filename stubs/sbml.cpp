@@ -63,7 +63,7 @@ static Obj* entity(Obj* m, const char* list, const char* type, SBase* s, const s
 // dimensions and factor to base units.
 struct UnitRec { std::string expr; std::map<std::string, double> dims; double factor = 1; };
 static const std::map<std::string, UnitRec> baseUnits = {
-    {"mole", {"mol", {{"mole", 1}}, 1}}, {"item", {"#", {{"mole", 1}}, 1 / 6.02214076e23}},
+    {"mole", {"mol", {{"mole", 1}}, 1}}, {"item", {"#", {{"mole", 1}}, 1 / AVOGADRO}},
     {"second", {"s", {{"second", 1}}, 1}}, {"litre", {"l", {{"metre", 3}}, 1e-3}},
     {"metre", {"m", {{"metre", 1}}, 1}}, {"gram", {"g", {{"kilogram", 1}}, 1e-3}},
     {"kilogram", {"kg", {{"kilogram", 1}}, 1}}, {"dimensionless", {"1", {}, 1}},
@@ -106,7 +106,7 @@ static Obj* importModel(Model* sm, Obj* dm) {
   m->vals["sBMLId"] = sm->getId();
   importUnits(sm, m);
   const UnitRec* q = findUnit(m, substance(sm));
-  m->vals["quantityFactor"] = (q ? q->factor : 1) * 6.02214076e23;
+  m->vals["quantityFactor"] = (q ? q->factor : 1) * AVOGADRO;
   m->vals["quantityUnit"] = substance(sm);
   m->vals["timeUnit"] = sm->isSetTimeUnits() ? sm->getTimeUnits() : "second";
   m->vals["volumeUnit"] = sm->isSetVolumeUnits() ? sm->getVolumeUnits() : "litre";
@@ -258,7 +258,7 @@ std::string writeSBML(Obj* dm, int level, int version, bool incomplete) {
   };
   std::string qu = getStr(m, "quantityUnit", "mole");
   if (qu != "mole" && qu != "item" && SyntaxChecker::isValidSBMLSId(qu))
-    define(level > 2 ? qu : "substance", UNIT_KIND_MOLE, quantityFactor(m) / 6.02214076e23);
+    define(level > 2 ? qu : "substance", UNIT_KIND_MOLE, quantityFactor(m) / AVOGADRO);
   if (level > 2) sm->setSubstanceUnits(qu);
   std::string tu = getStr(m, "timeUnit", "second");
   const UnitRec* t = findUnit(m, tu);

@@ -417,12 +417,12 @@ static Reg taskNames("SedmlInfo_getTaskNames", [](Call& c) -> Val {
 });
 static Reg firstModel("SedmlInfo_getFirstModel", [](Call& c) -> Val {
   Obj* d = docOf(c);
-  if (c.rest().empty()) return std::string(d && !d->lists["Model"].empty() ? d->lists["Model"][0]->name : "");
+  if (c.rest().empty()) return d && !d->lists["Model"].empty() ? d->lists["Model"][0]->name : "";
   return firstOf(modelsOf(d, c.rest()[0]->s));
 });
 static Reg firstReport("SedmlInfo_getFirstReport", [](Call& c) -> Val {
   auto v = outputsOf(docOf(c), c.rest()[0]->s, "report");
-  return std::string(v.empty() ? "" : v[0]->name);
+  return v.empty() ? "" : v[0]->name;
 });
 static Reg reportsFor("SedmlInfo_getReportsForTask", [](Call& c) -> Val { return pairs(outputsOf(docOf(c), c.rest()[0]->s, "report")); });
 static Reg plotsFor("SedmlInfo_getPlotsForTask", [](Call& c) -> Val { return pairs(outputsOf(docOf(c), c.rest()[0]->s, "plot")); });

@@ -10,7 +10,6 @@
 namespace wx {
 
 // ---------------------------------------------------------------- objects the items stand for
-enum ListType { Fluxes, ConcentrationRates, Concentrations, ParameterValues, InitialConcentrations };
 static const char* listNames[] = {"Reaction fluxes", "Concentration rates", "Non-constant concentrations",
                                   "Parameter values", "Initial concentrations"};
 

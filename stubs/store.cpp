@@ -165,7 +165,7 @@ Obj* copyObj(const Obj* src, Obj* parent) {
   std::map<const Obj*, Obj*> done;
   done[src] = o;
   o->vals = src->vals;
-  for (Obj* c : src->children) { Obj* k = copyObj(c, o); done[c] = k; }
+  for (Obj* c : src->children) done[c] = copyObj(c, o);
   for (auto& l : src->lists)
     for (Obj* c : l.second) {
       Obj* k = (c->parent == src) ? (done.count(c) ? done[c] : copyObj(c, nullptr)) : c;

@@ -129,7 +129,7 @@ static void problemDefaults(Obj* p, int type) {
   if (type == 3) {
     p->vals["subTaskType"] = 1LL;
     Obj* v = make("CSensItem", "Parameter values");
-    v->vals["listType"] = 3LL;
+    v->vals["listType"] = (long long)ParameterValues;
     v->parent = p;
     p->lists["Variable"].push_back(v);
   }

@@ -7,6 +7,8 @@
 
 namespace wx {
 
+// What a sensitivity item stands for, its "listType".
+enum ListType { Fluxes, ConcentrationRates, Concentrations, ParameterValues, InitialConcentrations };
 struct TaskKind {
   int type;
   const char* name;
@@ -37,8 +39,8 @@ Obj* modelOfTask(Obj* task);
 bool taskFail(Obj* task, const std::string& message);
 Obj* startTask(Obj* task, bool useInitialValues);  // the model, its state saved for restore; null on failure
 bool runTask(Obj* task, bool useInitialValues);    // start and run, without restoring
-void restoreTask(Obj* task);
-long long outputFlags(Obj* task);                  // REPORT 8, TIME_SERIES 32 of the task's output flags                       // back to the saved state unless the task updates the model
+void restoreTask(Obj* task);                       // back to the saved state unless the task updates the model
+long long outputFlags(Obj* task);                  // REPORT 8, TIME_SERIES 32 of the task's output flags
 bool advance(Obj* model, double tEnd, int substeps);  // integrates from the model's time to tEnd
 Obj* timeSeriesOf(Obj* task);
 void resetTimeSeries(Obj* task, Obj* model);  // empty, with the columns of the model's time and values
