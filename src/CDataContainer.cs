@@ -61,8 +61,8 @@ public class CDataContainer : CDataObject {
   }
 
   public virtual string getChildObjectUnits(CDataObject pObject) {
-      string ret = COPASIPINVOKE.CDataContainer_getChildObjectUnits(swigCPtr, CDataObject.getCPtr(pObject));
-      return ret;
+    string ret = COPASIPINVOKE.CDataContainer_getChildObjectUnits(swigCPtr, CDataObject.getCPtr(pObject));
+    return ret;
   }
 
   public virtual string getUnits() {

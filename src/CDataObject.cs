@@ -50,9 +50,9 @@ public class CDataObject : CObjectInterface {
   }
 
   public virtual CDataObject getValueObject() {
-      IntPtr cPtr = COPASIPINVOKE.CDataObject_getValueObject(swigCPtr);
-      CDataObject ret = (CDataObject)COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
-      return ret;
+    IntPtr cPtr = COPASIPINVOKE.CDataObject_getValueObject(swigCPtr);
+    CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
+    return ret;
   }
 }
 

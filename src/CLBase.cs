@@ -50,7 +50,6 @@ public class CLBase : IDisposable {
     }
   }
   public virtual void moveBy(CLPoint p) {
-    // Unlike add, this changes this point in place and returns nothing.
     COPASIPINVOKE.CLBase_moveBy(swigCPtr, CLPoint.getCPtr(p));
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
   }

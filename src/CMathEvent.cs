@@ -2,86 +2,86 @@ namespace org.WELTAVEX {
 using System;
 using System.Runtime.InteropServices;
 
-	/// <summary>
-	/// A managed wrapper around one native event. Whether it frees that event depends on
-	/// swigCMemOwn. Nested CAssignment, CTrigger and CRootProcessor follow the same ownership
-	/// rules.
-	/// </summary>
-	public class CMathEvent: System.IDisposable {
-		private  System.Runtime.InteropServices.HandleRef swigCPtr;
-		protected bool swigCMemOwn;
+/// <summary>
+/// A managed wrapper around one native event. Whether it frees that event depends on
+/// swigCMemOwn. Nested CAssignment, CTrigger and CRootProcessor follow the same ownership
+/// rules.
+/// </summary>
+public class CMathEvent : System.IDisposable {
+  private System.Runtime.InteropServices.HandleRef swigCPtr;
+  protected bool swigCMemOwn;
 
-		/// <summary>
-		/// cMemoryOwn decides whether Dispose deletes the native object. Wrappers handed out by
-		/// getters pass false, and constructors pass true.
-		/// </summary>
-		internal CMathEvent(System.IntPtr cPtr, bool cMemoryOwn) {
-			swigCMemOwn = cMemoryOwn;
-			swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
-		}
+  /// <summary>
+  /// cMemoryOwn decides whether Dispose deletes the native object. Wrappers handed out by
+  /// getters pass false, and constructors pass true.
+  /// </summary>
+  internal CMathEvent(System.IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
+  }
 
-		/// <summary>
-		/// A null wrapper maps to a zero handle, so the native side receives a null pointer instead
-		/// of a managed exception being raised here.
-		/// </summary>
-		internal static System.Runtime.InteropServices.HandleRef getCPtr(CMathEvent obj) {
-			return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
-		}
+  /// <summary>
+  /// A null wrapper maps to a zero handle, so the native side receives a null pointer instead
+  /// of a managed exception being raised here.
+  /// </summary>
+  internal static System.Runtime.InteropServices.HandleRef getCPtr(CMathEvent obj) {
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
+  }
 
-		/// <summary>
-		/// Hands the native object over to the caller. The ownership flag is cleared before
-		/// Dispose, so Dispose only zeroes the handle and does not delete. The returned handle
-		/// still points at live native memory that someone else must now free. This wrapper is
-		/// unusable afterwards. It throws when the wrapper never owned the memory, because handing
-		/// over a pointer the wrapper cannot free would give two parties a claim to the same
-		/// object.
-		/// </summary>
-		internal static System.Runtime.InteropServices.HandleRef swigRelease(CMathEvent obj) {
-			if (obj != null) {
-				if (!obj.swigCMemOwn)
-				throw new System.ApplicationException("Cannot release ownership as memory is not owned");
-				System.Runtime.InteropServices.HandleRef ptr = obj.swigCPtr;
-				obj.swigCMemOwn = false;
-				obj.Dispose();
-				return ptr;
-			} else {
-				return new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
-			}
-		}
+  /// <summary>
+  /// Hands the native object over to the caller. The ownership flag is cleared before
+  /// Dispose, so Dispose only zeroes the handle and does not delete. The returned handle
+  /// still points at live native memory that someone else must now free. This wrapper is
+  /// unusable afterwards. It throws when the wrapper never owned the memory, because handing
+  /// over a pointer the wrapper cannot free would give two parties a claim to the same
+  /// object.
+  /// </summary>
+  internal static System.Runtime.InteropServices.HandleRef swigRelease(CMathEvent obj) {
+    if (obj != null) {
+      if (!obj.swigCMemOwn)
+        throw new System.ApplicationException("Cannot release ownership as memory is not owned");
+      System.Runtime.InteropServices.HandleRef ptr = obj.swigCPtr;
+      obj.swigCMemOwn = false;
+      obj.Dispose();
+      return ptr;
+    } else {
+      return new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
+    }
+  }
 
-		/// <summary>
-		/// The finalizer reaches native cleanup only for wrappers that were never disposed. It runs
-		/// on the finalizer thread, which is why Dispose takes a lock.
-		/// </summary>
-		~CMathEvent() {
-			Dispose(false);
-		}
+  /// <summary>
+  /// The finalizer reaches native cleanup only for wrappers that were never disposed. It runs
+  /// on the finalizer thread, which is why Dispose takes a lock.
+  /// </summary>
+  ~CMathEvent() {
+    Dispose(false);
+  }
 
-		public void Dispose() {
-			Dispose(true);
-			// After an explicit Dispose the native object is already handled, so the finalizer is
-			// skipped.
-			System.GC.SuppressFinalize(this);
-		}
+  public void Dispose() {
+    Dispose(true);
+    // After an explicit Dispose the native object is already handled, so the finalizer is
+    // skipped.
+    System.GC.SuppressFinalize(this);
+  }
 
-		protected virtual void Dispose(bool disposing) {
-			// The lock serialises concurrent Dispose calls on one wrapper, so the native delete
-			// cannot run twice.
-			lock(this) {
-				if(swigCPtr.Handle != System.IntPtr.Zero) {
-					if (swigCMemOwn) {
-						// The flag is cleared before the delete, so a repeated Dispose, or one
-						// reached through swigRelease, never frees the native object again.
-						swigCMemOwn = false;
-						COPASIPINVOKE.delete_CMathEvent(swigCPtr);
-					}
-					// The handle is zeroed even when the memory was not owned. Dispose is
-					// therefore idempotent, and any later call passes a null pointer to the native
-					// side.
-					swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
-				}
-			}
-		}
+  protected virtual void Dispose(bool disposing) {
+    // The lock serialises concurrent Dispose calls on one wrapper, so the native delete
+    // cannot run twice.
+    lock(this) {
+      if (swigCPtr.Handle != System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          // The flag is cleared before the delete, so a repeated Dispose, or one
+          // reached through swigRelease, never frees the native object again.
+          swigCMemOwn = false;
+          COPASIPINVOKE.delete_CMathEvent(swigCPtr);
+        }
+        // The handle is zeroed even when the memory was not owned. Dispose is
+        // therefore idempotent, and any later call passes a null pointer to the native
+        // side.
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
+      }
+    }
+  }
 
   public CMathEvent() : this(COPASIPINVOKE.new_CMathEvent__SWIG_0(), true) {
   }

@@ -75,9 +75,9 @@ public class CMetab : CModelEntity {
 
   public static CMetab fromData(CData data, CUndoObjectInterface pParent) {
     IntPtr cPtr = COPASIPINVOKE.CMetab_fromData(CData.getCPtr(data), CUndoObjectInterface.getCPtr(pParent));
-	// The wrapper does not own the result, so disposing it never deletes the native object. A zero
-	// pointer gives null.
-	CMetab ret = (cPtr == IntPtr.Zero) ? null : new CMetab(cPtr, false);
+    // The wrapper does not own the result, so disposing it never deletes the native object. A zero
+    // pointer gives null.
+    CMetab ret = (cPtr == IntPtr.Zero) ? null : new CMetab(cPtr, false);
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

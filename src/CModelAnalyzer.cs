@@ -78,8 +78,8 @@ namespace org.WELTAVEX {
         public CReactionResultStdVector getReactionResults() {
             // The vector wrapper is created without ownership, so disposing it frees no native
             // memory.
-            CReactionResultStdVector temp = new CReactionResultStdVector(COPASIPINVOKE.CModelAnalyzer_getReactionResults(swigCPtr), false);
-            return temp;
+            CReactionResultStdVector ret = new CReactionResultStdVector(COPASIPINVOKE.CModelAnalyzer_getReactionResults(swigCPtr), false);
+            return ret;
         }
     }
 }

@@ -88,9 +88,8 @@ namespace org.WELTAVEX {
         public static CModelEntity fromData(CData data, CUndoObjectInterface pParent) {
             IntPtr cPtr = COPASIPINVOKE.CModelEntity_fromData(CData.getCPtr(data), CUndoObjectInterface.getCPtr(pParent));
             // The returned wrapper does not own the native entity. InstantiateConcrete picks the
-            // wrapper type for the native object, and the cast throws if that type is not a
-            // CModelEntity.
-            CModelEntity ret = (CModelEntity)COPASIPINVOKE.InstantiateConcrete_CModelEntity(cPtr, false);
+            // wrapper type for the native object.
+            CModelEntity ret = COPASIPINVOKE.InstantiateConcrete_CModelEntity(cPtr, false);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
@@ -187,7 +186,7 @@ namespace org.WELTAVEX {
         
         public override CDataObject getValueObject() {
             IntPtr cPtr = COPASIPINVOKE.CModelEntity_getValueObject(swigCPtr);
-            CDataObject ret = (CDataObject)COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
+            CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
             return ret;
         }
         
@@ -321,25 +320,25 @@ namespace org.WELTAVEX {
         /// </summary>
         public CDataObject getInitialValueReference() {
             IntPtr cPtr = COPASIPINVOKE.CModelEntity_getInitialValueReference(swigCPtr);
-            CDataObject ret = (CDataObject)COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
+            CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
             return ret;
         }
         
         public CDataObject getValueReference() {
             IntPtr cPtr = COPASIPINVOKE.CModelEntity_getValueReference(swigCPtr);
-            CDataObject ret = (CDataObject)COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
+            CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
             return ret;
         }
         
         public CDataObject getRateReference() {
             IntPtr cPtr = COPASIPINVOKE.CModelEntity_getRateReference(swigCPtr);
-            CDataObject ret = (CDataObject)COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
+            CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
             return ret;
         }
         
         public CDataObject getNoiseReference() {
             IntPtr cPtr = COPASIPINVOKE.CModelEntity_getNoiseReference(swigCPtr);
-            CDataObject ret = (CDataObject)COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
+            CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
             return ret;
         }
 

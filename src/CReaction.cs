@@ -79,11 +79,11 @@ namespace org.WELTAVEX {
         /// Wrappers built by the public constructors own their native object, so Dispose deletes
         /// it.
         /// </summary>
-        public CReaction(String name, CDataContainer pParent) : this(COPASIPINVOKE.new_CReaction__SWIG_0(name, CDataContainer.getCPtr(pParent)), true) {
+        public CReaction(string name, CDataContainer pParent) : this(COPASIPINVOKE.new_CReaction__SWIG_0(name, CDataContainer.getCPtr(pParent)), true) {
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
         }
 
-        public CReaction(String name) : this(COPASIPINVOKE.new_CReaction__SWIG_1(name), true) {
+        public CReaction(string name) : this(COPASIPINVOKE.new_CReaction__SWIG_1(name), true) {
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
         }
 
@@ -152,43 +152,43 @@ namespace org.WELTAVEX {
             return ret;
         }
 
-        public bool addSubstrate(String metabKey, double multiplicity) {
+        public bool addSubstrate(string metabKey, double multiplicity) {
             bool ret = COPASIPINVOKE.CReaction_addSubstrate__SWIG_0(swigCPtr, metabKey, multiplicity);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public bool addSubstrate(String metabKey) {
+        public bool addSubstrate(string metabKey) {
             bool ret = COPASIPINVOKE.CReaction_addSubstrate__SWIG_1(swigCPtr, metabKey);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public bool addProduct(String metabKey, double multiplicity) {
+        public bool addProduct(string metabKey, double multiplicity) {
             bool ret = COPASIPINVOKE.CReaction_addProduct__SWIG_0(swigCPtr, metabKey, multiplicity);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public bool addProduct(String metabKey) {
+        public bool addProduct(string metabKey) {
             bool ret = COPASIPINVOKE.CReaction_addProduct__SWIG_1(swigCPtr, metabKey);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public bool addModifier(String metabKey, double multiplicity) {
+        public bool addModifier(string metabKey, double multiplicity) {
             bool ret = COPASIPINVOKE.CReaction_addModifier__SWIG_0(swigCPtr, metabKey, multiplicity);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public bool addModifier(String metabKey) {
+        public bool addModifier(string metabKey) {
             bool ret = COPASIPINVOKE.CReaction_addModifier__SWIG_1(swigCPtr, metabKey);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public CFunction createFunctionFromExpression(String infix) {
+        public CFunction createFunctionFromExpression(string infix) {
             IntPtr cPtr = COPASIPINVOKE.CReaction_createFunctionFromExpression(swigCPtr, infix);
             // Returns null when no function is produced from the infix text. The result does not
             // own the function.
@@ -197,7 +197,7 @@ namespace org.WELTAVEX {
             return ret;
         }
 
-        public bool setFunction(String functionName) {
+        public bool setFunction(string functionName) {
             bool ret = COPASIPINVOKE.CReaction_setFunction__SWIG_0(swigCPtr, functionName);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
@@ -209,12 +209,12 @@ namespace org.WELTAVEX {
             return ret;
         }
 
-        public void setParameterValue(String parameterName, double value) {
+        public void setParameterValue(string parameterName, double value) {
             COPASIPINVOKE.CReaction_setParameterValue(swigCPtr, parameterName, value);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
         }
 
-        public double getParameterValue(String parameterName) {
+        public double getParameterValue(string parameterName) {
             double ret = COPASIPINVOKE.CReaction_getParameterValue(swigCPtr, parameterName);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
@@ -312,14 +312,14 @@ namespace org.WELTAVEX {
             return ret;
         }
 
-        public bool setNoiseExpression(String expression) {
+        public bool setNoiseExpression(string expression) {
             bool ret = COPASIPINVOKE.CReaction_setNoiseExpression(swigCPtr, expression);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public String getNoiseExpression() {
-            String ret = COPASIPINVOKE.CReaction_getNoiseExpression(swigCPtr);
+        public string getNoiseExpression() {
+            string ret = COPASIPINVOKE.CReaction_getNoiseExpression(swigCPtr);
             return ret;
         }
 
@@ -344,8 +344,8 @@ namespace org.WELTAVEX {
             return ret;
         }
 
-        public String getReactionScheme() {
-            String ret = COPASIPINVOKE.CReaction_getReactionScheme(swigCPtr);
+        public string getReactionScheme() {
+            string ret = COPASIPINVOKE.CReaction_getReactionScheme(swigCPtr);
             return ret;
         }
 
@@ -353,25 +353,25 @@ namespace org.WELTAVEX {
         /// Each shorter overload below leaves out the trailing arguments and lets the native side
         /// apply its own values for them.
         /// </summary>
-        public bool setReactionScheme(String scheme, String newFunction, bool createMetabolites, bool createOther) {
+        public bool setReactionScheme(string scheme, string newFunction, bool createMetabolites, bool createOther) {
             bool ret = COPASIPINVOKE.CReaction_setReactionScheme__SWIG_0(swigCPtr, scheme, newFunction, createMetabolites, createOther);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public bool setReactionScheme(String scheme, String newFunction, bool createMetabolites) {
+        public bool setReactionScheme(string scheme, string newFunction, bool createMetabolites) {
             bool ret = COPASIPINVOKE.CReaction_setReactionScheme__SWIG_1(swigCPtr, scheme, newFunction, createMetabolites);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public bool setReactionScheme(String scheme, String newFunction) {
+        public bool setReactionScheme(string scheme, string newFunction) {
             bool ret = COPASIPINVOKE.CReaction_setReactionScheme__SWIG_2(swigCPtr, scheme, newFunction);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
 
-        public bool setReactionScheme(String scheme) {
+        public bool setReactionScheme(string scheme) {
             bool ret = COPASIPINVOKE.CReaction_setReactionScheme__SWIG_3(swigCPtr, scheme);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
             return ret;
@@ -402,13 +402,13 @@ namespace org.WELTAVEX {
             return ret;
         }
 
-        public void setSBMLId(String id) {
+        public void setSBMLId(string id) {
             COPASIPINVOKE.CReaction_setSBMLId(swigCPtr, id);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
         }
 
-        public String getSBMLId() {
-            String ret = COPASIPINVOKE.CReaction_getSBMLId(swigCPtr);
+        public string getSBMLId() {
+            string ret = COPASIPINVOKE.CReaction_getSBMLId(swigCPtr);
             return ret;
         }
 
@@ -463,8 +463,8 @@ namespace org.WELTAVEX {
             return ret;
         }
 
-        public String getKineticLawUnit() {
-            String ret = COPASIPINVOKE.CReaction_getKineticLawUnit(swigCPtr);
+        public string getKineticLawUnit() {
+            string ret = COPASIPINVOKE.CReaction_getKineticLawUnit(swigCPtr);
             return ret;
         }
 
@@ -577,13 +577,13 @@ namespace org.WELTAVEX {
             return ret;
         }
 
-        public void setNotes(String notes) {
+        public void setNotes(string notes) {
             COPASIPINVOKE.CReaction_setNotes(swigCPtr, notes);
             if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
         }
 
-        public String getNotes() {
-            String ret = COPASIPINVOKE.CReaction_getNotes(swigCPtr);
+        public string getNotes() {
+            string ret = COPASIPINVOKE.CReaction_getNotes(swigCPtr);
             return ret;
         }
 

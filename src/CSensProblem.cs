@@ -99,11 +99,7 @@ public class CSensProblem : CWeltavexProblem {
     COPASIPINVOKE.CSensProblem_setSubTaskType(swigCPtr, type);
   }
 
-  /// <summary>
-  /// Hides the base getSubTaskType, so callers holding a CWeltavexProblem reference get the base
-  /// version instead.
-  /// </summary>
-  new public int getSubTaskType() {
+  public int getSubTaskType() {
     int ret = COPASIPINVOKE.CSensProblem_getSubTaskType(swigCPtr);
     return ret;
   }

@@ -104,11 +104,7 @@ public class CSlider : CDataContainer {
 
   public const int undefinedScale = 2;
 
-  /// <summary>
-  /// Hides rather than overrides the base compile, so a call through a CDataContainer reference
-  /// does not reach this method.
-  /// </summary>
-  new public bool compile(ContainerList listOfContainer) {
+  public bool compile(ContainerList listOfContainer) {
     bool ret = COPASIPINVOKE.CSlider_compile(swigCPtr, ContainerList.getCPtr(listOfContainer));
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
     return ret;

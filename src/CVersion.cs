@@ -109,7 +109,7 @@ public class CVersion : IDisposable {
   /// The returned wrapper does not own its pointer. Disposing it leaves the native object alive.
   /// </summary>
   public CVersion setVersion(string version) {
-CVersion ret = new CVersion(COPASIPINVOKE.CVersion_setVersion__SWIG_3(swigCPtr, version), false);
+    CVersion ret = new CVersion(COPASIPINVOKE.CVersion_setVersion__SWIG_3(swigCPtr, version), false);
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

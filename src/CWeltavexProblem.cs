@@ -46,11 +46,11 @@ namespace org.WELTAVEX {
         /// </summary>
         protected override void Dispose(bool disposing) {
             lock(this) {
-                if(swigCPtr.Handle != IntPtr.Zero) {
-                    if(swigCMemOwn) {
-            swigCMemOwn = false;
-            COPASIPINVOKE.delete_CWeltavexProblem(swigCPtr);
-          }
+                if (swigCPtr.Handle != IntPtr.Zero) {
+                    if (swigCMemOwn) {
+                        swigCMemOwn = false;
+                        COPASIPINVOKE.delete_CWeltavexProblem(swigCPtr);
+                    }
                     swigCPtr = new HandleRef(null, IntPtr.Zero);
                 }
                 base.Dispose(disposing);

@@ -106,8 +106,8 @@ public class ColorDefinitionVector : CDataContainer {
   /// leaves the element in the vector.
   /// </summary>
   public virtual CDataObject get(uint index) {
-    IntPtr retptr = COPASIPINVOKE.ColorDefinitionVector_get(swigCPtr, index);
-    CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(retptr, false);
+    IntPtr cPtr = COPASIPINVOKE.ColorDefinitionVector_get(swigCPtr, index);
+    CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
     return ret;
   }
 

@@ -97,14 +97,14 @@ public class GradientStopVector : CDataContainer {
     return ret;
   }
 
-  public virtual new void remove(uint index) {
+  public virtual void remove(uint index) {
     COPASIPINVOKE.GradientStopVector_remove(swigCPtr, index);
   }
 
   /// <summary>
   /// The returned wrapper does not own the element, so disposing it never frees the stop.
   /// </summary>
-  public virtual new CDataObject get(uint index) {
+  public virtual CDataObject get(uint index) {
     IntPtr cPtr = COPASIPINVOKE.GradientStopVector_get(swigCPtr, index);
     CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
     return ret;

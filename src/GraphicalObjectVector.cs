@@ -97,14 +97,14 @@ public class GraphicalObjectVector : CDataContainer {
     return ret;
   }
 
-  public virtual new void remove(uint index) {
+  public virtual void remove(uint index) {
     COPASIPINVOKE.GraphicalObjectVector_remove(swigCPtr, index);
   }
 
   /// <summary>
   /// The wrapper is created with ownership false, so the container alone frees the element.
   /// </summary>
-  public virtual new CDataObject get(uint index) {
+  public virtual CDataObject get(uint index) {
     IntPtr cPtr = COPASIPINVOKE.GraphicalObjectVector_get(swigCPtr, index);
     CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
     return ret;

@@ -98,14 +98,14 @@ public class LayoutVector : CDataContainer {
     return ret;
   }
 
-  public virtual new void remove(uint index) {
+  public virtual void remove(uint index) {
     COPASIPINVOKE.LayoutVector_remove(swigCPtr, index);
   }
 
   /// <summary>
   /// This returns a borrowed wrapper whose element is still owned by the native vector.
   /// </summary>
-  public virtual new CDataObject get(uint index) {
+  public virtual CDataObject get(uint index) {
     IntPtr cPtr = COPASIPINVOKE.LayoutVector_get(swigCPtr, index);
     CDataObject ret = COPASIPINVOKE.InstantiateConcrete_CDataObject(cPtr, false);
     return ret;

@@ -166,7 +166,7 @@ public class StringUnitMap : IDisposable, IDictionary<string, CUnit> {
     IList<string> keyList = new List<string>(this.Keys);
     for (int i = 0; i < keyList.Count; i++) {
       string currentKey = keyList[i];
-        array.SetValue(new KeyValuePair<string, CUnit>(currentKey, this[currentKey]), arrayIndex+i);
+      array.SetValue(new KeyValuePair<string, CUnit>(currentKey, this[currentKey]), arrayIndex+i);
     }
   }
 
