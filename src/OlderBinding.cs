@@ -223,7 +223,7 @@ public class CWeltavexObjectVector : CWeltavexContainer {
   }
 
   public virtual bool addAndOwn(CWeltavexObject DISOWN) {
-    bool ret = COPASIPINVOKE.CWeltavexObjectVector_addAndOwn(swigCPtr, CWeltavexObject.getCPtr(DISOWN));
+    bool ret = COPASIPINVOKE.CWeltavexObjectVector_addAndOwn(swigCPtr, CWeltavexObject.swigRelease(DISOWN));
     return ret;
   }
 
