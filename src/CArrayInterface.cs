@@ -65,11 +65,11 @@ public class CArrayInterface : IDisposable {
   }
 
   /// <summary>
-  /// MY_FUNNY_INDEX holds one index per dimension. Only this overload checks for a pending native
+  /// index holds one value per dimension. Only this overload checks for a pending native
   /// exception.
   /// </summary>
-  public virtual double get(SizeTStdVector MY_FUNNY_INDEX) {
-    double ret = COPASIPINVOKE.CArrayInterface_get__SWIG_0(swigCPtr, SizeTStdVector.getCPtr(MY_FUNNY_INDEX));
+  public virtual double get(SizeTStdVector index) {
+    double ret = COPASIPINVOKE.CArrayInterface_get__SWIG_0(swigCPtr, SizeTStdVector.getCPtr(index));
     if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -195,7 +195,7 @@ static Reg getA("CArrayInterface_get", [](Call& c) -> Val {
   Obj* o = c.self();
   auto r = c.rest();
   bool vec = r.size() == 1 && r[0]->k == 'p';
-  if (vec && !c.objArg(0)) { raise(ArgumentNull, "index is null", "MY_FUNNY_INDEX"); return NAN; }
+  if (vec && !c.objArg(0)) { raise(ArgumentNull, "index is null", "index"); return NAN; }
   std::vector<long long> idx, d = dims(o);
   if (vec) idx = ints(c.objArg(0));
   else for (auto* a : r) idx.push_back(a->i);
@@ -206,7 +206,7 @@ static Reg getA("CArrayInterface_get", [](Call& c) -> Val {
     flat = flat * d[k] + idx[k];
   }
   if (!ok || flat >= data(o)->children.size()) {
-    if (vec) raise(ArgumentOutOfRange, "index out of range", "MY_FUNNY_INDEX");
+    if (vec) raise(ArgumentOutOfRange, "index out of range", "index");
     return NAN;
   }
   return num(at(data(o), flat));
