@@ -943,8 +943,8 @@ public class CDataModel : CDataContainer {
 
   /// <summary>
   /// Groups pointers and settings matching the parts of a data model: model, tasks, reports, plots,
-  /// layouts, GUI state, undo stack, file names and format maps. Unlike CDataModel it declares its
-  /// own finalizer, so an owned instance that is never disposed is still deleted when collected.
+  /// layouts, GUI state, undo stack, file names and format maps. It declares its own finalizer, so
+  /// an owned instance that is never disposed is still deleted when collected.
   /// </summary>
   public class CContent : IDisposable {
     private HandleRef swigCPtr;

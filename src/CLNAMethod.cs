@@ -29,7 +29,7 @@ public class CLNAMethod : CWeltavexMethod {
   internal static HandleRef swigRelease(CLNAMethod obj) {
     if (obj != null) {
       // Ownership can only be handed over once, and only by a wrapper that owns its object.
-      // Borrowed wrappers, such as the ones returned by the getters below, throw here.
+      // Borrowed wrappers throw here.
       if (!obj.swigCMemOwn)
         throw new ApplicationException("Cannot release ownership as memory is not owned");
       HandleRef ptr = obj.swigCPtr;

@@ -87,8 +87,7 @@ public class CMathDependencyGraph : IDisposable {
   }
 
   public SWIGTYPE_p_std__mapT_CObjectInterface_const_p_CMathDependencyNode_p_std__lessT_CObjectInterface_const_p_t_t__iterator addObject(CObjectInterface pObject) {
-    // The returned iterator wrapper is created as owner of its native iterator, so it deletes that
-    // iterator when disposed.
+    // The returned iterator wrapper is created as owner of its native iterator.
     SWIGTYPE_p_std__mapT_CObjectInterface_const_p_CMathDependencyNode_p_std__lessT_CObjectInterface_const_p_t_t__iterator ret = new SWIGTYPE_p_std__mapT_CObjectInterface_const_p_CMathDependencyNode_p_std__lessT_CObjectInterface_const_p_t_t__iterator(COPASIPINVOKE.CMathDependencyGraph_addObject(swigCPtr, CObjectInterface.getCPtr(pObject)), true);
     return ret;
   }

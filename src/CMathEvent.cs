@@ -164,8 +164,7 @@ public class CMathEvent : System.IDisposable {
   }
 
   /// <summary>
-  /// The returned state change is owned by the caller (ownership true). Disposing it deletes the
-  /// native result.
+  /// The returned state change is owned by the caller (ownership true).
   /// </summary>
   public SWIGTYPE_p_CMath__StateChange setTargetValues(FloatVectorCore targetValues) {
     SWIGTYPE_p_CMath__StateChange ret = new SWIGTYPE_p_CMath__StateChange(COPASIPINVOKE.CMathEvent_setTargetValues(swigCPtr, FloatVectorCore.getCPtr(targetValues)), true);

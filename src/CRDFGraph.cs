@@ -76,7 +76,7 @@ public class CRDFGraph : IDisposable {
   }
 
   public SWIGTYPE_p_XMLNode toXmlNode() {
-    // The returned node owns its native memory and frees it when disposed.
+    // The returned node owns its native memory.
     SWIGTYPE_p_XMLNode ret = new SWIGTYPE_p_XMLNode(COPASIPINVOKE.CRDFGraph_toXmlNode(swigCPtr), true);
     return ret;
   }

@@ -39,7 +39,7 @@ public class CSensProblem : CWeltavexProblem {
 
   public static SWIGTYPE_p_CEnumAnnotationT_CTaskEnum__Task_CSensProblem__SubTaskType_t SubTaskTypeToTask {
     get {
-      // Each read builds a new owning wrapper. Results from separate reads must each be disposed.
+      // Each read builds a new wrapper.
       SWIGTYPE_p_CEnumAnnotationT_CTaskEnum__Task_CSensProblem__SubTaskType_t ret = new SWIGTYPE_p_CEnumAnnotationT_CTaskEnum__Task_CSensProblem__SubTaskType_t(COPASIPINVOKE.CSensProblem_SubTaskTypeToTask_get(), true);
       return ret;
     } 

@@ -146,7 +146,6 @@ public class CTrajectoryProblem : CWeltavexProblem {
   }
 
   public SWIGTYPE_p_std__setT_double_t getValues() {
-    // The returned set is owned by the wrapper and is freed when that wrapper is disposed.
     SWIGTYPE_p_std__setT_double_t ret = new SWIGTYPE_p_std__setT_double_t(COPASIPINVOKE.CTrajectoryProblem_getValues(swigCPtr), true);
     return ret;
   }

@@ -66,7 +66,7 @@ public class CUndoData : IDisposable {
   }
 
   /// <summary>
-  /// Each read makes a new owned wrapper, so repeated reads allocate repeatedly.
+  /// Each read makes a new wrapper, so repeated reads allocate repeatedly.
   /// </summary>
   public static SWIGTYPE_p_CEnumAnnotationT_std__string_CUndoData__Type_t TypeName { get {
       SWIGTYPE_p_CEnumAnnotationT_std__string_CUndoData__Type_t ret = new SWIGTYPE_p_CEnumAnnotationT_std__string_CUndoData__Type_t(COPASIPINVOKE.CUndoData_TypeName_get(), true);

@@ -4,7 +4,7 @@ namespace org.WELTAVEX {
 
 /// <summary>
 /// Wraps a native task. Its Dispose deletes the native task only when this wrapper owns it.
-/// Wrappers returned by the getters below are views that never own.
+/// The task's parts returned by the getters below are views that never own.
 /// </summary>
 public class CWeltavexTask : CDataContainer {
   private HandleRef swigCPtr;
@@ -44,8 +44,8 @@ public class CWeltavexTask : CDataContainer {
   }
 
   /// <summary>
-  /// Each read makes a new flag object that owns its native value and frees it on dispose. Two
-  /// reads therefore never return the same reference, so read the value once and reuse it.
+  /// Each read makes a new flag object. Two reads therefore never return the same reference, so
+  /// read the value once and reuse it.
   /// Comparing references gives no useful result.
   /// </summary>
   public static SWIGTYPE_p_CFlagsT_CWeltavexTask__OutputFlagBase_t NO_OUTPUT {
@@ -273,8 +273,7 @@ public class CWeltavexTask : CDataContainer {
   }
 
   /// <summary>
-  /// Unlike the static flag properties, this wrapper does not own its value. It refers to the
-  /// task's own flags and must not outlive the task.
+  /// This flag object refers to the task's own flags and must not outlive the task.
   /// </summary>
   public SWIGTYPE_p_CFlagsT_CWeltavexTask__OutputFlagBase_t getOutputMode() {
     SWIGTYPE_p_CFlagsT_CWeltavexTask__OutputFlagBase_t ret = new SWIGTYPE_p_CFlagsT_CWeltavexTask__OutputFlagBase_t(COPASIPINVOKE.CWeltavexTask_getOutputMode(swigCPtr), false);

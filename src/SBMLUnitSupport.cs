@@ -212,7 +212,7 @@ public class SBMLUnitSupport : IDisposable {
         if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
       } 
       get {
-        // The getter receives a fresh native copy and owns it, so the returned wrapper frees it.
+        // The getter receives a fresh native copy.
         // Setting the value does not keep the wrapper alive.
         SWIGTYPE_p_CFlagsT_SBMLUnitSupport__UnitType_t ret = new SWIGTYPE_p_CFlagsT_SBMLUnitSupport__UnitType_t(COPASIPINVOKE.SBMLUnitSupport_SUnitInfo_type_get(swigCPtr), true);
         if (COPASIPINVOKE.SWIGPendingException.Pending) throw COPASIPINVOKE.SWIGPendingException.Retrieve();
