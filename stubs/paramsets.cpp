@@ -54,8 +54,6 @@ static bool fits(Obj* o, long long type) {
   }
 }
 
-static long long ptype(Obj* p);
-
 // The model object a parameter names; common names carry the store's ids, so a set read from a file
 // or another session finds its object again by name and type.
 static Obj* objectOf(Obj* p) {

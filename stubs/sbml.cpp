@@ -7,6 +7,7 @@
 #include <sbml/math/L3Parser.h>
 #include <sbml/conversion/ConversionProperties.h>
 
+#include <cfloat>
 #include <cmath>
 #include <fstream>
 #include <set>
@@ -429,7 +430,7 @@ static Reg impEmpty("SBMLImporter_isEmptyOrWhiteSpace", [](Call& c) -> Val {
 });
 static Reg impApprox("SBMLImporter_areApproximatelyEqual", [](Call& c) -> Val {
   auto a = c.rest();
-  double x = a[0]->d, y = a[1]->d, t = a.size() > 2 ? a[2]->d : 32 * 2.220446049250313e-16;
+  double x = a[0]->d, y = a[1]->d, t = a.size() > 2 ? a[2]->d : 32 * DBL_EPSILON;
   return fabs(x - y) <= t * std::max(fabs(x), fabs(y)) || x == y;
 });
 static Reg impHandler("SBMLImporter_setImportHandler", [](Call& c) -> Val {

@@ -19,7 +19,7 @@ namespace wx {
 typedef void (*ExceptionCb)(const char*);
 typedef void (*ExceptionArgCb)(const char*, const char*);
 typedef char* (*StringCb)(const char*);
-static ExceptionCb exceptionCbs[11];
+static ExceptionCb exceptionCbs[Argument];
 static ExceptionArgCb exceptionArgCbs[3];
 static StringCb stringCb = nullptr;
 static Call* current = nullptr;
@@ -407,7 +407,7 @@ using namespace wx;
 extern "C" WX_EXPORT void SWIGRegisterExceptionCallbacks_WELTAVEX(ExceptionCb application, ExceptionCb arithmetic,
     ExceptionCb divideByZero, ExceptionCb indexOutOfRange, ExceptionCb invalidCast, ExceptionCb invalidOperation,
     ExceptionCb io, ExceptionCb nullReference, ExceptionCb outOfMemory, ExceptionCb overflow, ExceptionCb system) {
-  ExceptionCb cbs[11] = {application, arithmetic, divideByZero, indexOutOfRange, invalidCast, invalidOperation,
+  ExceptionCb cbs[Argument] = {application, arithmetic, divideByZero, indexOutOfRange, invalidCast, invalidOperation,
                          io, nullReference, outOfMemory, overflow, system};
   memcpy(exceptionCbs, cbs, sizeof cbs);
 }
