@@ -40,7 +40,7 @@ static std::set<Obj*> prerequisites(Obj* o) {
         size_t e = i;
         while (e < s.size() && (isalnum((unsigned char)s[e]) || s[e] == '_')) ++e;
         std::string w = s.substr(i, e - i);
-        for (Obj* p : all) if (p != o && (p->name == w || getStr(p, "sbmlId") == w)) { r.insert(p); break; }
+        for (Obj* p : all) if (p != o && (p->name == w || getStr(p, "sBMLId") == w)) { r.insert(p); break; }
         i = e;
       } else ++i;
     }

@@ -14,7 +14,7 @@ void notifyRename(const std::string& oldCN, const std::string& newCN);  // names
 
 // The property numbers of addProperty and friends.
 static const std::vector<std::string> properties = {
-    "name", "initialValue", "value", "status", "expression", "initialExpression", "sbmlId", "notes",
+    "name", "initialValue", "value", "status", "expression", "initialExpression", "sBMLId", "notes",
     "miriamAnnotation", "reversible", "function", "compartment", "uuid"};
 
 static std::string property(Call& c, size_t i) {

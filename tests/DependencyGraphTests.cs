@@ -66,4 +66,32 @@ public class DependencyGraphTests {
     Assert.True(loop.hasCircularDependencies(c, null, null));
     Assert.False(loop.getUpdateSequence(sequence, null, Set(a), Set(c)));
   }
+
+  [Fact]
+  public void GraphOfAnImportedModelResolvesSbmlIds() {
+    const string mathml = "<math xmlns=\"http://www.w3.org/1998/Math/MathML\">";
+    string xml = "<sbml xmlns=\"http://www.sbml.org/sbml/level3/version1/core\" level=\"3\" version=\"1\"><model id=\"m\">"
+      + "<listOfCompartments><compartment id=\"c\" size=\"1\" constant=\"true\"/></listOfCompartments>"
+      + "<listOfSpecies><species id=\"S1\" name=\"Glucose\" compartment=\"c\" initialConcentration=\"5\" hasOnlySubstanceUnits=\"false\" boundaryCondition=\"false\" constant=\"false\"/></listOfSpecies>"
+      + "<listOfParameters><parameter id=\"p1\" name=\"pp\" value=\"2\" constant=\"true\"/><parameter id=\"p2\" name=\"qq\" constant=\"false\"/><parameter id=\"p3\" name=\"rr\" constant=\"false\"/></listOfParameters>"
+      + "<listOfRules><assignmentRule variable=\"p2\">" + mathml + "<apply><times/><cn>3</cn><ci>p1</ci></apply></math></assignmentRule>"
+      + "<assignmentRule variable=\"p3\">" + mathml + "<apply><plus/><ci>p2</ci><ci>S1</ci></apply></math></assignmentRule></listOfRules>"
+      + "</model></sbml>";
+    using var dm = new CDataModel();
+    Assert.True(dm.importSBMLFromString(xml));
+    var pp = (CModelValue)dm.findObjectByDisplayName("pp");
+    var qq = dm.findObjectByDisplayName("qq");
+    var rr = dm.findObjectByDisplayName("rr");
+    CMathContainer container = dm.getTask("Time-Course").getMathContainer();
+    using var g = new CMathDependencyGraph(container);
+    g.addObject(rr);
+    Assert.True(g.contains(qq) && g.contains(pp) && g.contains(dm.findObjectByDisplayName("Glucose")));
+    Assert.True(g.dependsOn(rr, null, pp));
+
+    pp.setStatus(CModelEntity.Status_ASSIGNMENT);
+    pp.setExpression("p3 + 1");
+    using var loop = new CMathDependencyGraph(container);
+    loop.addObject(rr);
+    Assert.True(loop.hasCircularDependencies(rr, null, null));
+  }
 }
